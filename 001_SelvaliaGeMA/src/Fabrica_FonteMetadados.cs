@@ -1,0 +1,84 @@
+using System;
+using Selvalia.GeMA.Tools.Infrastructure;
+using Constantes = Selvalia.GeMA.Tools.Infrastructure.Constantes;
+using Selvalia.GeMA.Tools.Provider.FileSystem;
+using GeMA.Tools.Provider.SMA;
+using Selvalia.GeMA.Tools.Provider.GeoDB;
+using Selvalia.GeMA.Tools.Provider.CSW;
+
+
+
+namespace Selvalia.GeMA
+{
+    
+    
+    public class Fabrica_FonteMetadados
+    {
+        #region Métodos públicos
+
+        public static IFonteMetadados Obtem_FonteMetadados(string caminhoFonteMetadados)
+        {
+            // Picks the provider from the shape of the path, then builds it with a new format
+            // factory.
+            Constantes.TipoFonteMetadados tipoFonteMetadados = Identifica_TipoFonteMetadados(caminhoFonteMetadados);
+            IFonteMetadados fonteMetadados = Obtem_FonteMetadados(tipoFonteMetadados, caminhoFonteMetadados);
+
+            return fonteMetadados;
+        }
+
+        #endregion Métodos públicos
+
+
+
+        #region Métodos privados
+
+        private static IFonteMetadados Obtem_FonteMetadados(Constantes.TipoFonteMetadados tipoFonteMetadados, string caminhoFonteMetadados)
+        {
+
+            switch (tipoFonteMetadados)
+            {
+                case Constantes.TipoFonteMetadados.SMA_SistemaMetadadosAcores:
+                    return new FonteMetadados_SMA(new Fabrica_FormatoMetadados(), caminhoFonteMetadados);
+
+                case Constantes.TipoFonteMetadados.CSW_CatalogueServiceForWeb:
+                    return new FonteMetadados_CSW(new Fabrica_FormatoMetadados(), caminhoFonteMetadados);
+
+                case Constantes.TipoFonteMetadados.GEODB_BaseDadosGeograficos:
+                    return new FonteMetadados_BaseDadosGeograficos(new Fabrica_FormatoMetadados(), caminhoFonteMetadados);
+
+                case Constantes.TipoFonteMetadados.FS_SistemaFicheiros:
+                    return new FonteMetadados_SistemaFicheiros(new Fabrica_FormatoMetadados(), caminhoFonteMetadados);
+
+                default:
+                    // Unreachable for the four types produced by Identifica_TipoFonteMetadados.
+                    throw new NotImplementedException();
+            }
+        }
+
+        /// <summary>
+        /// Rules in order: http/https with "csw" anywhere (any case) is CSW, other URLs are SMA;
+        /// "X:\" or "\\" prefixes are file system; everything else is a geographic database. An
+        /// empty string throws from Substring.
+        /// </summary>
+        static public Constantes.TipoFonteMetadados Identifica_TipoFonteMetadados(string nomeServidor)
+        {
+            if (nomeServidor.StartsWith("http://") || nomeServidor.StartsWith("https://"))
+            {
+                if (nomeServidor.IndexOf("csw", StringComparison.CurrentCultureIgnoreCase) != -1)
+                    return Constantes.TipoFonteMetadados.CSW_CatalogueServiceForWeb;
+                else
+                    return Constantes.TipoFonteMetadados.SMA_SistemaMetadadosAcores;
+            }
+            else if (nomeServidor.Substring(1).StartsWith(@":\") || nomeServidor.StartsWith(@"\\"))
+            {
+                return Constantes.TipoFonteMetadados.FS_SistemaFicheiros;
+            }
+
+            return Constantes.TipoFonteMetadados.GEODB_BaseDadosGeograficos;
+
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,96 @@
+using System.Collections.Generic;
+using Selvalia.GeMA.Tools.Infrastructure;
+using System.Windows.Controls;
+
+namespace Selvalia.GeMA.Tools.EdMInA
+{
+  /// <summary>
+  /// Topological consistency grid view model; the model is typed as IGrelhaModel, so grid calls
+  /// need no cast.
+  /// </summary>
+  public class ConsistenciaTopologicaViewModel : IGrelhaViewModel, IViewModel
+  {
+    private readonly IGrelhaModel _consistenciaTopologicaModel;
+
+    public IObjectosXML ObjectosXML
+    {
+      get
+      {
+        return ((IModel) _consistenciaTopologicaModel).ObjectosXML;
+      }
+    }
+
+    public ConsistenciaTopologicaViewModel(IGrelhaModel consistenciaTopologicaModel)
+    {
+      _consistenciaTopologicaModel = consistenciaTopologicaModel;
+    }
+
+    public object ObtemContexto()
+    {
+      return ((IModel) _consistenciaTopologicaModel).ObtemContexto();
+    }
+
+    /// <summary>
+    /// Always returns null, so callers receive no filtered binding source.
+    /// </summary>
+    public IList<object> FiltraBindingSource()
+    {
+      return null;
+    }
+
+    public bool ObjectoExistente()
+    {
+      return ((IModel) _consistenciaTopologicaModel).ObjectoExistente();
+    }
+
+    public void Delete()
+    {
+      ((IModel) _consistenciaTopologicaModel).Delete();
+    }
+
+    public void CriaObjecto()
+    {
+      ((IModel) _consistenciaTopologicaModel).CriaObjecto();
+    }
+
+    public void AdicionaItem()
+    {
+      _consistenciaTopologicaModel.Adiciona();
+    }
+
+    public void RemoveItem(string nomeItem, object itemRemover)
+    {
+      _consistenciaTopologicaModel.Remove(itemRemover);
+    }
+
+    public int ObtemNumeroElementos()
+    {
+      return _consistenciaTopologicaModel.ObtemNumeroElementos();
+    }
+
+    /// <summary>
+    /// Empty: collection changes do not refresh the grid from this view model.
+    /// </summary>
+    public void AtribuiCollectionChanged(DataGrid grelha) { }
+
+    public string ObtemPropertyPath()
+    {
+      return ((IModel) _consistenciaTopologicaModel).ObtemPropertyPath();
+    }
+
+    public string ObtemPropertyPath(string nomeColuna)
+    {
+      return _consistenciaTopologicaModel.ObtemPropertyPath(nomeColuna);
+    }
+
+    public string Valida()
+    {
+      return ((IModel) _consistenciaTopologicaModel).Valida();
+    }
+
+    public bool PermiteAdicionar()
+    {
+      return _consistenciaTopologicaModel.PermiteAdicionar();
+    }
+  }
+}

@@ -1,0 +1,94 @@
+using System.Collections.Generic;
+using Selvalia.GeMA.Tools.Infrastructure;
+using System.Windows.Controls;
+
+namespace Selvalia.GeMA.Tools.EdMInA
+{
+  /// <summary>
+  /// Implements no view model interface, so it cannot be used where IGrelhaViewModel or IViewModel
+  /// is expected.
+  /// </summary>
+  public class OrganizacaoViewModel
+  {
+    private readonly IGrelhaEMailModel _organizacaoModel;
+    /// <summary>
+    /// Stored from the constructor but not read by any member of this class.
+    /// </summary>
+    private readonly bool _apenasLeitura;
+
+    public IObjectosXML ObjectosXML
+    {
+      get
+      {
+        return ((IModel) _organizacaoModel).ObjectosXML;
+      }
+    }
+
+    public OrganizacaoViewModel(IGrelhaEMailModel organizacaoModel, bool apenasLeitura)
+    {
+      _organizacaoModel = organizacaoModel;
+      _apenasLeitura = apenasLeitura;
+    }
+
+    public object ObtemContexto()
+    {
+      return ((IModel) _organizacaoModel).ObtemContexto();
+    }
+
+    /// <summary>
+    /// Always returns null; callers must not expect a list of rows from this view model.
+    /// </summary>
+    public IList<object> FiltraBindingSource()
+    {
+      return null;
+    }
+
+    public bool ObjectoExistente()
+    {
+      return ((IModel) _organizacaoModel).ObjectoExistente();
+    }
+
+    /// <summary>
+    /// Clears the object through the model's Delete.
+    /// </summary>
+    public void LimpaObjecto()
+    {
+      ((IModel) _organizacaoModel).Delete();
+    }
+
+    public void CriaObjecto()
+    {
+      ((IModel) _organizacaoModel).CriaObjecto();
+    }
+
+    public void AdicionaItem()
+    {
+      ((IGrelhaModel) _organizacaoModel).Adiciona();
+    }
+
+    public void RemoveItem(string nomeItem, object itemRemover)
+    {
+      ((IGrelhaModel) _organizacaoModel).Remove(itemRemover);
+    }
+
+    public int ObtemNumeroElementos()
+    {
+      return ((IGrelhaModel) _organizacaoModel).ObtemNumeroElementos();
+    }
+
+    /// <summary>
+    /// No-op: the grid is not rebound when the collection changes.
+    /// </summary>
+    public void AtribuiCollectionChanged(DataGrid grelha) { }
+
+    public string ObtemPropertyPath()
+    {
+      return ((IModel) _organizacaoModel).ObtemPropertyPath();
+    }
+
+    public string Valida()
+    {
+      return ((IModel) _organizacaoModel).Valida();
+    }
+  }
+}

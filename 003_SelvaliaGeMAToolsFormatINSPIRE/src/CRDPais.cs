@@ -1,0 +1,89 @@
+namespace Selvalia.GeMA.Tools.Format.INSPIRE
+{
+    using Selvalia.GeMA.Tools.Format.INSPIRE.GCO;
+    using Selvalia.GeMA.Tools.Format.INSPIRE.GMD;
+    using Selvalia.GeMA.Tools.Infrastructure;
+
+    /// <summary>
+    /// Edits the country as free text in a CharacterString_PropertyType. It shares CI_Address with
+    /// the other address models.
+    /// </summary>
+    public class CRDPais : AbstractDadosPreenchimentoContactoModel
+    {
+        public CRDPais(IObjectosXML objectosXML, CI_ResponsibleParty_PropertyType contextoBase)
+            : base(objectosXML, contextoBase)
+        {
+        }
+
+        public override void CriaSubObjecto()
+        {
+            if (contexto.contactInfo == null)
+                contexto.contactInfo = new CI_Contact_PropertyType();
+
+            if (contexto.contactInfo.CI_Contact == null)
+                contexto.contactInfo.CI_Contact = new CI_Contact_Type();
+
+            if (contexto.contactInfo.CI_Contact.address == null)
+                contexto.contactInfo.CI_Contact.address = new CI_Address_PropertyType();
+
+            if (contexto.contactInfo.CI_Contact.address.CI_Address == null)
+                contexto.contactInfo.CI_Contact.address.CI_Address = new CI_Address_Type();
+
+            if (contexto.contactInfo.CI_Contact.address.CI_Address.country == null)
+            {
+                contexto.contactInfo.CI_Contact.address.CI_Address.country
+                    = new CharacterString_PropertyType();
+            }
+        }
+
+        public override string ObtemPropertyPath()
+        {
+            return "contactInfo.CI_Contact.address.CI_Address.country.CharacterString";
+        }
+
+        protected override bool SubObjectoExistente()
+        {
+            return contexto.contactInfo != null
+                && contexto.contactInfo.CI_Contact != null
+                && contexto.contactInfo.CI_Contact.address != null
+                && contexto.contactInfo.CI_Contact.address.CI_Address != null
+                && contexto.contactInfo.CI_Contact.address.CI_Address.country != null;
+        }
+
+        /// <summary>
+        /// The same pruning as the other address fields, with country excluded from the sibling
+        /// check because it has just been cleared.
+        /// </summary>
+        protected override void RemoveSubObjecto()
+        {
+            contexto.contactInfo.CI_Contact.address.CI_Address.country = null;
+
+            // Se nada disto, remove o objecto pai CI_Address_PropertyType e CI_Address_Type
+            if (contexto.contactInfo.CI_Contact.address.CI_Address.deliveryPoint == null
+                && contexto.contactInfo.CI_Contact.address.CI_Address.city == null
+                && contexto.contactInfo.CI_Contact.address.CI_Address.postalCode == null
+                && (contexto.contactInfo.CI_Contact.address.CI_Address.electronicMailAddress == null
+                    || contexto.contactInfo.CI_Contact.address.CI_Address.electronicMailAddress.Count == 0))
+            {
+                contexto.contactInfo.CI_Contact.address = null;
+
+                // Neste caso removo também o objeto pai CI_Contact_Type (e CI_Contact_PropertyType), se não houver também a informação do telefone
+                if (contexto.contactInfo.CI_Contact.phone == null)
+                {
+                    contexto.contactInfo = null;
+                }
+            }
+        }
+
+        public override string Valida()
+        {
+            // A present country with blank text is an error. An absent one passes.
+            if (ObjectoExistente() && string.IsNullOrWhiteSpace(contexto.contactInfo.CI_Contact.address.CI_Address.country.CharacterString))
+            {
+                return ValidationStrings.MissingTextField;
+            }
+
+            return base.Valida();
+        }
+    }
+}

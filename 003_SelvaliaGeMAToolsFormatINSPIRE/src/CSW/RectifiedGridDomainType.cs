@@ -1,0 +1,19 @@
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System;
+using Selvalia.GeMA.Tools.Format.INSPIRE.GML;
+namespace Selvalia.GeMA.Tools.Format.INSPIRE.CSW {
+    /// <summary>
+    /// Domain element that wraps a rectified grid; adds nothing to the base domain set type.
+    /// </summary>
+    [Serializable()]
+    [DebuggerStepThrough()]
+    [XmlType(Namespace="http://www.opengis.net/gml")]
+    [XmlRootAttribute("rectifiedGridDomain", Namespace="http://www.opengis.net/gml", IsNullable=false)]
+    public class RectifiedGridDomainType : Selvalia.GeMA.Tools.Format.INSPIRE.GML.DomainSetType {
+        
+        public RectifiedGridDomainType() {
+        }
+    }
+}

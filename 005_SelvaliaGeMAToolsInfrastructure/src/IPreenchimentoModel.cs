@@ -1,0 +1,7 @@
+namespace Selvalia.GeMA.Tools.Infrastructure
+{
+    public interface IPreenchimentoModel : IModel
+    {
+        bool AtribuiValor(string valorAtribuir);
+    }
+}

@@ -1,0 +1,3 @@
+namespace Selvalia.GeMA.Tools.Search
+{
+}

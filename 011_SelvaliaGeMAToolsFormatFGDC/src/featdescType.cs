@@ -1,0 +1,24 @@
+namespace Selvalia.GeMA.Tools.Format.FGDC {
+    using System.Xml.Serialization;
+    
+    
+    /// <summary>
+    /// Holds the whole element text as one string. This type has no Sync attribute, so one on input
+    /// is ignored.
+    /// </summary>
+    [System.Xml.Serialization.XmlRootAttribute("featdesc", Namespace="", IsNullable=false)]
+    public class featdescType {
+        
+        private string valueField;
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+}

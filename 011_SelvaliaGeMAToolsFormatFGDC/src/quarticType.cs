@@ -1,0 +1,46 @@
+namespace Selvalia.GeMA.Tools.Format.FGDC {
+    using System.Xml.Serialization;
+
+    [System.Xml.Serialization.XmlRootAttribute("quartic", Namespace="", IsNullable=false)]
+    public partial class quarticType {
+        
+        /// <summary>
+        /// Holds the central meridian and offsets only.
+        /// </summary>
+        private longcmType longcmField;
+        
+        private feastType feastField;
+        
+        private fnorthType fnorthField;
+        
+        /// <summary>
+        /// Null writes no "longcm" element.
+        /// </summary>
+        public longcmType longcm {
+            get {
+                return this.longcmField;
+            }
+            set {
+                this.longcmField = value;
+            }
+        }
+        
+        public feastType feast {
+            get {
+                return this.feastField;
+            }
+            set {
+                this.feastField = value;
+            }
+        }
+        
+        public fnorthType fnorth {
+            get {
+                return this.fnorthField;
+            }
+            set {
+                this.fnorthField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,40 @@
+namespace Selvalia.GeMA.Tools.Format.FGDC {
+    using System.Xml.Serialization;
+    
+    
+    /// <summary>
+    /// Applies only when this type is the document root. When nested, the owning property's name
+    /// sets the element name.
+    /// </summary>
+    [System.Xml.Serialization.XmlRootAttribute("spindex", Namespace="", IsNullable=false)]
+    public class spindexType {
+        
+        private string syncField;
+        
+        private string[] textField;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Sync {
+            get {
+                return this.syncField;
+            }
+            set {
+                this.syncField = value;
+            }
+        }
+        
+        /// <summary>
+        /// Text nodes map to separate entries, and on write they are joined with no separator, so
+        /// no spaces are added.
+        /// </summary>
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string[] Text {
+            get {
+                return this.textField;
+            }
+            set {
+                this.textField = value;
+            }
+        }
+    }
+}

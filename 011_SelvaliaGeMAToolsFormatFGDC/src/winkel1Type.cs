@@ -1,0 +1,58 @@
+namespace Selvalia.GeMA.Tools.Format.FGDC {
+    using System.Xml.Serialization;
+
+    [System.Xml.Serialization.XmlRootAttribute("winkel1", Namespace="", IsNullable=false)]
+    public partial class winkel1Type {
+        
+        /// <summary>
+        /// Holds a single standard parallel, like bonneType.
+        /// </summary>
+        private stdparllType stdparllField;
+        
+        private longcmType longcmField;
+        
+        private feastType feastField;
+        
+        private fnorthType fnorthField;
+        
+        /// <summary>
+        /// A second "stdparll" cannot be held here, because the property is a single value rather
+        /// than an array.
+        /// </summary>
+        public stdparllType stdparll {
+            get {
+                return this.stdparllField;
+            }
+            set {
+                this.stdparllField = value;
+            }
+        }
+        
+        public longcmType longcm {
+            get {
+                return this.longcmField;
+            }
+            set {
+                this.longcmField = value;
+            }
+        }
+        
+        public feastType feast {
+            get {
+                return this.feastField;
+            }
+            set {
+                this.feastField = value;
+            }
+        }
+        
+        public fnorthType fnorth {
+            get {
+                return this.fnorthField;
+            }
+            set {
+                this.fnorthField = value;
+            }
+        }
+    }
+}
