@@ -33,7 +33,6 @@ namespace Selvalia.GeMA.Tools.Generic
                 MessageEncoding = WSMessageEncoding.Text,
                 UseDefaultWebProxy = true,
                 MaxBufferPoolSize = 524288,
-                HostNameComparisonMode = HostNameComparisonMode.StrongWildcard,
                 ReaderQuotas =
                 {
                     MaxDepth = 32,
@@ -48,8 +47,7 @@ namespace Selvalia.GeMA.Tools.Generic
                     Transport =
                     {
                         ClientCredentialType = HttpClientCredentialType.Ntlm,
-                        ProxyCredentialType = HttpProxyCredentialType.None,
-                        Realm = string.Empty
+                        ProxyCredentialType = HttpProxyCredentialType.None
                     },
                     Message =
                     {

@@ -13,7 +13,8 @@ namespace Selvalia.GeMA.Tools.Infrastructure
             Invalid = 0,
             NotRequested,
             Approved,
-            NotRequested_ApprovedPreviousVersion
+            NotRequested_ApprovedPreviousVersion,
+            Modified
         }
 
         private States _state;
@@ -56,6 +57,8 @@ namespace Selvalia.GeMA.Tools.Infrastructure
                         return "Aprovado";
                     case States.NotRequested_ApprovedPreviousVersion:
                         return "Não Solicitada (Aprovada uma Versão Anterior)";
+                    case States.Modified:
+                        return "Modificado";
                     default:
                         return "Inválido";
                 }

@@ -60,6 +60,25 @@ namespace Selvalia.GeMA.Tools.Infrastructure
         /// <summary>
         /// Marca a oferta como Desconhecida
         /// </summary>
-        Verificar
+        Verificar,
+        /// <summary>
+        /// O ficheiro está numa pasta do sistema de ficheiros.
+        /// </summary>
+        SistemaFicheiros,
+        /// <summary>
+        /// O ficheiro está numa base de dados geográfica (SQL Server).
+        /// </summary>
+        BaseDadosGeograficos,
+        /// <summary>
+        /// O ficheiro está só em memória temporária.
+        /// </summary>
+        MemoriaTemporaria,
+        /// <summary>
+        /// O ficheiro está num servidor remoto (portal de metadados, catálogo).
+        /// </summary>
+        ServidorRemoto,
+        Local,
+        RedeComAssociacao,
+        Texto
     }
 }

@@ -57,6 +57,12 @@ namespace Selvalia.GeMA.Tools.Generic.UserInterface
             return AcrescentaSeparador(separadores, textoCabecalhoSeparador, elementoInterfaceAdicionarCorpo, null, null); ;
         }
 
+        public static TabItem AcrescentaSeparador(TabControl separadores, string textoCabecalhoSeparador, UIElement elementoInterfaceAdicionarCorpo,
+                                                  Func<TabItem, Button, bool> aFecharHandler)
+        {
+            return AcrescentaSeparador(separadores, textoCabecalhoSeparador, elementoInterfaceAdicionarCorpo, aFecharHandler, null);
+        }
+
         /// <summary>
         /// Header holds the title and a close button; the new tab is added and selected at once.
         /// </summary>
