@@ -281,8 +281,7 @@ namespace Selvalia.GeMA
                 string xmlStr = ficheiroMetadados.DocumentoX.Root.ToString();
                 Selvalia.GeMA.MetadataConversionProxyService.MetadataConversionProxyServiceClient client = new Selvalia.GeMA.MetadataConversionProxyService.MetadataConversionProxyServiceClient();
                 // Runs when the call completes, not in this try block, so its errors are handled
-                // here only. If e3.Result itself throws, for example when the call failed, the
-                // catch's own access to e3.Result throws again.
+                // here only. When the call failed, e3.Result throws, so the catch shows e3.Error.
                 client.ConverterMetadadosCompleted += (sender3, e3) =>
                 {
                     try
@@ -295,7 +294,7 @@ namespace Selvalia.GeMA
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(ex.Message + Environment.NewLine + "Mensagem de retorno do Web Service: " + e3.Result);
+                        MessageBox.Show(ex.Message + Environment.NewLine + "Mensagem de retorno do Web Service: " + (e3.Error != null ? e3.Error.Message : e3.Result));
 
                         MessageBox.Show("Não foi possível Converter Metadados." + Environment.NewLine + Environment.NewLine + "Por favor tente novamente ou contacte a equipa do projecto.", "Converter Metadados", MessageBoxButton.OK);
                         return;
@@ -367,6 +366,7 @@ namespace Selvalia.GeMA
                 // Opens the manual with the default handler for PDF, from the folder of the
                 // running assembly. Any failure is reported as a missing PDF reader.
                 process.StartInfo.FileName = Path.Combine(caminho, "Manual_de_Preenchimento_Metadados.pdf");
+                process.StartInfo.UseShellExecute = true;
 
                 process.Start();
             }

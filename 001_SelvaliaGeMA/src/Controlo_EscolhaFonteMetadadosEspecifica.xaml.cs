@@ -72,12 +72,15 @@ namespace Selvalia.GeMA
 
 		private void Botao_OK_Click(object sender, RoutedEventArgs e)
 		{
-			this.DialogResult = true;
-
-            // The typed value is saved before the list is read back, so it shows in the refreshed
-            // list.
+            // The typed value is saved before the window closes, so it shows in the favourites
+            // list next time.
             GuardaFavoritos(this.FonteMetadadosPreenchida);
 
+			this.DialogResult = true;
+        }
+
+        private void Botao_Favoritos_Click(object sender, RoutedEventArgs e)
+        {
             this.listaFonteMetadados = RegistryWindows.ObtemRegistry_FontesMetadados();
             // Sorted with the default, culture-sensitive string comparison.
             this.listaFonteMetadados.Sort();

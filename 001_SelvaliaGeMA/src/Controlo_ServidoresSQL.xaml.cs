@@ -25,6 +25,14 @@ namespace Selvalia.GeMA
         }
         private ObservableCollection<string> _listaServidoresSQLServer = new ObservableCollection<string>();
 
+        /// <summary>
+        /// O servidor escolhido na lista (nulo se nenhum foi escolhido).
+        /// </summary>
+        public string ServidorSeleccionado
+        {
+            get { return Lista_ServidoresSQL.SelectedItem as string; }
+        }
+
         public Controlo_ServidoresSQL()
         {
             InitializeComponent();
@@ -61,6 +69,11 @@ namespace Selvalia.GeMA
             {
                 this.Cursor = Cursors.Arrow;
             }
+        }
+
+        private void Botao_OK_Click(object sender, RoutedEventArgs e)
+        {
+            this.DialogResult = true;
         }
     }
 }

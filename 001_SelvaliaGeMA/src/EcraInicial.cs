@@ -191,7 +191,7 @@ namespace Selvalia.GeMA
             string nomeFicheiro = @".\Manual_de_Utilizacao_GeMA.pdf";
             // Relative path, so the manual is looked up in the current working directory and
             // opened by the shell's PDF handler.
-            System.Diagnostics.Process.Start(nomeFicheiro);
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(nomeFicheiro) { UseShellExecute = true });
 
 
         }

@@ -37,16 +37,16 @@ namespace Selvalia.GeMA
 
             switch (tipoFonteMetadados)
             {
-                case Constantes.TipoFonteMetadados.SMA_SistemaMetadadosAcores:
+                case Constantes.TipoFonteMetadados.ServidorSharePoint:
                     return new FonteMetadados_SMA(new Fabrica_FormatoMetadados(), caminhoFonteMetadados);
 
-                case Constantes.TipoFonteMetadados.CSW_CatalogueServiceForWeb:
+                case Constantes.TipoFonteMetadados.CSW:
                     return new FonteMetadados_CSW(new Fabrica_FormatoMetadados(), caminhoFonteMetadados);
 
-                case Constantes.TipoFonteMetadados.GEODB_BaseDadosGeograficos:
+                case Constantes.TipoFonteMetadados.BaseDadosGeograficos:
                     return new FonteMetadados_BaseDadosGeograficos(new Fabrica_FormatoMetadados(), caminhoFonteMetadados);
 
-                case Constantes.TipoFonteMetadados.FS_SistemaFicheiros:
+                case Constantes.TipoFonteMetadados.SistemaFicheiros:
                     return new FonteMetadados_SistemaFicheiros(new Fabrica_FormatoMetadados(), caminhoFonteMetadados);
 
                 default:
@@ -65,16 +65,16 @@ namespace Selvalia.GeMA
             if (nomeServidor.StartsWith("http://") || nomeServidor.StartsWith("https://"))
             {
                 if (nomeServidor.IndexOf("csw", StringComparison.CurrentCultureIgnoreCase) != -1)
-                    return Constantes.TipoFonteMetadados.CSW_CatalogueServiceForWeb;
+                    return Constantes.TipoFonteMetadados.CSW;
                 else
-                    return Constantes.TipoFonteMetadados.SMA_SistemaMetadadosAcores;
+                    return Constantes.TipoFonteMetadados.ServidorSharePoint;
             }
             else if (nomeServidor.Substring(1).StartsWith(@":\") || nomeServidor.StartsWith(@"\\"))
             {
-                return Constantes.TipoFonteMetadados.FS_SistemaFicheiros;
+                return Constantes.TipoFonteMetadados.SistemaFicheiros;
             }
 
-            return Constantes.TipoFonteMetadados.GEODB_BaseDadosGeograficos;
+            return Constantes.TipoFonteMetadados.BaseDadosGeograficos;
 
         }
 

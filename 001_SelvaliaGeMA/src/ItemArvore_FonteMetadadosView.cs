@@ -91,19 +91,19 @@ namespace Selvalia.GeMA
                 var tipoFonteMetadados = Fabrica_FonteMetadados.Identifica_TipoFonteMetadados((this.DataContext as ItemArvore_FonteMetadadosViewModel).FonteMetadadosModel.CaminhoFonteMetadados);
                 switch(tipoFonteMetadados)
                 {
-                    case Constantes.TipoFonteMetadados.ArcGIS:
+                    case Constantes.TipoFonteMetadados.ArcGISDesktop:
                         IconeTipoFonte.Source = new BitmapImage(new Uri("../Images/ArcGIS.png", UriKind.Relative));
                         break;
-                    case Constantes.TipoFonteMetadados.GeoDB:
+                    case Constantes.TipoFonteMetadados.BaseDadosGeograficos:
                         IconeTipoFonte.Source = new BitmapImage(new Uri("../Images/SQL.png", UriKind.Relative));
                         break;
                     case Constantes.TipoFonteMetadados.CSW:
                         IconeTipoFonte.Source = new BitmapImage(new Uri("../Images/CSW.png", UriKind.Relative));
                         break;
-                    case Constantes.TipoFonteMetadados.SharePoint:
+                    case Constantes.TipoFonteMetadados.ServidorSharePoint:
                         IconeTipoFonte.Source = new BitmapImage(new Uri("../Images/SharePoint.png", UriKind.Relative));
                         break;
-                    case Constantes.TipoFonteMetadados.FileSystem:
+                    case Constantes.TipoFonteMetadados.SistemaFicheiros:
                         IconeTipoFonte.Source = new BitmapImage(new Uri("../Images/folder.png", UriKind.Relative));
                         break;
                 }

@@ -17,6 +17,7 @@ namespace Selvalia.GeMA
         public MainWindow()
         {
             this.InitializeComponent();
+            this.ActivaEcraInicial();
 
             // The version check runs on a pool thread so the window can finish constructing
             // without waiting on it; the returned value is never read.

@@ -149,6 +149,7 @@ namespace Selvalia.GeMA
                         .Replace("<A HREF=\"#Top\">Back to Top</A>", "")
                         .Replace("ISO-19139 Metadata", "Metadata");
 
+                    impressaoPDF = null;
                     Controlo_EscolhaTipoImpressao controloEscolhaTipoImpressao = new Controlo_EscolhaTipoImpressao(this);
 
                     bool? res = controloEscolhaTipoImpressao.ShowDialog();
@@ -576,7 +577,10 @@ namespace Selvalia.GeMA
         private void BotaoEscolherFonteMetadados_SQLServer_Click(object sender, RoutedEventArgs e)
         {
             var controloServidoresSQL = new Controlo_ServidoresSQL();
-            controloServidoresSQL.ShowDialog();
+            if (controloServidoresSQL.ShowDialog() == true && controloServidoresSQL.ServidorSeleccionado != null)
+            {
+                AbreFonteMetadadosEspecifica(controloServidoresSQL.ServidorSeleccionado);
+            }
         }
 
         private void AbreFonteMetadadosEspecifica(string caminhoFonteMetadados)
@@ -1120,8 +1124,8 @@ namespace Selvalia.GeMA
                                 if (!mensagemErros.Contains(mensagemFicheiroNaoINSPIRE))
                                 {
                                     mensagemErros = mensagemErros + Environment.NewLine + Environment.NewLine + mensagemFicheiroNaoINSPIRE;
-                                    metadadosValidos = false;
                                 }
+                                metadadosValidos = false;
                             }
 
                             if (ficheiroMetadados.FormatoMetadados.Equals("ISO 19139/INSPIRE"))
@@ -1167,9 +1171,10 @@ namespace Selvalia.GeMA
 
                             // A file that is already approved is never resubmitted, even if it
                             // passed validation.
-                            if (ficheiroMetadados.EstadoAprovacao.State == ApprovalState.States.Approved && !mensagemErros.Contains(mensagemFicheiroPreviamenteAprovado))
+                            if (ficheiroMetadados.EstadoAprovacao.State == ApprovalState.States.Approved)
                             {
-                                mensagemErros = mensagemErros + Environment.NewLine + Environment.NewLine + mensagemFicheiroPreviamenteAprovado;
+                                if (!mensagemErros.Contains(mensagemFicheiroPreviamenteAprovado))
+                                    mensagemErros = mensagemErros + Environment.NewLine + Environment.NewLine + mensagemFicheiroPreviamenteAprovado;
                                 metadadosValidos = false;
                             }
 

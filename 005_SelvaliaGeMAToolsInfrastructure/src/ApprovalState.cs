@@ -30,7 +30,7 @@ namespace Selvalia.GeMA.Tools.Infrastructure
             _state = state;
         }
         /// <summary>
-        /// The int is cast unchecked, so undefined numbers such as 4 or -1 are rejected by the
+        /// The int is cast unchecked, so undefined numbers such as 5 or -1 are rejected by the
         /// chained Enum.IsDefined test.
         /// </summary>
         public ApprovalState(int state)

@@ -1,3 +1,6 @@
+using System;
+using System.Collections.ObjectModel;
+using System.IO;
 using Selvalia.GeMA.Tools.Infrastructure;
 using Selvalia.GeMA.Tools.Generic;
 
@@ -23,7 +26,7 @@ namespace Selvalia.GeMA.Tools.Provider.CSW
         {
             // Always reports a remote source, whatever the address; callers can use this to tell
             // it apart from local file sources.
-            get { return TipoLocalizacaoFicheiro.remoto; }
+            get { return TipoLocalizacaoFicheiro.ServidorRemoto; }
         }
        
         public Autenticacao Autenticacao
@@ -53,6 +56,10 @@ namespace Selvalia.GeMA.Tools.Provider.CSW
         {
             get { return false;}
         }
+        public bool UtilizadorPodeAprovarRejeitar
+        {
+            get { return false; }
+        }
         
        #endregion
 
@@ -66,6 +73,76 @@ namespace Selvalia.GeMA.Tools.Provider.CSW
             _fabricaFormatoMetadados = fabricaFormatoMetadados;
             _caminhoFonteMetadados = caminhoFonteMetadados;
          }
+        #endregion
+
+        #region Operações que um catálogo não permite
+        // Os registos de uma pesquisa já chegam com o documento (009): nada mais se obtém,
+        // cria, grava ou aprova no catálogo.
+
+        public ObservableCollection<ContentorMetadados> Obtem_ContentoresMetadados()
+        {
+            throw new NotSupportedException();
+        }
+        public ObservableCollection<ContentorMetadados> Obtem_ContentoresMetadados(string caminhoContentorMetadados)
+        {
+            throw new NotSupportedException();
+        }
+        public FicheiroMetadados Obtem_FicheiroMetadadosNovo(string caminhoContentorMetadados, string filename)
+        {
+            throw new NotSupportedException();
+        }
+        public ObservableCollection<FicheiroMetadados> Obtem_FicheirosMetadados(string caminhoContentorMetadados)
+        {
+            throw new NotSupportedException();
+        }
+        public ObservableCollection<FicheiroMetadados> Obtem_FicheirosMetadadosAprovados(string caminhoContentorMetadados)
+        {
+            throw new NotSupportedException();
+        }
+        public string Obtem_ConteudoFicheiroMetadados(FicheiroMetadados metadataFile)
+        {
+            throw new NotSupportedException();
+        }
+        public DateTime Obtem_DataModificacaoFicheiro(FicheiroMetadados ficheiroMetadados)
+        {
+            throw new NotSupportedException();
+        }
+        public ApprovalState Obtem_EstadoAprovacao(FicheiroMetadados ficheiroMetadados)
+        {
+            throw new NotSupportedException();
+        }
+        public void SubmeteAlteracoes_FicheiroMetadados(FicheiroMetadados ficheiroMetadados)
+        {
+            throw new NotSupportedException();
+        }
+        public void UploadMetadataFiles(string containerPath, string[] filenames, Stream[] fileContentStreams, Action<string[]> fileExistsHandler, Action<int, bool> progressHandler)
+        {
+            throw new NotSupportedException();
+        }
+        public string Submete_Aprovacao(FicheiroMetadados ficheiroMetadados)
+        {
+            throw new NotSupportedException();
+        }
+        public void Cancela_Aprovacao(FicheiroMetadados ficheiroMetadados)
+        {
+            throw new NotSupportedException();
+        }
+        public void Aprova(FicheiroMetadados ficheiroMetadados)
+        {
+            throw new NotSupportedException();
+        }
+        public void Reprova(FicheiroMetadados ficheiroMetadados)
+        {
+            throw new NotSupportedException();
+        }
+        public void Elimina(FicheiroMetadados ficheiroMetadados)
+        {
+            throw new NotSupportedException();
+        }
+        public void RepoeAreaTrabalho(FicheiroMetadados ficheiroMetadados)
+        {
+            throw new NotSupportedException();
+        }
         #endregion
 
     }

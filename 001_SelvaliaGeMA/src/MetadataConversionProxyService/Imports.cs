@@ -81,7 +81,12 @@ namespace Selvalia.GeMA.MetadataConversionProxyService {
 
         public event System.EventHandler<ObtemMetadadosSemKeywordCompletedEventArgs> ObtemMetadadosSemKeywordCompleted;
         
-        public MetadataConversionProxyServiceClient() {
+        /// <summary>
+        /// Binding from ServicoWeb; the address comes from the appSettings key MetadataConversionProxyServiceUrl.
+        /// </summary>
+        public MetadataConversionProxyServiceClient() : 
+                base(global::Selvalia.GeMA.Tools.Generic.ServicoWeb.ObtemBinding_HttpBasico("MetadataConversionProxyService"),
+                     new System.ServiceModel.EndpointAddress(System.Configuration.ConfigurationManager.AppSettings["MetadataConversionProxyServiceUrl"])) {
         }
         
         public MetadataConversionProxyServiceClient(string endpointConfigurationName) : 
@@ -302,6 +307,74 @@ namespace Selvalia.GeMA.MetadataConversionProxyService {
                 this.onObtemMetadadosSemKeywordCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnObtemMetadadosSemKeywordCompleted);
             }
             base.InvokeAsync(this.onBeginObtemMetadadosSemKeywordDelegate, null, this.onEndObtemMetadadosSemKeywordDelegate, this.onObtemMetadadosSemKeywordCompletedDelegate, userState);
+        }
+    }
+    
+    public partial class ConverterMetadadosCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        public ConverterMetadadosCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public string Result {
+            get {
+                base.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    public partial class VerificarExistenciaFicheiroPublicadoMesmoIdentificadorCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        public VerificarExistenciaFicheiroPublicadoMesmoIdentificadorCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public bool Result {
+            get {
+                base.RaiseExceptionIfNecessary();
+                return ((bool)(this.results[0]));
+            }
+        }
+    }
+    
+    public partial class ObtemMetadadosKeywordCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        public ObtemMetadadosKeywordCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public Selvalia.GeMA.Tools.EdMInA.MetadataConversionProxyService.MetadataAttributes[] Result {
+            get {
+                base.RaiseExceptionIfNecessary();
+                return ((Selvalia.GeMA.Tools.EdMInA.MetadataConversionProxyService.MetadataAttributes[])(this.results[0]));
+            }
+        }
+    }
+    
+    public partial class ObtemMetadadosSemKeywordCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        public ObtemMetadadosSemKeywordCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public Selvalia.GeMA.Tools.EdMInA.MetadataConversionProxyService.MetadataAttributes[] Result {
+            get {
+                base.RaiseExceptionIfNecessary();
+                return ((Selvalia.GeMA.Tools.EdMInA.MetadataConversionProxyService.MetadataAttributes[])(this.results[0]));
+            }
         }
     }
 }

@@ -10,13 +10,14 @@ namespace Selvalia.GeMA.Tools.Provider.GeoDB
 {
     /// <summary>
     /// Metadata source backed by the geographic databases on one server. Each database is a
-    /// container and each feature class's metadata XML is a file. Only listing containers and
-    /// reading content are supported; approval, upload and search members throw or report false.
+    /// container and each feature class's metadata XML is a file. Listing, reading and saving are
+    /// supported; approval, upload and search members throw or report false.
     /// </summary>
     public class FonteMetadados_BaseDadosGeograficos : IFonteMetadados
     {
         private IFabrica_FormatoMetadados _fabricaFormatoMetadados;
         private string _caminhoFonteMetadados;
+        private Autenticacao _autenticacao;
 
         public IFabrica_FormatoMetadados FabricaFormatoMetadados
         {
@@ -31,8 +32,8 @@ namespace Selvalia.GeMA.Tools.Provider.GeoDB
 
         public Autenticacao Autenticacao
         {
-            get { throw new NotImplementedException(); }
-            set { throw new NotImplementedException(); }
+            get { return _autenticacao; }
+            set { _autenticacao = value; }
         }
 
         /// <summary>
@@ -100,9 +101,9 @@ namespace Selvalia.GeMA.Tools.Provider.GeoDB
                 
                 foreach (string gdb in gdbs)
                 {
-                    // The container path is the database name with a leading slash. For example,
-                    // database "Rede" becomes "/Rede".
-                    contentoresMetadados.Add(new ContentorMetadados(gdb, "/" + gdb, this));
+                    // The container path is the database name itself, so the directory part of a
+                    // file's path is the database name the reads and saves connect to.
+                    contentoresMetadados.Add(new ContentorMetadados(gdb, gdb, this));
                 }
 
                 return contentoresMetadados;
@@ -127,21 +128,30 @@ namespace Selvalia.GeMA.Tools.Provider.GeoDB
             }                                                            
         }
 
+        /// <summary>
+        /// A database holds no sub-containers.
+        /// </summary>
         public ObservableCollection<ContentorMetadados> Obtem_ContentoresMetadados(string caminhoContentorMetadados)
         {
-            throw new NotImplementedException();
+            return new ObservableCollection<ContentorMetadados>();
         }
 
         public FicheiroMetadados Obtem_FicheiroMetadadosNovo(string caminhoContentorMetadados, string filename)
         {
-            // A backslash joins the container path and the file name. This differs from the "/"
-            // prefix used for containers, so "/Rede" and "Rios" give "/Rede\Rios".
+            // A backslash joins the container path and the file name, so "Rede" and "Rios" give
+            // "Rede\Rios".
             return new FicheiroMetadados(this, caminhoContentorMetadados + "\\" + filename);
         }
 
+        /// <summary>
+        /// The files of a database are its feature classes.
+        /// </summary>
         public ObservableCollection<FicheiroMetadados> Obtem_FicheirosMetadados(string caminhoContentorMetadados)
         {
-            throw new NotImplementedException();
+            GeoDatabase gdb = new GeoDatabase(_caminhoFonteMetadados);
+
+            return new ObservableCollection<FicheiroMetadados>(gdb.ObterFeatureClasses_Lista(caminhoContentorMetadados)
+                .Select(nomeFeatureClass => Obtem_FicheiroMetadadosNovo(caminhoContentorMetadados, nomeFeatureClass)));
         }
 
         public ObservableCollection<FicheiroMetadados> Obtem_FicheirosMetadadosAprovados(string caminhoContentorMetadados)
@@ -174,7 +184,10 @@ namespace Selvalia.GeMA.Tools.Provider.GeoDB
 
         public void SubmeteAlteracoes_FicheiroMetadados(FicheiroMetadados ficheiroMetadados)
         {
-            throw new NotImplementedException();
+            GeoDatabase_Metadados gdb_metadados = new GeoDatabase_Metadados(_caminhoFonteMetadados);
+
+            // ArmazenarMetadados adds the XML declaration itself.
+            gdb_metadados.ArmazenarMetadados(ficheiroMetadados.CaminhoAbsolutoSemNomeFicheiroMetadados, ficheiroMetadados.NomeFicheiroMetadados, ficheiroMetadados.DocumentoX.Root.ToString());
         }
 
         public void  UploadMetadataFiles(string containerPath, string[] filenames, System.IO.Stream[] fileContentStreams, Action<string[]> fileExistsHandler, Action<int, bool> progressHandler)
