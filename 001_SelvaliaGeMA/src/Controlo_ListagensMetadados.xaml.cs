@@ -1,6 +1,5 @@
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using System.ServiceModel.Configuration;
 using System.Windows;
 using System.Windows.Controls;
 using Selvalia.GeMA.Tools.Generic;

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using System.Net;
+using System.Configuration;
 using Selvalia.GeMA.Tools.Infrastructure;
 using Selvalia.GeMA.Tools.Generic;
 using GeMA.Tools.Provider.SharePoint;
@@ -29,20 +30,26 @@ namespace GeMA.Tools.Provider.SMA
         /// </summary>
         private static readonly HttpClient httpClient = new HttpClient();
 
-        const string loginURL = @"https://metadata-server.example/login";
-        const string geMAVersionURL = @"https://metadata-server.example/gemaversion";
-        const string entitiesURL = @"https://metadata-server.example/entities";
+        /// <summary>
+        /// Read once from appSettings when the type loads, e.g. "http://127.0.0.1:18090" (no
+        /// trailing slash). The instance and the static calls all use it.
+        /// </summary>
+        static readonly string baseURL = ConfigurationManager.AppSettings["SMAPortalBaseUrl"];
+
+        static readonly string loginURL = baseURL + "/login";
+        static readonly string geMAVersionURL = baseURL + "/gemaversion";
+        static readonly string entitiesURL = baseURL + "/entities";
         /// <summary>
         /// The query string is completed by appending a value that has gone through EscapeUrlValue.
         /// </summary>
-        const string filesURL = @"https://metadata-server.example/files?f=";
-        const string approvedfilesinfoURL = @"https://metadata-server.example/approvedfilesinfo";
-        const string fileswithkeywordURL = @"https://metadata-server.example/fileswithkeyword?k=";
-        const string publicFilesURL = @"https://metadata-server.example/files?p=1&f=";
-        const string fileswithpropsURL = @"https://metadata-server.example/fileswithprops?f=";
-        const string fileURL = @"https://metadata-server.example/file";
-        const string filePropURL = @"https://metadata-server.example/fileprop";
-        const string changeStatusURL = @"https://metadata-server.example/changestatus";
+        static readonly string filesURL = baseURL + "/files?f=";
+        static readonly string approvedfilesinfoURL = baseURL + "/approvedfilesinfo";
+        static readonly string fileswithkeywordURL = baseURL + "/fileswithkeyword?k=";
+        static readonly string publicFilesURL = baseURL + "/files?p=1&f=";
+        static readonly string fileswithpropsURL = baseURL + "/fileswithprops?f=";
+        static readonly string fileURL = baseURL + "/file";
+        static readonly string filePropURL = baseURL + "/fileprop";
+        static readonly string changeStatusURL = baseURL + "/changestatus";
 
         Autenticacao autenticacao;
         string token;
