@@ -109,5 +109,14 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         }
 
         protected abstract void RemoveSubObjecto();
+
+        /// <summary>
+        /// Values are written through the property path, not through this method, which never
+        /// assigns and always returns false.
+        /// </summary>
+        public bool AtribuiValor(string valorAtribuir)
+        {
+            return false;
+        }
     }
 }

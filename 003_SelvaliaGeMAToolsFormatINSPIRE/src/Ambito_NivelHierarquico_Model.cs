@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using Selvalia.GeMA.Tools.Infrastructure;
-using Selvalia.GeMA.Tools.Format.INSPIRE.Localizations;
-using Selvalia.GeMA.ToolOutput;
 using Selvalia.GeMA.Tools.Format.INSPIRE.GMD;
 using Selvalia.GeMA.Tools.Format.INSPIRE.GCO;
 

@@ -56,6 +56,19 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 			return "CI_Date.date.Date";
 		}
 
+		/// <summary>
+		/// Writes into the first revision date. Returns false when there is none, so Adiciona must run
+		/// first.
+		/// </summary>
+		public bool AtribuiValor(string valorAtribuir)
+		{
+			var data = FiltraBindingSource() as CI_Date_PropertyType;
+			if (data == null)
+				return false;
+			data.CI_Date.date.Date = valorAtribuir;
+			return true;
+		}
+
 		public bool ObjectoExistente()
 		{
 			try {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Selvalia.GeMA.Tools.Infrastructure;
-using Selvalia.GeMA.Tools.Format.INSPIRE.Localizations;
-using Selvalia.GeMA.ToolOutput;
 using Selvalia.GeMA.Tools.Format.INSPIRE.GMD;
 using System.Collections.Specialized;
 using Selvalia.GeMA.Tools.Format.INSPIRE.GCO;

@@ -1,6 +1,4 @@
 using Selvalia.GeMA.Tools.Infrastructure;
-using Selvalia.GeMA.Tools.Format.INSPIRE.Localizations;
-using Selvalia.GeMA.ToolOutput;
 using Selvalia.GeMA.Tools.Format.INSPIRE.GMD;
 using Selvalia.GeMA.Tools.Format.INSPIRE.GCO;
 

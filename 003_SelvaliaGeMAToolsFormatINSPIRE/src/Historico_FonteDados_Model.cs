@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Selvalia.GeMA.Tools.Infrastructure;
-using Selvalia.GeMA.ToolOutput;
 using Selvalia.GeMA.Tools.Format.INSPIRE.GMD;
-using Selvalia.GeMA.Tools.Format.INSPIRE.Localizations;
 using Selvalia.GeMA.Tools.Format.INSPIRE.GCO;
 
 namespace Selvalia.GeMA.Tools.Format.INSPIRE

@@ -233,6 +233,26 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
                 return this.ElementosCompostos.Where(a => a.Contexto == contexto).First().ToList();
         }
 
+        public void CriaObjecto()
+        {
+            throw new System.NotSupportedException();
+        }
+
+        public bool ObjectoExistente()
+        {
+            throw new System.NotSupportedException();
+        }
+
+        public object ObtemContexto()
+        {
+            throw new System.NotSupportedException();
+        }
+
+        public string ObtemPropertyPath()
+        {
+            throw new System.NotSupportedException();
+        }
+
         public string Valida()
         {
             return string.Empty;

@@ -7,7 +7,6 @@ using Selvalia.GeMA.Tools.Format.INSPIRE;
 using Selvalia.GeMA.Tools.Format.INSPIRE.GMD;
 using Selvalia.GeMA.Tools.Format.INSPIRE.GCO;
 using Selvalia.GeMA.Tools.Infrastructure;
-using Selvalia.GeMA.Tools.Converters;
 
 namespace Selvalia.GeMA.Tools.Format.INSPIRE
 {

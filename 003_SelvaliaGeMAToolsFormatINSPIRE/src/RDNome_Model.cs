@@ -122,6 +122,15 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
                 }
             }
         }
+
+        /// <summary>
+        /// Values are written through the property path, not through this method, which never
+        /// assigns and always returns false.
+        /// </summary>
+        public bool AtribuiValor(string valorAtribuir)
+        {
+            return false;
+        }
     }
 
     /// <summary>

@@ -60,5 +60,17 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         }
 
         #endregion IModel Members
+
+        #region IPreenchimentoModel Members
+
+        public bool AtribuiValor(string valorAtribuir)
+        {
+            // Builds the description when missing, so assigning works on an empty element.
+            CriaObjecto();
+            contextoBase.AbstractDQ_Element.measureDescription.CharacterString = valorAtribuir;
+            return true;
+        }
+
+        #endregion IPreenchimentoModel Members
     }
 }

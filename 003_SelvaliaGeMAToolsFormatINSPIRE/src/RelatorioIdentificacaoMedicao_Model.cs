@@ -79,5 +79,17 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         }
 
         #endregion IModel Members
+
+        #region IPreenchimentoModel Members
+
+        public bool AtribuiValor(string valorAtribuir)
+        {
+            // Builds the identifier chain when missing, so assigning works on an empty element.
+            CriaObjecto();
+            contextoBase.AbstractDQ_Element.measureIdentification.MD_Identifier.code.CharacterString = valorAtribuir;
+            return true;
+        }
+
+        #endregion IPreenchimentoModel Members
     }
 }

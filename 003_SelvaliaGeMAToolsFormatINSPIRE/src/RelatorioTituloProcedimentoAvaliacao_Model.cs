@@ -88,5 +88,17 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         }
 
         #endregion IModel Members
+
+        #region IPreenchimentoModel Members
+
+        public bool AtribuiValor(string valorAtribuir)
+        {
+            // Builds the citation chain when missing, so assigning works on an empty element.
+            CriaObjecto();
+            contextoBase.AbstractDQ_Element.evaluationProcedure.CI_Citation.title.CharacterString = valorAtribuir;
+            return true;
+        }
+
+        #endregion IPreenchimentoModel Members
     }
 }

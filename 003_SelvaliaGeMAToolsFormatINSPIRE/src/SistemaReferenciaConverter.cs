@@ -29,9 +29,10 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
             // only by the pair.
             if(rsIdent != null && rsIdent.code != null && rsIdent.codeSpace != null && !string.IsNullOrEmpty(rsIdent.code.CharacterString) && !string.IsNullOrEmpty(rsIdent.codeSpace.CharacterString))
             {
-                // Code and namespace compare ignoring case and outer spaces; the first matching
-                // entry is used.
-                var sistemaCoordenadas = SistemasCoordenadas.ListaSistemasCoordenadas.Where(a => a.Codigo.Equals(rsIdent.code.CharacterString.Trim(), System.StringComparison.OrdinalIgnoreCase)
+                // Code and namespace compare ignoring case and outer spaces; the code is compared
+                // by its last '/' segment, so a loaded opengis URI matches its short code. The
+                // first matching entry is used.
+                var sistemaCoordenadas = SistemasCoordenadas.ListaSistemasCoordenadas.Where(a => a.Codigo.Equals(rsIdent.code.CharacterString.Trim().Substring(rsIdent.code.CharacterString.Trim().LastIndexOf('/') + 1), System.StringComparison.OrdinalIgnoreCase)
                     && a.EspacoNome.Equals(rsIdent.codeSpace.CharacterString.Trim(), StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
 
                 if(sistemaCoordenadas != null)

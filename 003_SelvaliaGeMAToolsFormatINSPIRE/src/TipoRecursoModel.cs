@@ -25,7 +25,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         #endregion
 
         #region Drops
-        private TipoRecursoConverter _converter = new TipoRecursoConverter();
+        private TipoRecursoConverter _converter;
         #endregion
 
         #region Construtor
@@ -50,9 +50,13 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         {
             return "codeListValue";
         }
+        /// <summary>
+        /// Made on first use: the converter is a WPF type, and saving reads the resource type
+        /// through this model without it.
+        /// </summary>
         private TipoRecursoConverter Converter
         {
-            get { return _converter; }
+            get { return _converter ?? (_converter = new TipoRecursoConverter()); }
         }
         public object ObtemConversor()
         {

@@ -18,6 +18,7 @@ namespace Selvalia.GeMA.Tests
     /// chave SMAPortalBaseUrl do App.config, sobre uma cópia de Data/SMA: entidades DRA (área de
     /// trabalho rios.xml ISO 19139 e solos.xml FGDC; aprovado lagoas.xml) e SRM (vazia).
     /// </summary>
+    [Collection("Portal SMA")]
     public class FonteSMATests : IDisposable
     {
         readonly string _pasta = Path.Combine(Path.GetTempPath(), "gema-sma-" + Guid.NewGuid().ToString("N"));

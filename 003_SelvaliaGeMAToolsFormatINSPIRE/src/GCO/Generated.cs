@@ -607,4 +607,78 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE.GCO
 		/// <remarks/>
 		public UnlimitedInteger_PropertyType upper { get; set; }
 	}
+	
+	/// <remarks/>
+	[System.SerializableAttribute()]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.isotc211.org/2005/gco")]
+	public class Multiplicity_Type : AbstractObject_Type
+	{
+	}
+	
+	/// <remarks/>
+	[System.SerializableAttribute()]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.isotc211.org/2005/gco")]
+	public class ObjectReference_PropertyType
+	{
+	}
+	
+	/// <remarks/>
+	[System.SerializableAttribute()]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.isotc211.org/2005/gco")]
+	public class Real_PropertyType
+	{
+		/// <remarks/>
+		public double Real { get; set; }
+		
+		/// <remarks/>
+		[System.Xml.Serialization.XmlIgnoreAttribute()]
+		public bool RealSpecified { get; set; }
+	}
+	
+	/// <remarks/>
+	[System.SerializableAttribute()]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.isotc211.org/2005/gco")]
+	public class Record_PropertyType
+	{
+		/// <remarks/>
+		public object Record { get; set; }
+	}
+	
+	/// <remarks/>
+	[System.SerializableAttribute()]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.isotc211.org/2005/gco")]
+	public class RecordType_PropertyType
+	{
+		/// <remarks/>
+		public RecordType_Type RecordType { get; set; }
+	}
+	
+	/// <remarks/>
+	[System.SerializableAttribute()]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.isotc211.org/2005/gco")]
+	[System.Xml.Serialization.XmlRootAttribute("RecordType", Namespace="http://www.isotc211.org/2005/gco", IsNullable=false)]
+	public class RecordType_Type
+	{
+		/// <remarks/>
+		[System.Xml.Serialization.XmlTextAttribute()]
+		public string Value { get; set; }
+	}
+	
+	/// <remarks/>
+	[System.SerializableAttribute()]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.isotc211.org/2005/gco")]
+	public class TypeName_PropertyType
+	{
+		/// <summary>
+		/// gco:TypeName_Type has one class, GMD.TypeName_Type, which AbstractObject_Type also includes.
+		/// </summary>
+		public Selvalia.GeMA.Tools.Format.INSPIRE.GMD.TypeName_Type TypeName { get; set; }
+	}
+	
+	/// <remarks/>
+	[System.SerializableAttribute()]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.isotc211.org/2005/gco")]
+	public class UnlimitedInteger_PropertyType
+	{
+	}
 	}

@@ -10,6 +10,12 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE.GMD
 	public class RS_Identifier_Type : MD_Identifier_Type
 	{
 		
+		[XmlElement(Namespace="http://www.isotc211.org/2005/gmd")]
+		public CharacterString_PropertyType codeSpace
+		{
+			get; set; 
+		}
+		
 		/// <summary>
 		/// Written after the inherited identifier elements, because the serializer emits base-class
 		/// members first.

@@ -7,7 +7,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE.GMX {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.isotc211.org/2005/gmx")]
     [System.Xml.Serialization.XmlRootAttribute("ML_ConcatenatedOperation", Namespace="http://www.isotc211.org/2005/gmx", IsNullable=false)]
-    public partial class ML_ConcatenatedOperation_Type : ConcatenatedOperationType {
+    public partial class ML_ConcatenatedOperation_Type : Selvalia.GeMA.Tools.Format.INSPIRE.GML.ConcatenatedOperationType {
         
         /// <summary>
         /// Null when the operation has no alternativeExpression elements. Check for null before

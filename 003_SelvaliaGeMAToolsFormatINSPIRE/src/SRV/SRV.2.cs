@@ -612,4 +612,10 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE.SRV
             set;
         }
     }
+    
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.isotc211.org/2005/srv")]
+    public class SV_Service_Type : Selvalia.GeMA.Tools.Format.INSPIRE.GCO.AbstractObject_Type {
+    }
 }

@@ -525,4 +525,22 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE.SRV {
 			set;
 		}
 	}
+
+	[System.SerializableAttribute()]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.isotc211.org/2005/srv")]
+	public enum SV_OperationModel_Type
+	{
+		@object,
+		message,
+	}
+
+	[System.SerializableAttribute()]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.isotc211.org/2005/srv")]
+	public enum SV_ParameterDirection_Type
+	{
+		@in,
+		@out,
+		[System.Xml.Serialization.XmlEnumAttribute("in/out")]
+		inout,
+	}
 }

@@ -1,0 +1,12 @@
+using System;
+using System.Xml.Serialization;
+
+namespace Selvalia.GeMA.Tools.Format.INSPIRE.GMD
+{
+	[Serializable]
+	[XmlType(Namespace="http://www.isotc211.org/2005/gmd")]
+	public class CI_Date_PropertyType
+	{
+		public CI_Date_Type CI_Date { get; set; }
+	}
+}

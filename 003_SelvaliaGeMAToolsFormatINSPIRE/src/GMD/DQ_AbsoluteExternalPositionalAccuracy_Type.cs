@@ -1,0 +1,11 @@
+using System;
+using System.Xml.Serialization;
+
+namespace Selvalia.GeMA.Tools.Format.INSPIRE.GMD
+{
+	[Serializable]
+	[XmlType(Namespace="http://www.isotc211.org/2005/gmd")]
+	public class DQ_AbsoluteExternalPositionalAccuracy_Type : AbstractDQ_PositionalAccuracy_Type
+	{
+	}
+}

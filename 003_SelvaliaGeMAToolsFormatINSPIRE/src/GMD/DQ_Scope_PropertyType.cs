@@ -1,0 +1,12 @@
+using System;
+using System.Xml.Serialization;
+
+namespace Selvalia.GeMA.Tools.Format.INSPIRE.GMD
+{
+	[Serializable]
+	[XmlType(Namespace="http://www.isotc211.org/2005/gmd")]
+	public class DQ_Scope_PropertyType
+	{
+		public DQ_Scope_Type DQ_Scope { get; set; }
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Xml.Serialization;
+
+namespace Selvalia.GeMA.Tools.Format.INSPIRE.GMD
+{
+	[Serializable]
+	[XmlType(Namespace="http://www.isotc211.org/2005/gmd")]
+	public class MD_Distribution_PropertyType
+	{
+		
+		public MD_Distribution_Type MD_Distribution
+		{
+			get; set; 
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Xml.Serialization;
+
+namespace Selvalia.GeMA.Tools.Format.INSPIRE.GMD
+{
+	[Serializable]
+	[XmlType(Namespace="http://www.isotc211.org/2005/gmd")]
+	public class URL_PropertyType
+	{
+		
+		[XmlElement(DataType="anyURI")]
+		public string URL
+		{
+			get; set; 
+		}
+	}
+}

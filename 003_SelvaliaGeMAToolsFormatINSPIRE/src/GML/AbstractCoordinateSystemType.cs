@@ -1,0 +1,10 @@
+namespace Selvalia.GeMA.Tools.Format.INSPIRE.GML {
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.opengis.net/gml")]
+    public abstract class AbstractCoordinateSystemType : IdentifiedObjectType {
+        
+        [System.Xml.Serialization.XmlElementAttribute("axis")]
+        public CoordinateSystemAxisPropertyType[] axis { get; set; }
+    }
+}

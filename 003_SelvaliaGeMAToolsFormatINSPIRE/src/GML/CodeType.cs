@@ -1,0 +1,13 @@
+namespace Selvalia.GeMA.Tools.Format.INSPIRE.GML {
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.opengis.net/gml")]
+    public class CodeType {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="anyURI")]
+        public string codeSpace { get; set; }
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value { get; set; }
+    }
+}

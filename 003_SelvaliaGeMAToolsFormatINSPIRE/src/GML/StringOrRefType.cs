@@ -1,0 +1,10 @@
+namespace Selvalia.GeMA.Tools.Format.INSPIRE.GML {
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.opengis.net/gml")]
+    public class StringOrRefType {
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Selvalia.GeMA.Tools.Format.INSPIRE.GML {
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.opengis.net/gml")]
+    public class UnitOfMeasureType {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string uom { get; set; }
+    }
+}

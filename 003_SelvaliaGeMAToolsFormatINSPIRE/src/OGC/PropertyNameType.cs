@@ -1,0 +1,19 @@
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace Selvalia.GeMA.Tools.Format.INSPIRE.OGC
+{
+	[System.Diagnostics.DebuggerStepThrough()]
+	[Serializable()]
+	[XmlType(Namespace="http://www.opengis.net/ogc")]
+	public class PropertyNameType : ExpressionType
+	{
+		
+		[XmlText()]
+		public string[] Text
+		{
+			get; set; 
+		}
+	}
+}
