@@ -42,7 +42,7 @@ namespace Selvalia.GeMA
         /// </summary>
         public static readonly string URLIDEiA = ConfigurationManager.AppSettings["SharePointMetadataBaseUrl"];
         public static readonly string RelativePathIDEiAEntidades = ConfigurationManager.AppSettings["SharePointMetadataContainerRelativePath"];
-        private static readonly string URLPesquisaMetadadosINSPIRE = string.Empty;
+        private static readonly string URLPesquisaMetadadosINSPIRE = ConfigurationManager.AppSettings["CSWProxyServiceUrl"];
 
         #region Propriedades
 
@@ -651,7 +651,7 @@ namespace Selvalia.GeMA
                     {
                         ActualizaVisibilidade_ElementoInterfaceUtilizador(fonteMetadados.PermiteObterContentores, itemArvore_FonteMetadadosView.Botao_Refresh);
                     }
-                    ActualizaVisibilidade_ElementoInterfaceUtilizador(false, ControloBotoes.Botao_Pesquisar);
+                    ActualizaVisibilidade_ElementoInterfaceUtilizador(fonteMetadados.PermitePesquisar, ControloBotoes.Botao_Pesquisar);
                     ActualizaVisibilidade_ElementoInterfaceUtilizador(false, ControloBotoes.Botao_Listar);
                     ActualizaVisibilidade_ElementoInterfaceUtilizador(false, ControloBotoes.Botao_Criar);
                     ActualizaVisibilidade_ElementoInterfaceUtilizador(false, ControloBotoes.Botao_Carregar);

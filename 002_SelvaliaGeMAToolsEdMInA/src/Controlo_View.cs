@@ -188,6 +188,11 @@ namespace Selvalia.GeMA.Tools.EdMInA
         public Seleccao_View(string nomeElemento, ISeleccaoViewModel seleccaoViewModel, bool obrigatorio, bool apenasLeitura) : this(nomeElemento, seleccaoViewModel, obrigatorio, apenasLeitura, apenasLeitura) {
         }
 
+        // taguear é passado por nome (Fabrica_ControloMetadados, sempre false) e não altera o controlo;
+        // bool? apenas para que esta assinatura difira da do construtor seguinte.
+        public Seleccao_View(string nomeElemento, ISeleccaoViewModel seleccaoViewModel, bool? taguear, bool obrigatorio, bool apenasLeitura) : this(nomeElemento, seleccaoViewModel, obrigatorio, apenasLeitura) {
+        }
+
         public Seleccao_View(string nomeElemento, ISeleccaoViewModel seleccaoViewModel, bool obrigatorio, bool apenasLeitura, bool botoesAdicionarRemoverApenasLeitura)
             : base(nomeElemento, obrigatorio, seleccaoViewModel.ObjectosXML) {
 

@@ -11,11 +11,8 @@ using System.Windows.Input;
 using System.Collections;
 using System.Linq;
 using System.Reflection;
-using Selvalia.GeMA.Tools.Generic.Exceptions;
-using Selvalia.GeMA.Tools.Infrastructure.UserInterface;
 using System.Windows.Media.Animation;
 using System.Xaml;
-using Selvalia.GeMA.Tools.EdMInA.Utilitarios;
 namespace Selvalia.GeMA.Tools.EdMInA
 {
     /// <summary>

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using Selvalia.GeMA.Tools.Generic.UserInterface;
-using Selvalia.GeMA.Tools.Generic.Exceptions;
 using System.Windows.Controls.Primitives;
-using Selvalia.GeMA.Tools.Infrastructure.UserInterface;
 
 namespace Selvalia.GeMA.Tools.EdMInA
 {    

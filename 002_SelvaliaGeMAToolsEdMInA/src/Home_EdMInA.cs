@@ -5,7 +5,6 @@ using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using Selvalia.GeMA.Tools.Infrastructure;
-using GeMA.Tools.Provider.SMA.Domain_Transient;
 using System.ServiceModel;
 using System.Windows.Markup;
 

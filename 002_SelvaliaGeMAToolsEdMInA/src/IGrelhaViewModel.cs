@@ -62,6 +62,10 @@ namespace Selvalia.GeMA.Tools.EdMInA
         /// </summary>
         /// <param name="itemGrelha"></param>
         /// <param name="valor"></param>
-        void AtribuiValor(DataGrid grelha, object itemGrelha, string valor);
+        void AtribuiValor(DataGrid grelha, object itemGrelha, string valor)
+        {
+            // Só a EscalaEquivalente atribui valores assim; nas restantes grelhas a chamada lança excepção.
+            throw new System.NotSupportedException();
+        }
     }
 }

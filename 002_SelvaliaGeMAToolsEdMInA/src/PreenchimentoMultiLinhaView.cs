@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Selvalia.GeMA.Tools.Generic.UserInterface;
-using Selvalia.GeMA.Tools.Generic.Exceptions;
-using Selvalia.GeMA.Tools.Infrastructure.UserInterface;
 
 namespace Selvalia.GeMA.Tools.EdMInA
 {

@@ -145,7 +145,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
         /// <summary>
         /// Assumes the group holds exactly this layout: index 0 is a text citation, 1 is a date
-        /// picker, 2 is a text comment, with matching view models.
+        /// picker, 2 is a text comment; their view models are at 0, 1 and 3 (2 is the date type).
         /// </summary>
         private Button CreateFillValuesAutomaticallyButton(List<IControlo> controls, List<IViewModel> controlsViewModels)
         {
@@ -202,8 +202,8 @@ namespace Selvalia.GeMA.Tools.EdMInA
                 controls[1].AtribuiConteudo();
                 controls[1].FoiAlterado = true;
                 (controls[1] as EscolhaDataView).EscolhaData.Focusable = false;
-                if (!controlsViewModels[2].ObjectoExistente())
-                    controlsViewModels[2].CriaObjecto();
+                if (!controlsViewModels[3].ObjectoExistente())
+                    controlsViewModels[3].CriaObjecto();
                 string generalCommentsINSPIRE = "Ver a especificação citada.";
                 controls[2].Valor = generalCommentsINSPIRE;
                 controls[2].ActualizaDataContext();

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
-using System.Windows.Data;
 
 namespace Selvalia.GeMA.Tools.Infrastructure
 {
-    public class CodificacaoCaracteres_Converter : IValueConverter
+    public class CodificacaoCaracteres_Converter : DicionarioCodigosConverter
     {
         public static readonly Dictionary<String, String> codificacaoCaracteres = new Dictionary<string, string>
             {
@@ -39,27 +37,8 @@ namespace Selvalia.GeMA.Tools.Infrastructure
                 { "GB2312", "GB2312" }
             };
 
-        #region IValueConverter Members
-
-        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        public CodificacaoCaracteres_Converter() : base(codificacaoCaracteres)
         {
-            if (value == null) return null;
-
-            if (!(value is string))
-            {
-                value = value.ToString();
-                if (string.IsNullOrEmpty((string) value)) return null;
-            }
-
-            // The code is matched trimmed and ignoring case; an unknown code gives null.
-            return codificacaoCaracteres.Where(a => a.Key.Equals(((string)value).Trim(), StringComparison.OrdinalIgnoreCase)).Select(a => a.Value).FirstOrDefault();
         }
-
-        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
-        {
-            return codificacaoCaracteres.Where(a => a.Value == value as string).Select(a => a.Key).FirstOrDefault();
-        }
-
-        #endregion
     }
 }

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
-using System.Windows.Data;
 
 namespace Selvalia.GeMA.Tools.Infrastructure
 {
-    public class ManutencaoRecursoConverter : IValueConverter
+    public class ManutencaoRecursoConverter : DicionarioCodigosConverter
     {
         public static readonly Dictionary<String, String> frequenciasManutencao = new Dictionary<string, string>
             {
@@ -23,27 +21,8 @@ namespace Selvalia.GeMA.Tools.Infrastructure
                 { "unknown", Constantes.FrequenciaManutencao_Desconhecida }
             };
 
-        #region IValueConverter Members
-
-        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        public ManutencaoRecursoConverter() : base(frequenciasManutencao)
         {
-            if (value == null) return null;
-
-            if (!(value is string))
-            {
-                value = value.ToString();
-                if (string.IsNullOrEmpty((string) value)) return null;
-            }
-
-            // The code is matched trimmed and ignoring case; an unknown code gives null.
-            return frequenciasManutencao.Where(a => a.Key.Equals(((string)value).Trim(), StringComparison.OrdinalIgnoreCase)).Select(a => a.Value).FirstOrDefault();
         }
-
-        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
-        {
-            return frequenciasManutencao.Where(a => a.Value == value as string).Select(a => a.Key).FirstOrDefault();
-        }
-
-        #endregion
     }
 }

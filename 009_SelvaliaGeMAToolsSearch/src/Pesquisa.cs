@@ -55,7 +55,7 @@ namespace Selvalia.GeMA.Tools.Search
             try
             {
                 _textoPesquisa = textoPesquisar;
-                xmlPesquisa = Obtem_XMLPesquisaSimples(_textoPesquisa, "http://www.isotc211.org/2005/gmd");
+                xmlPesquisa = Obtem_XMLPesquisaSimples(_textoPesquisa, "http://www.isotc211.org/2005/gmd", _numeroMaximoResultados);
                 Inicia_PesquisaAux();
             }
             catch (Exception e)
@@ -157,13 +157,10 @@ namespace Selvalia.GeMA.Tools.Search
 
             if (mensagemErro != string.Empty)
             {
-                // Both the exceptionCode and locator attributes are read here without a null
-                // check, so a report lacking either one throws instead of showing mensagemErro.
-                if (resultadosX.Root.Element(XName.Get("{http://www.opengis.net/ows}Exception")).Attribute(XName.Get("exceptionCode")).Value.Equals("InvalidParameterValue", StringComparison.CurrentCultureIgnoreCase)
-                    && resultadosX.Root.Element(XName.Get("{http://www.opengis.net/ows}Exception")).Attribute(XName.Get("locator")).Value.Equals("outputSchema", StringComparison.CurrentCultureIgnoreCase)
-                    )
+                string xmlPesquisaOutputSchemaCSW = ObtemXMLPesquisa_OutputSchemaCSW(resultadosX, xmlPesquisa);
+                if (xmlPesquisaOutputSchemaCSW != null)
                 {
-                    xmlPesquisa = xmlPesquisa.Replace("outputSchema=\"" + "http://www.isotc211.org/2005/gmd" + "\"", "outputSchema=\"" + "http://www.opengis.net/cat/csw/2.0.2" + "\"");
+                    xmlPesquisa = xmlPesquisaOutputSchemaCSW;
                     Inicia_PesquisaAux();
                 }
                 else
@@ -180,6 +177,23 @@ namespace Selvalia.GeMA.Tools.Search
                     default: break;
                 }
             }
+        }
+
+        /// <summary>
+        /// The request asking for csw:Record instead of gmd, when the report refuses its outputSchema; null for any
+        /// other report.
+        /// </summary>
+        internal static string ObtemXMLPesquisa_OutputSchemaCSW(XDocument resultadosX, string xmlPesquisa)
+        {
+            // Both the exceptionCode and locator attributes are read here without a null
+            // check, so a report lacking either one throws instead of showing mensagemErro.
+            if (resultadosX.Root.Element(XName.Get("{http://www.opengis.net/ows}Exception")).Attribute(XName.Get("exceptionCode")).Value.Equals("InvalidParameterValue", StringComparison.CurrentCultureIgnoreCase)
+                && resultadosX.Root.Element(XName.Get("{http://www.opengis.net/ows}Exception")).Attribute(XName.Get("locator")).Value.Equals("outputSchema", StringComparison.CurrentCultureIgnoreCase)
+                )
+            {
+                return xmlPesquisa.Replace("outputSchema=\"" + "http://www.isotc211.org/2005/gmd" + "\"", "outputSchema=\"" + "http://www.opengis.net/cat/csw/2.0.2" + "\"");
+            }
+            return null;
         }
 
         private void TrataResultados_GetRecordByIdResponse(XDocument resultadosX)
@@ -203,10 +217,6 @@ namespace Selvalia.GeMA.Tools.Search
             (MainPage_PesquisaMetadados.painelNumeroResultados.Children[1] as System.Windows.Controls.TextBlock).Text = numeroResultados.ToString();
 
 
-            // The records are taken as the children of the last child of the first element, which
-            // is the root itself. A response with no SearchResults element therefore yields an
-            // empty list or the wrong element.
-            List<XElement> listaResultadosX = (resultadosX.Elements().First().Elements().Last().Elements()).ToList();
             string temporaryFilesDirectory;
             // _textoPesquisa is set only by the simple search, so a later advanced search on the
             // same instance still picks the simple-search label.
@@ -218,17 +228,21 @@ namespace Selvalia.GeMA.Tools.Search
             {
                 temporaryFilesDirectory = "Resultados Pesquisa Avançada";
             }
-            _mainPagePesquisaMetadados.ListaFicheirosMetadados = ObtemFicheirosMetadados(listaResultadosX);
+            _mainPagePesquisaMetadados.ListaFicheirosMetadados = ObtemFicheirosMetadados(_mainPagePesquisaMetadados.FonteMetadados, resultadosX);
         }
 
-        private ObservableCollection<FicheiroMetadados> ObtemFicheirosMetadados(List<XElement> resultados)
+        internal static ObservableCollection<FicheiroMetadados> ObtemFicheirosMetadados(IFonteMetadados fonteMetadados, XDocument resultadosX)
         {
+            // The records are taken as the children of the last child of the first element, which
+            // is the root itself. A response with no SearchResults element therefore yields an
+            // empty list or the wrong element.
+            List<XElement> resultados = (resultadosX.Elements().First().Elements().Last().Elements()).ToList();
             ObservableCollection<FicheiroMetadados> ficheirosMetadados = new ObservableCollection<FicheiroMetadados>();
             foreach (var resultado in resultados)
             {
                 // Each record element is reloaded as its own XDocument so that every
                 // FicheiroMetadados holds a standalone document.
-                ficheirosMetadados.Add(new FicheiroMetadados(_mainPagePesquisaMetadados.FonteMetadados, XDocument.Load(resultado.CreateReader(ReaderOptions.None))));
+                ficheirosMetadados.Add(new FicheiroMetadados(fonteMetadados, XDocument.Load(resultado.CreateReader(ReaderOptions.None))));
             }
             return ficheirosMetadados;
         }
@@ -363,7 +377,7 @@ namespace Selvalia.GeMA.Tools.Search
             }
         }
         
-        private string Obtem_XMLPesquisaSimples(string textoPesquisar, string outputSchema)
+        internal static string Obtem_XMLPesquisaSimples(string textoPesquisar, string outputSchema, int numeroMaximoResultados)
         {
             GetRecordsType getRecordsTypeObject = new GetRecordsType()
             {
@@ -371,7 +385,7 @@ namespace Selvalia.GeMA.Tools.Search
                 version = "2.0.2",
                 resultType = ResultType1.results,
                 outputSchema = outputSchema,
-                maxRecords = _numeroMaximoResultados.ToString(),
+                maxRecords = numeroMaximoResultados.ToString(),
                 Item = new QueryType()
                 {
                     typeNames = new XmlQualifiedName[] { new XmlQualifiedName("Record", "http://www.opengis.net/cat/csw/2.0.2") },
@@ -421,7 +435,7 @@ namespace Selvalia.GeMA.Tools.Search
         /// </summary>
         private string Obtem_XMLPesquisaAvancada(TreeView Arvore_PesquisaAvancada)
         {
-            string stringInicio = Obtem_StringInicioPesquisaXML();
+            string stringInicio = Obtem_StringInicioPesquisaXML(_numeroMaximoResultados);
             string stringFim = Obtem_StringFimPesquisaXML();
 
             // Only Items[0] is used, so the tree must have exactly one root condition. An empty
@@ -558,7 +572,7 @@ namespace Selvalia.GeMA.Tools.Search
             return nomeElementoPropertyIs;
         }
 
-        private string ObtemXML_OGCBBOX(Envelope extentMapa)
+        internal static string ObtemXML_OGCBBOX(Envelope extentMapa)
         {
             string bboxXML = "<ogc:BBOX>";
             bboxXML += "<ogc:PropertyName>ows:BoundingBox</ogc:PropertyName>";
@@ -605,13 +619,13 @@ namespace Selvalia.GeMA.Tools.Search
             return propertyNameXML;
         }
 
-        private static string Obtem_StringFimPesquisaXML()
+        internal static string Obtem_StringFimPesquisaXML()
         {
             string stringFim = "</ogc:Filter> </csw:Constraint> </csw:Query> </csw:GetRecords>";
             return stringFim;
         }
 
-        private string Obtem_StringInicioPesquisaXML()
+        internal static string Obtem_StringInicioPesquisaXML(int numeroMaximoResultados)
         {
             string stringInicio = "<csw:GetRecords " +
                       "xmlns:ows=\"http://www.opengis.net/ows\" " +
@@ -629,7 +643,7 @@ namespace Selvalia.GeMA.Tools.Search
                       "maxRecords=\"";
             // maxRecords is the only value inserted between the fixed fragments of the opening
             // text.
-            stringInicio += _numeroMaximoResultados.ToString();
+            stringInicio += numeroMaximoResultados.ToString();
             stringInicio += "\" " +
                       "xmlns:csw=\"http://www.opengis.net/cat/csw/2.0.2\">" +
                       "<csw:Query typeNames=\"gmd:MD_Metadata\"> " + 

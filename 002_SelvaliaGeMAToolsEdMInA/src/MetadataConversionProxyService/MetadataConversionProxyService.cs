@@ -9,11 +9,12 @@ namespace Selvalia.GeMA.Tools.EdMInA.MetadataConversionProxyService
     public class MetadataConversionProxyServiceClient : System.ServiceModel.ClientBase<IMetadataConversionProxyService>, IMetadataConversionProxyService
     {
         /// <summary>
-        /// With no arguments, the endpoint is taken from configuration. It throws
-        /// InvalidOperationException when there is no client endpoint for this contract, or more
-        /// than one.
+        /// Binding from ServicoWeb; the address comes from the appSettings key MetadataConversionProxyServiceUrl.
         /// </summary>
         public MetadataConversionProxyServiceClient()
+            :
+                base(global::Selvalia.GeMA.Tools.Generic.ServicoWeb.ObtemBinding_HttpBasico("MetadataConversionProxyService"),
+                     new System.ServiceModel.EndpointAddress(System.Configuration.ConfigurationManager.AppSettings["MetadataConversionProxyServiceUrl"]))
         {
         }
 

@@ -1,0 +1,115 @@
+// Stands in for the ESRI ArcGIS API for WPF (ESRI.ArcGIS.Client, .Geometry, .Toolkit): only the members that
+// 002 LocalizacaoGeografica_View and 009 InterfaceUtilizador/Pesquisa call. The map draws no tiles: it is a plain
+// control that keeps the extent it is given, converts screen points to map points over that extent, and starts
+// its layers when loaded (a layer whose service address is not an absolute http(s) URL raises InitializationFailed).
+using System;
+using System.Collections.ObjectModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using ESRI.ArcGIS.Client.Geometry;
+
+namespace ESRI.ArcGIS.Client
+{
+    public class Map : Control
+    {
+        public Map()
+        {
+            Loaded += (s, e) =>
+            {
+                foreach (Layer layer in Layers)
+                    layer.Start();
+            };
+        }
+
+        public Envelope Extent { get; set; }
+
+        public Collection<Layer> Layers { get; } = new Collection<Layer>();
+
+        /// <summary>A point of the control (pixels from the top left) as a point of the extent; null without an extent or a size.</summary>
+        public MapPoint ScreenToMap(Point screenPoint)
+        {
+            if (Extent == null || ActualWidth == 0 || ActualHeight == 0)
+                return null;
+            return new MapPoint(Extent.XMin + screenPoint.X / ActualWidth * (Extent.XMax - Extent.XMin),
+                                Extent.YMax - screenPoint.Y / ActualHeight * (Extent.YMax - Extent.YMin));
+        }
+
+        protected override void OnRender(DrawingContext drawingContext)
+        {
+            drawingContext.DrawRectangle(Brushes.AliceBlue, null, new Rect(RenderSize));
+        }
+    }
+
+    public abstract class Layer
+    {
+        public string ID { get; set; }
+
+        public event EventHandler<EventArgs> InitializationFailed;
+
+        protected abstract bool Initialize();
+
+        internal void Start()
+        {
+            if (!Initialize() && InitializationFailed != null)
+                InitializationFailed(this, EventArgs.Empty);
+        }
+    }
+
+    public class ArcGISTiledMapServiceLayer : Layer
+    {
+        public string Url { get; set; }
+
+        protected override bool Initialize()
+        {
+            Uri uri;
+            return Uri.TryCreate(Url, UriKind.Absolute, out uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps);
+        }
+    }
+}
+
+namespace ESRI.ArcGIS.Client.Geometry
+{
+    public class MapPoint
+    {
+        public MapPoint(double x, double y)
+        {
+            X = x;
+            Y = y;
+        }
+
+        public double X { get; }
+        public double Y { get; }
+    }
+
+    /// <summary>As the ESRI envelope, the corners may come in any order: the constructors keep the minimum and maximum of each axis.</summary>
+    public class Envelope
+    {
+        public Envelope(double x1, double y1, double x2, double y2)
+        {
+            XMin = Math.Min(x1, x2);
+            XMax = Math.Max(x1, x2);
+            YMin = Math.Min(y1, y2);
+            YMax = Math.Max(y1, y2);
+        }
+
+        public Envelope(MapPoint p1, MapPoint p2) : this(p1.X, p1.Y, p2.X, p2.Y)
+        {
+        }
+
+        public double XMin { get; }
+        public double YMin { get; }
+        public double XMax { get; }
+        public double YMax { get; }
+    }
+}
+
+namespace ESRI.ArcGIS.Client.Toolkit
+{
+    /// <summary>The pan and zoom panel of a map; here it only holds its map and pan step.</summary>
+    public class Navigation : Control
+    {
+        public Map Map { get; set; }
+        public double PanFactor { get; set; }
+    }
+}
