@@ -6,7 +6,6 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using Selvalia.GeMA.Tools.Infrastructure;
 using Selvalia.GeMA.Tools.Generic.UserInterface;
-using Selvalia.GeMA.Tools.Generic.Extensions;
 using System.Windows.Controls.Primitives;
 using Selvalia.GeMA.Tools.EdMInA;
 

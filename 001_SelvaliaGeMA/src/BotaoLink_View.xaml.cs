@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
-using Selvalia.GeMA.Tools.Generic.Extensions;
 
 namespace Selvalia.GeMA
 {

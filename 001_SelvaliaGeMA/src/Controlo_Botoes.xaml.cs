@@ -16,7 +16,6 @@ using System.Xml.Linq;
 using Selvalia.GeMA.Tools.EdMInA;
 using Selvalia.GeMA.Tools.Generic.UserInterface;
 using Selvalia.GeMA.Tools.Infrastructure;
-using Selvalia.GeMA.Tools.Generic.Extensions;
 
 namespace Selvalia.GeMA
 {

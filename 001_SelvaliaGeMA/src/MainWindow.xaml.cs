@@ -3,7 +3,6 @@ using System.Windows.Input;
 using System.Windows;
 using Selvalia.GeMA.Windows;
 using Selvalia.GeMA.Tools.Generic;
-using Selvalia.GeMA.Tools.Infrastructure.RepositoryManager;
 using Microsoft.Win32;
 using System.Threading.Tasks;
 
