@@ -75,14 +75,18 @@ namespace Selvalia.GeMA.Tools.Provider.CSW
          }
         #endregion
 
+        /// <summary>
+        /// Um catálogo não tem contentores: a árvore mostra a fonte sem filhos.
+        /// </summary>
+        public ObservableCollection<ContentorMetadados> Obtem_ContentoresMetadados()
+        {
+            return new ObservableCollection<ContentorMetadados>();
+        }
+
         #region Operações que um catálogo não permite
         // Os registos de uma pesquisa já chegam com o documento (009): nada mais se obtém,
         // cria, grava ou aprova no catálogo.
 
-        public ObservableCollection<ContentorMetadados> Obtem_ContentoresMetadados()
-        {
-            throw new NotSupportedException();
-        }
         public ObservableCollection<ContentorMetadados> Obtem_ContentoresMetadados(string caminhoContentorMetadados)
         {
             throw new NotSupportedException();

@@ -12,6 +12,9 @@ using Selvalia.GeMA.Tools.Provider.CSW;
 using Selvalia.GeMA.Tools.Provider.FileSystem;
 using Selvalia.GeMA.Tools.Provider.GeoDB;
 using GeMA.Tools.Provider.SMA;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+using iTextSharp.tool.xml;
 using Stubs.SMAPortal;
 using Xunit;
 
@@ -121,6 +124,39 @@ namespace Selvalia.GeMA.Tests
             finally
             {
                 servidor.Stop();
+            }
+        }
+
+        /// <summary>
+        /// Como Shell.Imprime_FicheiroMetadados para PDF: o HTML da visualização, sem "Back to Top", passa pelo XMLWorker
+        /// para um documento A4.
+        /// </summary>
+        [Fact]
+        public void ImprimirPDF_OHTMLDoRegistoNumDocumentoA4()
+        {
+            var portal = new SMAPortalServer();
+            portal.Start(new Uri(ConfigurationManager.AppSettings["SMAPortalBaseUrl"]).Port, _pasta);
+            try
+            {
+                string textoHTMLFicheiroConvertido = Visualizacao.Converte_Texto_HTML(XDocument.Load(Registo("iso19139.xml")).Root.ToString())
+                    .Replace("<A HREF=\"#Top\">Back to Top</A>", "")
+                    .Replace("ISO-19139 Metadata", "Metadata");
+                Assert.DoesNotContain("Back to Top", textoHTMLFicheiroConvertido);
+
+                var pdf = new MemoryStream();
+                Document doc = new Document(PageSize.A4);
+                PdfWriter wri = PdfWriter.GetInstance(doc, pdf);
+                doc.Open();
+                XMLWorkerHelper.GetInstance().ParseXHtml(wri, doc, new StringReader(textoHTMLFicheiroConvertido));
+                doc.Close();
+
+                var leitor = new PdfReader(pdf.ToArray());
+                Assert.Equal(PageSize.A4.Width, leitor.GetPageSize(1).Width);
+                Assert.Contains("Rede hidrogr", System.Text.Encoding.Latin1.GetString(leitor.GetPageContent(1)));
+            }
+            finally
+            {
+                portal.Stop();
             }
         }
 
