@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Collections.Specialized;
 using System.Linq;
 using Selvalia.GeMA.Tools.Format.INSPIRE.GCO;
 using Selvalia.GeMA.Tools.Format.INSPIRE.GMD;
@@ -13,53 +12,13 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
     /// entries that are plain MD_Constraints (not legal or security ones), one use limitation
     /// each.
     /// </summary>
-    public class RestricoesGeraisModel : IRestricoesGerais_Model
+    public class RestricoesGeraisModel : AbstractRestricoesModel, IRestricoesGerais_Model
     {
-        private readonly IObjectosXML _objectosXML;
-        public IObjectosXML ObjectosXML { get { return _objectosXML; } }
-
-        public MD_Metadata_Type _MD_Metadata
+        public RestricoesGeraisModel(IObjectosXML objectosXML) : base(objectosXML)
         {
-            get { return _objectosXML.Metadados as MD_Metadata_Type; }
-        }
-
-        public RestricoesGeraisModel(IObjectosXML objectosXML)
-        {
-            _objectosXML = objectosXML;
         }
 
         #region IModel Members
-
-        public object ObtemContexto()
-        {
-            return _MD_Metadata.Obtem_Identification();
-        }
-
-        public string ObtemPropertyPath()
-        {
-            return "resourceConstraints";
-        }
-
-        public bool ObjectoExistente()
-        {
-            try
-            {
-                return _MD_Metadata != null && _MD_Metadata.HasIdentification() && _MD_Metadata.Obtem_Identification().resourceConstraints != null && FiltraBindingSource().Count != 0;
-            }
-            catch
-            {
-                return false;
-            }
-        }
-
-        public void CriaObjecto()
-        {
-            _MD_Metadata.Cria_Identification();
-            if (_MD_Metadata.Obtem_Identification().resourceConstraints == null)
-            {
-                _MD_Metadata.Obtem_Identification().resourceConstraints = new ObservableCollection<MD_Constraints_PropertyType>();
-            }
-        }
 
         public string Valida()
         {
@@ -76,18 +35,6 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
             if (quantosVazios == 1) return ValidationStrings.MissingTextField;
             return ValidationStrings.MissingTextFields;
         }
-
-        public void Delete()
-        {
-            if (ObjectoExistente())
-            {
-                foreach (var item in FiltraBindingSource())
-                {
-                    Remove(item);
-                }
-            }
-        }
-
         #endregion
 
         #region IGrelhaModel Members
@@ -105,16 +52,6 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
             return novaRestricao;
         }
 
-        public void ObtemCollectionChanged(NotifyCollectionChangedEventHandler trataCollectionChanged)
-        {
-            _MD_Metadata.Obtem_Identification().resourceConstraints.CollectionChanged += trataCollectionChanged;
-        }
-
-        public int ObtemNumeroElementos()
-        {
-            return ObjectoExistente() ? FiltraBindingSource().Count : 0;
-        }
-
         public bool PermiteAdicionar()
         {
             return true;
@@ -130,12 +67,6 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
                     return string.Empty;
             }
         }
-
-        public void Remove(object itemRemover)
-        {
-            _MD_Metadata.Obtem_Identification().resourceConstraints.Remove(itemRemover as MD_Constraints_PropertyType);
-        }
-
         #endregion
 
         #region IRestricoesGerais_Model Members
@@ -154,11 +85,10 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         /// Exact type test: legal and security constraints derive from MD_Constraints_Type and
         /// belong to the other models.
         /// </summary>
-        public List<object> FiltraBindingSource()
+        public override List<object> FiltraBindingSource()
         {
             return _MD_Metadata.Obtem_Identification().resourceConstraints.Where(r => r.MD_Constraints != null && r.MD_Constraints.GetType() == typeof(MD_Constraints_Type)).Cast<object>().ToList();
         }
-
         #endregion
     }
 }

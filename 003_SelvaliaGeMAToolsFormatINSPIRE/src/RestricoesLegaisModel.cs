@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Collections.Specialized;
 using System.Linq;
 using Selvalia.GeMA.Tools.Format.INSPIRE.GCO;
 using Selvalia.GeMA.Tools.Format.INSPIRE.GMD;
@@ -16,55 +15,15 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
     /// (useConstraints, useLimitation). Saving splits it again, and only a single legal
     /// constraint is split, so the grid holds one row at most.
     /// </summary>
-    public class RestricoesLegaisModel : IRestricoesLegais_Model
+    public class RestricoesLegaisModel : AbstractRestricoesModel, IRestricoesLegais_Model
     {
         public const string MD_RestrictionCodeCodeList = "http://standards.iso.org/ittf/PubliclyAvailableStandards/ISO_19139_Schemas/resources/codelist/gmxCodelists.xml#MD_RestrictionCode";
 
-        private readonly IObjectosXML _objectosXML;
-        public IObjectosXML ObjectosXML { get { return _objectosXML; } }
-
-        public MD_Metadata_Type _MD_Metadata
+        public RestricoesLegaisModel(IObjectosXML objectosXML) : base(objectosXML)
         {
-            get { return _objectosXML.Metadados as MD_Metadata_Type; }
-        }
-
-        public RestricoesLegaisModel(IObjectosXML objectosXML)
-        {
-            _objectosXML = objectosXML;
         }
 
         #region IModel Members
-
-        public object ObtemContexto()
-        {
-            return _MD_Metadata.Obtem_Identification();
-        }
-
-        public string ObtemPropertyPath()
-        {
-            return "resourceConstraints";
-        }
-
-        public bool ObjectoExistente()
-        {
-            try
-            {
-                return _MD_Metadata != null && _MD_Metadata.HasIdentification() && _MD_Metadata.Obtem_Identification().resourceConstraints != null && FiltraBindingSource().Count != 0;
-            }
-            catch
-            {
-                return false;
-            }
-        }
-
-        public void CriaObjecto()
-        {
-            _MD_Metadata.Cria_Identification();
-            if (_MD_Metadata.Obtem_Identification().resourceConstraints == null)
-            {
-                _MD_Metadata.Obtem_Identification().resourceConstraints = new ObservableCollection<MD_Constraints_PropertyType>();
-            }
-        }
 
         /// <summary>
         /// A code the converters cannot map is a missing selection; "otherRestrictions" as use
@@ -93,18 +52,6 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
             }
             return string.Empty;
         }
-
-        public void Delete()
-        {
-            if (ObjectoExistente())
-            {
-                foreach (var item in FiltraBindingSource())
-                {
-                    Remove(item);
-                }
-            }
-        }
-
         #endregion
 
         #region IGrelhaModel Members
@@ -137,16 +84,6 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
             return novaRestricao;
         }
 
-        public void ObtemCollectionChanged(NotifyCollectionChangedEventHandler trataCollectionChanged)
-        {
-            _MD_Metadata.Obtem_Identification().resourceConstraints.CollectionChanged += trataCollectionChanged;
-        }
-
-        public int ObtemNumeroElementos()
-        {
-            return ObjectoExistente() ? FiltraBindingSource().Count : 0;
-        }
-
         public bool PermiteAdicionar()
         {
             return ObtemNumeroElementos() < 1;
@@ -168,12 +105,6 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
                     return string.Empty;
             }
         }
-
-        public void Remove(object itemRemover)
-        {
-            _MD_Metadata.Obtem_Identification().resourceConstraints.Remove(itemRemover as MD_Constraints_PropertyType);
-        }
-
         #endregion
 
         #region IRestricoesLegais_Model Members
@@ -202,11 +133,10 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
             }
         }
 
-        public List<object> FiltraBindingSource()
+        public override List<object> FiltraBindingSource()
         {
             return _MD_Metadata.Obtem_Identification().resourceConstraints.Where(r => r.MD_LegalConstraints != null).Cast<object>().ToList();
         }
-
         #endregion
     }
 }
