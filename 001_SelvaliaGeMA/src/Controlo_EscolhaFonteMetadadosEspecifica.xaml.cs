@@ -148,12 +148,8 @@ namespace Selvalia.GeMA
         {
             try
             {
-                var listaServidoresSQL = new List<string> ();
-                if (Lista_Favoritos.Items.Count != 0)
-                {
-                    // ItemsSource must be a sequence of strings here.
-                    listaServidoresSQL = (Lista_Favoritos.ItemsSource as IEnumerable<string>).ToList();
-                }
+                // Starts from the stored list, so the favourites not opened in this window are kept.
+                var listaServidoresSQL = RegistryWindows.ObtemRegistry_FontesMetadados() ?? new List<string> ();
 
                 // The value is added only once, by exact match, so duplicates are not stored.
                 if (!listaServidoresSQL.Contains(caminhoFonteMetadados))

@@ -141,7 +141,6 @@ namespace Selvalia.GeMA.Tools.Provider.CSW
         }
         public void Elimina(FicheiroMetadados ficheiroMetadados)
         {
-            throw new NotSupportedException();
         }
         public void RepoeAreaTrabalho(FicheiroMetadados ficheiroMetadados)
         {

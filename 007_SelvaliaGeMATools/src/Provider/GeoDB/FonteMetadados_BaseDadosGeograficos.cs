@@ -151,7 +151,12 @@ namespace Selvalia.GeMA.Tools.Provider.GeoDB
             GeoDatabase gdb = new GeoDatabase(_caminhoFonteMetadados);
 
             return new ObservableCollection<FicheiroMetadados>(gdb.ObterFeatureClasses_Lista(caminhoContentorMetadados)
-                .Select(nomeFeatureClass => Obtem_FicheiroMetadadosNovo(caminhoContentorMetadados, nomeFeatureClass)));
+                .Select(nomeFeatureClass =>
+                {
+                    FicheiroMetadados ficheiro = Obtem_FicheiroMetadadosNovo(caminhoContentorMetadados, nomeFeatureClass);
+                    ficheiro.EstadoAprovacao = new ApprovalState(ApprovalState.States.NotRequested);
+                    return ficheiro;
+                }));
         }
 
         public ObservableCollection<FicheiroMetadados> Obtem_FicheirosMetadadosAprovados(string caminhoContentorMetadados)
