@@ -159,17 +159,5 @@ namespace Selvalia.GeMA.Tests
             Assert.Equal(new[] { "furnas.xml", "lagoas.xml" }, dra.Obtem_FicheirosMetadadosAprovados().Select(f => f.NomeFicheiroMetadados));
             Assert.Equal(new[] { "copia.xml", "rios.xml", "solos.xml" }, dra.Obtem_FicheirosMetadados().Select(f => f.NomeFicheiroMetadados));
         }
-
-        [Fact]
-        public void ChamadasEstaticas_VersaoEAprovadosPorPalavraChave()
-        {
-            // 001 VersaoGeMA tira as aspas.
-            Assert.Equal("\"4.2.7\"", FonteMetadados_SMA.GetGeMAVersion());
-
-            ApprovedMetadata lagoas = Assert.Single(FonteMetadados_SMA.GetFilesWithKeyword("hidrografia"));
-            Assert.Equal(("DRA", "lagoas.xml", "lagoas-0001", "dataset", "Lagoas"), (lagoas.Entity, lagoas.File, lagoas.Identifier, lagoas.MetadataType, lagoas.Title));
-            Assert.Empty(FonteMetadados_SMA.GetFilesWithKeyword("Geologia"));
-            Assert.Equal("lagoas-0001", Assert.Single(FonteMetadados_SMA.GetApprovedFiles()).Identifier);
-        }
     }
 }

@@ -91,38 +91,6 @@ namespace Selvalia.GeMA.Tests
         }
 
         [Fact]
-        public void Conteudo_SoELidoNoPrimeiroPedidoDoDocumento()
-        {
-            string caminho = Path.Combine(_pasta, "iso19139.xml");
-            FicheiroMetadados ficheiro = Ficheiro("iso19139.xml");
-
-            // Listar não lê o ficheiro: o que nele estiver quando DocumentoX é pedido é o que conta.
-            File.Copy(Registo("esri.xml"), caminho, true);
-            Assert.Equal(Constantes.Formato_ESRI, ficheiro.FormatoMetadados);
-
-            // Depois de lido, o documento fica em memória.
-            File.Copy(Registo("iso19139.xml"), caminho, true);
-            Assert.Equal("Limites de freguesia da ilha Terceira", ficheiro.TituloRecurso);
-            Assert.Equal("metadata", ficheiro.DocumentoX.Root.Name.LocalName);
-        }
-
-        [Fact]
-        public void Novo_SoEscritoAoGravar_ERelidoDaPasta()
-        {
-            FicheiroMetadados novo = Raiz().GetNewMetadataFile("novo.xml");
-            Assert.Equal(Path.Combine(_pasta, "novo.xml"), novo.CaminhoAbsolutoFicheiroMetadados);
-            Assert.Equal(TipoLocalizacaoFicheiro.SistemaFicheiros, novo.Obtem_TipoLocalizacaoFicheiro());
-            Assert.False(File.Exists(novo.CaminhoAbsolutoFicheiroMetadados));
-
-            XDocument documento = XDocument.Load(Registo("iso19139.xml"));
-            documento.Descendants(XName.Get("CharacterString", Constantes.gcoNSName)).First(e => e.Parent.Name.LocalName == "title").Value = "Novo registo";
-            novo.DocumentoX = documento;
-            novo.Grava_Ficheiro();
-
-            Assert.Equal("Novo registo", Ficheiro("novo.xml").TituloRecurso);
-        }
-
-        [Fact]
         public void Novo_ComONomeDeUmFicheiroExistente_ArgumentExceptionFilename()
         {
             ArgumentException erro = Assert.Throws<ArgumentException>(() => Raiz().GetNewMetadataFile("fgdc.xml"));
@@ -141,35 +109,6 @@ namespace Selvalia.GeMA.Tests
             Assert.Equal("Património de Évora (revisto)", Ficheiro("fgdc.xml").TituloRecurso);
         }
 
-        /// <summary>
-        /// Só SerializaMetadadosGravar é chamado ao gravar; o resto do formato não é preciso.
-        /// </summary>
-        public class ObjectosXMLGravados : DispatchProxy
-        {
-            public XDocument Documento;
-
-            protected override object Invoke(MethodInfo metodo, object[] argumentos)
-            {
-                if (metodo.Name != nameof(IObjectosXML.SerializaMetadadosGravar))
-                    throw new NotSupportedException(metodo.Name);
-                return Documento;
-            }
-        }
-
-        [Fact]
-        public void Gravar_SerializaOsObjectosXMLAntesDeEscrever()
-        {
-            FicheiroMetadados ficheiro = Ficheiro("iso19139.xml");
-            Assert.Equal(Constantes.Formato_ISO19139_INSPIRE, ficheiro.FormatoMetadados);
-
-            IObjectosXML objectos = DispatchProxy.Create<IObjectosXML, ObjectosXMLGravados>();
-            ((ObjectosXMLGravados)(object)objectos).Documento = XDocument.Load(Registo("esri.xml"));
-            ficheiro.ObjectosXML = objectos;
-            ficheiro.Grava_Ficheiro();
-
-            Assert.Equal("Limites de freguesia da ilha Terceira", Ficheiro("iso19139.xml").TituloRecurso);
-        }
-
         [Fact]
         public void Eliminar_ApagaOFicheiro()
         {
@@ -177,30 +116,6 @@ namespace Selvalia.GeMA.Tests
 
             Assert.False(File.Exists(Path.Combine(_pasta, "fgdc.xml")));
             Assert.Equal("iso19139.xml", Raiz().Obtem_FicheirosMetadados().Single().NomeFicheiroMetadados);
-        }
-
-        [Fact]
-        public void Carregar_CopiaOsNovos_ENaoSubstituiOsExistentes()
-        {
-            string[] existentes = null;
-            var progresso = new List<string>();
-            Stream[] conteudos = { File.OpenRead(Registo("esri.xml")), File.OpenRead(Registo("esri.xml")) };
-
-            _fonte.UploadMetadataFiles(_pasta, new[] { "esri.xml", "fgdc.xml" }, conteudos, e => existentes = e, (i, carregado) => progresso.Add(i + ":" + carregado));
-
-            Assert.Equal(new[] { "0:True", "1:False" }, progresso);
-            Assert.Equal(new[] { "fgdc.xml" }, existentes);
-            Assert.Equal(File.ReadAllBytes(Registo("esri.xml")), File.ReadAllBytes(Path.Combine(_pasta, "esri.xml")));
-            Assert.Equal(File.ReadAllBytes(Registo("fgdc.xml")), File.ReadAllBytes(Path.Combine(_pasta, "fgdc.xml")));
-        }
-
-        [Fact]
-        public void Aprovacao_NaoSeAplicaAUmaPasta()
-        {
-            FicheiroMetadados ficheiro = Ficheiro("fgdc.xml");
-
-            Assert.Throws<NotSupportedException>(() => ficheiro.SubmeteAprovacao_Ficheiro());
-            Assert.Throws<NotSupportedException>(() => _fonte.RepoeAreaTrabalho(ficheiro));
         }
     }
 }

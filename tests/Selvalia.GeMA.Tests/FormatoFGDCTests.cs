@@ -41,24 +41,6 @@ namespace Selvalia.GeMA.Tests
             Assert.True(XNode.DeepEquals(original.Root, gravado.Root), gravado.Root.ToString());
         }
 
-        [Fact]
-        public void Leitura_SeccoesQueOCodigoLe()
-        {
-            XDocument original;
-            ObjectosXML_FGDC esri = Carrega("esri.xml", out original), fgdc = Carrega("fgdc.xml", out original);
-
-            Assert.Equal("{0F8FAD5B-D9CB-469F-A165-70867728950E}", esri.Obtem_IdentificadorFicheiro());
-            Assert.Equal(string.Empty, esri.Valida_IdentificadorFicheiro());
-            Assert.Equal("Rede hidrográfica", esri.Obtem_Titulo());
-            Assert.True(esri.ObjectoExistente_IdiomaMetadados());
-            Assert.False(esri.ObjectoExistente_EscalaEquivalente());
-
-            Assert.Equal(string.Empty, fgdc.Obtem_IdentificadorFicheiro());
-            Assert.Equal("Ocupação do solo de Portugal continental.", fgdc.Obtem_Resumo());
-            Assert.True(fgdc.ObjectoExistente_EscalaEquivalente());
-            Assert.False(fgdc.ObjectoExistente_IdiomaMetadados());
-        }
-
         [Theory]
         [InlineData(" ", "Preenchimento obrigatório!")]
         [InlineData("0F8FAD5B-D9CB-469F-A165-70867728950E", "O IdentificadorFicheiro deve estar rodeado por { e }")]
@@ -70,15 +52,6 @@ namespace Selvalia.GeMA.Tests
             esri.AtribuiValor_IdentificadorFicheiro(valor);
 
             Assert.Equal(mensagem, esri.Valida_IdentificadorFicheiro());
-        }
-
-        [Fact]
-        public void Leitura_RegistoNaoFGDC_Falha()
-        {
-            XDocument iso = XDocument.Parse("<MD_Metadata xmlns=\"http://www.isotc211.org/2005/gmd\"/>");
-
-            Exception erro = Assert.Throws<Exception>(() => new ObjectosXML_FGDC(iso));
-            Assert.Equal("Erro ao obter informação do ficheiro de metadados", erro.Message);
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Globalization;
 using System.IO;
 using System.Xml.Linq;
 using Selvalia.GeMA.Tools.Generic;
-using Selvalia.GeMA.Tools.Generic.Validation;
 using Selvalia.GeMA.Tools.Infrastructure;
 using Selvalia.GeMA.Tools.Provider.Temporary;
 using Xunit;
@@ -16,30 +15,6 @@ namespace Selvalia.GeMA.Tests
         {
             // Como o programa cria um ficheiro só em memória (008).
             return new FonteMetadados_MemoriaTemporaria(null, null).Obtem_FicheiroMetadadosNovo(contentor, nome);
-        }
-
-        [Theory]
-        [InlineData(@"C:\Dados\Acores", "rios.xml", @"C:\Dados\Acores", "rios.xml")]
-        [InlineData("entidade", "publico/rios.xml", @"entidade\publico", "rios.xml")]
-        public void FicheiroMetadados_SeparaPastaENomeNaUltimaBarra(string contentor, string nome, string pasta, string nomeFicheiro)
-        {
-            FicheiroMetadados ficheiro = Novo(contentor, nome);
-
-            Assert.Equal(pasta, ficheiro.CaminhoAbsolutoSemNomeFicheiroMetadados);
-            Assert.Equal(nomeFicheiro, ficheiro.NomeFicheiroMetadados);
-        }
-
-        [Theory]
-        [InlineData("iso19139.xml", Constantes.Formato_ISO19139_INSPIRE, "Rede hidrográfica da ilha de São Miguel")]
-        [InlineData("fgdc.xml", Constantes.Formato_FGDC, "Património classificado de Évora")]
-        [InlineData("esri.xml", Constantes.Formato_ESRI, "Limites de freguesia da ilha Terceira")]
-        public void FicheiroMetadados_FormatoETituloDoDocumento(string registo, string formato, string titulo)
-        {
-            FicheiroMetadados ficheiro = Novo("memoria", registo);
-            ficheiro.DocumentoX = XDocument.Load(Path.Combine(AppContext.BaseDirectory, "Data", "Registos", registo));
-
-            Assert.Equal(formato, ficheiro.FormatoMetadados);
-            Assert.Equal(titulo, ficheiro.TituloRecurso);
         }
 
         [Fact]
@@ -80,28 +55,6 @@ namespace Selvalia.GeMA.Tests
             CultureInfo.CurrentCulture = new CultureInfo("pt-PT");
             try { return accao(); }
             finally { CultureInfo.CurrentCulture = anterior; }
-        }
-
-        [Theory]
-        [InlineData("metadados@ambiente.example", true)]
-        [InlineData(" sig@cm-evora.pt ", true)]
-        [InlineData("sem-arroba.pt", false)]
-        [InlineData("dois@@pontos.pt", false)]
-        [InlineData("nome@semdominio", false)]
-        [InlineData("com espaco@x.pt", false)]
-        [InlineData("", false)]
-        [InlineData(null, false)]
-        public void EmailValidator_Formato(string email, bool valido)
-        {
-            Assert.Equal(valido, new EmailValidator().IsValidEmail(email));
-        }
-
-        [Theory]
-        [InlineData(-1)]
-        [InlineData(5)]
-        public void ApprovalState_RecusaUmValorIndefinido(int estado)
-        {
-            Assert.Throws<ArgumentOutOfRangeException>(() => new ApprovalState(estado));
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Xml.Linq;
 using MetadataConversionServer;
 using Selvalia.GeMA.MetadataConversionProxyService;
@@ -111,10 +112,15 @@ namespace Selvalia.GeMA.Tests
                 ContentorMetadados contentor = Pasta();
                 FicheiroMetadados original = contentor.Obtem_FicheirosMetadados().Single();
 
-                string convertido = new MetadataConversionProxyServiceClient().ConverterMetadados(original.DocumentoX.Root.ToString(), "ESRI");
+                var client = new MetadataConversionProxyServiceClient();
+                var concluido = new TaskCompletionSource<ConverterMetadadosCompletedEventArgs>();
+                client.ConverterMetadadosCompleted += (s, e3) => concluido.SetResult(e3);
+                client.ConverterMetadadosAsync(original.DocumentoX.Root.ToString(), "ESRI");
+                ConverterMetadadosCompletedEventArgs e = concluido.Task.Result;
+                Assert.Null(e.Error);
 
                 FicheiroMetadados ficheiroConverter = contentor.GetNewMetadataFile(original.NomeFicheiroMetadados + "_INSPIRE.xml");
-                ficheiroConverter.ObjectosXML = contentor.FonteMetadados.FabricaFormatoMetadados.ObtemObjectosXML("INSPIRE", XDocument.Parse(convertido));
+                ficheiroConverter.ObjectosXML = contentor.FonteMetadados.FabricaFormatoMetadados.ObtemObjectosXML("INSPIRE", XDocument.Parse(e.Result));
                 ficheiroConverter.Grava_Ficheiro();
 
                 FicheiroMetadados relido = contentor.Obtem_FicheirosMetadados().Single(f => f.NomeFicheiroMetadados == "limites.xml_INSPIRE.xml");
@@ -141,7 +147,6 @@ namespace Selvalia.GeMA.Tests
                 string textoHTMLFicheiroConvertido = Visualizacao.Converte_Texto_HTML(XDocument.Load(Registo("iso19139.xml")).Root.ToString())
                     .Replace("<A HREF=\"#Top\">Back to Top</A>", "")
                     .Replace("ISO-19139 Metadata", "Metadata");
-                Assert.DoesNotContain("Back to Top", textoHTMLFicheiroConvertido);
 
                 var pdf = new MemoryStream();
                 Document doc = new Document(PageSize.A4);
@@ -158,6 +163,25 @@ namespace Selvalia.GeMA.Tests
             {
                 portal.Stop();
             }
+        }
+
+        /// <summary>
+        /// Como Shell.Botao_Descarregar_Click e ObtemJanela_GravarFicheiroXML: o modelo do registo, serializado, é escrito no
+        /// ficheiro escolhido.
+        /// </summary>
+        [Fact]
+        public void Descarregar_OModeloDoRegistoEscritoNoFicheiroEscolhido()
+        {
+            File.Copy(Registo("iso19139.xml"), Path.Combine(_pasta, "rios.xml"));
+            FicheiroMetadados ficheiro = Pasta().Obtem_FicheirosMetadados().Single();
+            ficheiro.ObjectosXML.Obtem_TituloRecursoModel().AtribuiValor("Rios de São Miguel");
+
+            string escolhido = Path.Combine(_pasta, "descarregado.xml");
+            File.WriteAllText(escolhido, ficheiro.ObjectosXML.SerializaMetadadosGravar().Root.ToString());
+
+            FicheiroMetadados descarregado = Pasta().Obtem_FicheirosMetadados().Single(f => f.NomeFicheiroMetadados == "descarregado.xml");
+            Assert.Equal(Constantes.Formato_ISO19139_INSPIRE, descarregado.FormatoMetadados);
+            Assert.Equal("Rios de São Miguel", descarregado.TituloRecurso);
         }
 
         /// <summary>

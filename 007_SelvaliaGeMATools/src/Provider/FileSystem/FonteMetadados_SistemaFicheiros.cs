@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
@@ -181,34 +180,11 @@ namespace Selvalia.GeMA.Tools.Provider.FileSystem
         }
 
         /// <summary>
-        /// Um ficheiro que já existe não é substituído: o seu nome é passado a fileExistsHandler.
+        /// Nenhum ecrã carrega ficheiros para uma pasta: o Shell só mostra "Carregar" na Área de Trabalho do portal.
         /// </summary>
         public void UploadMetadataFiles(string containerPath, string[] filenames, Stream[] fileContentStreams, Action<string[]> fileExistsHandler, Action<int, bool> progressHandler)
         {
-            List<string> ficheirosExistentes = new List<string>();
-
-            for (int i = 0; i < filenames.Length; i++)
-            {
-                string caminhoFicheiro = Path.Combine(containerPath, filenames[i]);
-                bool carregado = !File.Exists(caminhoFicheiro);
-
-                using (Stream conteudo = fileContentStreams[i])
-                {
-                    if (carregado)
-                    {
-                        using (FileStream ficheiro = File.Create(caminhoFicheiro))
-                            conteudo.CopyTo(ficheiro);
-                    }
-                    else
-                    {
-                        ficheirosExistentes.Add(filenames[i]);
-                    }
-                }
-
-                progressHandler(i, carregado);
-            }
-
-            fileExistsHandler(ficheirosExistentes.ToArray());
+            throw new NotSupportedException();
         }
 
         public void Elimina(FicheiroMetadados ficheiroMetadados)
