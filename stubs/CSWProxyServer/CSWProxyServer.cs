@@ -2,8 +2,9 @@
 // http://www.opengis.net/cat/csw/2.0.2/requests) that 009 Pesquisa calls through CSW_SOAP.CSWSoapClient.
 // Answers GetRecords_Externo(uri, xmlPesquisa) on http://127.0.0.1:<port>/ (any path) with the ISO 19139 records
 // (gmd:MD_Metadata) of a folder, whatever catalogue `uri` names: it reads the csw:GetRecords text, applies its
-// ogc:Filter (And, Or, PropertyIsLike, PropertyIsEqualTo on csw:AnyText, title, abstract/description, subject/keyword,
-// and BBOX) and answers a csw:GetRecordsResponse. An outputSchema it does not know gets an ows:ExceptionReport
+// ogc:Filter (And, Or, PropertyIsLike, PropertyIsEqualTo, PropertyIsNotEqualTo, PropertyIsGreaterThan[OrEqualTo],
+// PropertyIsLessThan[OrEqualTo] on csw:AnyText, title, abstract/description, subject/keyword and the other queryables
+// that 009 Pesquisa sends, and BBOX) and answers a csw:GetRecordsResponse. An outputSchema it does not know gets an ows:ExceptionReport
 // (InvalidParameterValue, locator outputSchema); gmd records are answered as they are, csw records as csw:Record.
 // By hand: dotnet run --project stubs/CSWProxyServer -- <port> <folder> [outputSchema ...]
 //   (the output schemas it knows; by default http://www.isotc211.org/2005/gmd and http://www.opengis.net/cat/csw/2.0.2)
@@ -16,7 +17,9 @@ using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Xml;
 using System.Xml.Linq;
+using System.Xml.XPath;
 
 namespace Stubs.CSWProxy
 {
@@ -30,6 +33,37 @@ namespace Stubs.CSWProxy
         static readonly XNamespace ows = "http://www.opengis.net/ows";
         static readonly XNamespace dc = "http://purl.org/dc/elements/1.1/";
         static readonly XNamespace dct = "http://purl.org/dc/terms/";
+
+        /// <summary>
+        /// The queryables read from the record by XPath (APISO names, lower case), beside the ones in Valores.
+        /// </summary>
+        static readonly Dictionary<string, string> caminhos = new Dictionary<string, string>
+        {
+            { "type", "gmd:hierarchyLevel/gmd:MD_ScopeCode/@codeListValue" },
+            { "resourceidentifier", "gmd:identificationInfo/*/gmd:citation/gmd:CI_Citation/gmd:identifier/*/gmd:code/*" },
+            { "creationdate", Data("creation") },
+            { "publicationdate", Data("publication") },
+            { "revisiondate", Data("revision") },
+            { "topiccategory", "gmd:identificationInfo/*/gmd:topicCategory/gmd:MD_TopicCategoryCode" },
+            { "servicetype", "gmd:identificationInfo/*/srv:serviceType/gco:LocalName" },
+            { "spatialresolution", "gmd:identificationInfo/*/gmd:spatialResolution/gmd:MD_Resolution/gmd:equivalentScale/gmd:MD_RepresentativeFraction/gmd:denominator/gco:Integer"
+                                 + " | gmd:identificationInfo/*/gmd:spatialResolution/gmd:MD_Resolution/gmd:distance/gco:Distance" },
+            { "organisationname", "gmd:identificationInfo/*/gmd:pointOfContact/gmd:CI_ResponsibleParty/gmd:organisationName/gco:CharacterString" },
+            { "role", "gmd:identificationInfo/*/gmd:pointOfContact/gmd:CI_ResponsibleParty/gmd:role/gmd:CI_RoleCode/@codeListValue" },
+        };
+        static readonly XmlNamespaceManager espacosNomes = new XmlNamespaceManager(new NameTable());
+
+        static CSWProxyServer()
+        {
+            espacosNomes.AddNamespace("gmd", gmd.NamespaceName);
+            espacosNomes.AddNamespace("gco", "http://www.isotc211.org/2005/gco");
+            espacosNomes.AddNamespace("srv", "http://www.isotc211.org/2005/srv");
+        }
+
+        static string Data(string tipo)
+        {
+            return "gmd:identificationInfo/*/gmd:citation/gmd:CI_Citation/gmd:date/gmd:CI_Date[gmd:dateType/gmd:CI_DateTypeCode/@codeListValue='" + tipo + "']/gmd:date/*";
+        }
 
         HttpListener listener;
         string pasta;
@@ -148,6 +182,12 @@ namespace Stubs.CSWProxy
                     return Valores(registo, (string)filtro.Elements().First()).Any(v => padrao.IsMatch(v));
                 case "PropertyIsEqualTo":
                     return Valores(registo, (string)filtro.Elements().First()).Any(v => string.Equals(v, ((string)filtro.Elements().Last()).Trim(), StringComparison.OrdinalIgnoreCase));
+                // Not equal: no value of the record equals the literal.
+                case "PropertyIsNotEqualTo": return !Compara(filtro, registo, c => c == 0);
+                case "PropertyIsGreaterThan": return Compara(filtro, registo, c => c > 0);
+                case "PropertyIsGreaterThanOrEqualTo": return Compara(filtro, registo, c => c >= 0);
+                case "PropertyIsLessThan": return Compara(filtro, registo, c => c < 0);
+                case "PropertyIsLessThanOrEqualTo": return Compara(filtro, registo, c => c <= 0);
                 case "BBOX":
                     double[] baixo = Coordenadas(filtro.Descendants(gml + "lowerCorner").First());
                     double[] cima = Coordenadas(filtro.Descendants(gml + "upperCorner").First());
@@ -174,8 +214,28 @@ namespace Stubs.CSWProxy
                 case "title": return identificacao.Elements(gmd + "citation").Elements().Elements(gmd + "title").Select(e => e.Value.Trim());
                 case "abstract": case "description": return identificacao.Elements(gmd + "abstract").Select(e => e.Value.Trim());
                 case "subject": case "keyword": return registo.Descendants(gmd + "keyword").Select(e => e.Value.Trim());
-                default: throw new ArgumentException("Propriedade não suportada: " + propriedade, "PropertyName");
+                default:
+                    string caminho;
+                    if (!caminhos.TryGetValue(nome.Substring(nome.IndexOf(':') + 1).ToLowerInvariant(), out caminho))
+                        throw new ArgumentException("Propriedade não suportada: " + propriedade, "PropertyName");
+                    return ((IEnumerable<object>)registo.XPathEvaluate(caminho, espacosNomes))
+                        .Select(n => (n as XAttribute)?.Value ?? ((XElement)n).Value).Select(v => v.Trim());
             }
+        }
+
+        /// <summary>
+        /// Whether some value of the record compares with the literal as the condition asks: as numbers when both are
+        /// numbers, otherwise as text (dates as ISO date strings, e.g. 2010-05-01).
+        /// </summary>
+        static bool Compara(XElement filtro, XElement registo, Func<int, bool> condicao)
+        {
+            string literal = ((string)filtro.Elements().Last()).Trim();
+            return Valores(registo, (string)filtro.Elements().First()).Any(v =>
+            {
+                double a, b;
+                return condicao(double.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out a) && double.TryParse(literal, NumberStyles.Float, CultureInfo.InvariantCulture, out b)
+                    ? a.CompareTo(b) : string.Compare(v, literal, StringComparison.OrdinalIgnoreCase));
+            });
         }
 
         static Regex Padrao(string literal, string wildCard, string singleChar, string escapeChar)

@@ -1,11 +1,14 @@
 // Stands in for the ESRI ArcGIS API for WPF (ESRI.ArcGIS.Client, .Geometry, .Toolkit): only the members that
 // 002 LocalizacaoGeografica_View and 009 InterfaceUtilizador/Pesquisa call. The map draws no tiles: it is a plain
-// control that keeps the extent it is given, converts screen points to map points over that extent, and starts
-// its layers when loaded (a layer whose service address is not an absolute http(s) URL raises InitializationFailed).
+// control that keeps its extent, pans it when dragged and zooms it with the mouse wheel, shows the extent's four
+// numbers as text, converts screen points to map points over that extent, and starts its layers when loaded (a layer
+// whose service address is not an absolute http(s) URL raises InitializationFailed).
 using System;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 using System.Windows.Media;
 using ESRI.ArcGIS.Client.Geometry;
 
@@ -22,7 +25,19 @@ namespace ESRI.ArcGIS.Client
             };
         }
 
-        public Envelope Extent { get; set; }
+        private Envelope extent;
+        private Point? inicioArrasto;
+        private Envelope extentInicioArrasto;
+
+        public Envelope Extent
+        {
+            get { return extent; }
+            set
+            {
+                extent = value;
+                InvalidateVisual();
+            }
+        }
 
         public Collection<Layer> Layers { get; } = new Collection<Layer>();
 
@@ -35,9 +50,62 @@ namespace ESRI.ArcGIS.Client
                                 Extent.YMax - screenPoint.Y / ActualHeight * (Extent.YMax - Extent.YMin));
         }
 
+        protected override void OnMouseLeftButtonDown(MouseButtonEventArgs e)
+        {
+            base.OnMouseLeftButtonDown(e);
+            inicioArrasto = e.GetPosition(this);
+            extentInicioArrasto = Extent;
+            CaptureMouse();
+        }
+
+        /// <summary>
+        /// A drag pans the extent by the distance dragged, once the button is released. The pan waits until the event
+        /// has gone up the tree: the editor (002) handles the same press, move and release on the canvas around the map
+        /// to draw a rectangle, which it then makes the extent; an extent set by someone else during the drag means the
+        /// drag was theirs, and it is not a pan.
+        /// </summary>
+        protected override void OnMouseLeftButtonUp(MouseButtonEventArgs e)
+        {
+            base.OnMouseLeftButtonUp(e);
+            if (inicioArrasto == null)
+                return;
+            Vector arrasto = e.GetPosition(this) - inicioArrasto.Value;
+            Envelope inicial = extentInicioArrasto;
+            inicioArrasto = null;
+            ReleaseMouseCapture();
+            Dispatcher.BeginInvoke(new Action(() =>
+            {
+                if (Extent == null || Extent != inicial || ActualWidth == 0 || ActualHeight == 0)
+                    return;
+                double dx = arrasto.X / ActualWidth * (Extent.XMax - Extent.XMin);
+                double dy = arrasto.Y / ActualHeight * (Extent.YMax - Extent.YMin);
+                Extent = new Envelope(Extent.XMin - dx, Extent.YMin + dy, Extent.XMax - dx, Extent.YMax + dy);
+            }));
+        }
+
+        /// <summary>Each notch of the wheel forward shows 0.8 of the extent around the point under the mouse; back, 1.25 times.</summary>
+        protected override void OnMouseWheel(MouseWheelEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            MapPoint centro = ScreenToMap(e.GetPosition(this));
+            if (centro == null)
+                return;
+            double factor = Math.Pow(0.8, e.Delta / 120.0);
+            Extent = new Envelope(centro.X + (Extent.XMin - centro.X) * factor, centro.Y + (Extent.YMin - centro.Y) * factor,
+                                  centro.X + (Extent.XMax - centro.X) * factor, centro.Y + (Extent.YMax - centro.Y) * factor);
+            e.Handled = true;
+        }
+
         protected override void OnRender(DrawingContext drawingContext)
         {
             drawingContext.DrawRectangle(Brushes.AliceBlue, null, new Rect(RenderSize));
+            if (Extent == null)
+                return;
+            FormattedText texto = new FormattedText(
+                string.Format(CultureInfo.InvariantCulture, "XMin {0:0.####}  YMin {1:0.####}  XMax {2:0.####}  YMax {3:0.####}", Extent.XMin, Extent.YMin, Extent.XMax, Extent.YMax),
+                CultureInfo.CurrentUICulture, FlowDirection.LeftToRight, new Typeface(FontFamily, FontStyle, FontWeight, FontStretch),
+                FontSize, Brushes.Black, VisualTreeHelper.GetDpi(this).PixelsPerDip);
+            drawingContext.DrawText(texto, new Point(4, RenderSize.Height - texto.Height - 4));
         }
     }
 

@@ -2,7 +2,8 @@
 // (IMetadataConversionProxyService.ConverterMetadados): a SOAP 1.1 endpoint on 127.0.0.1 that
 // converts an FGDC/ESRI record into an ISO 19139 gmd:MD_Metadata, for what the FGDC/ESRI
 // sections hold that ISO has a place for (file identifier, title, dates, abstract, purpose,
-// contacts, keywords, bounding box).
+// contacts, keywords, language, bounding box). Where the FGDC sections are absent, it reads
+// ArcGIS's own (dataIdInfo, mdContact, mdDateSt).
 using System;
 using System.IO;
 using System.Linq;
@@ -20,6 +21,19 @@ namespace MetadataConversionServer
         private static readonly XNamespace gmd = "http://www.isotc211.org/2005/gmd";
         private static readonly XNamespace gco = "http://www.isotc211.org/2005/gco";
         private const string listaCodigos = "http://standards.iso.org/ittf/PubliclyAvailableStandards/ISO_19139_Schemas/resources/codelist/ML_gmxCodelists.xml#";
+        private const string listaIdiomas = "http://www.loc.gov/standards/iso639-2/";
+
+        /// <summary>
+        /// ISO 639-1 para ISO 639-2/B, para as línguas que o modelo INSPIRE conhece.
+        /// </summary>
+        private static readonly string[] idiomas = ("pt por en eng de ger bg bul cs cze da dan sk slo sl slv et est es spa fi fin fr fre " +
+            "el gre nl dut hu hun ga gle it ita lv lav lt lit mt mlt pl pol ro rum sv swe").Split(' ');
+
+        /// <summary>
+        /// CI_RoleCode pelo código numérico do ArcGIS (RoleCd value 001 a 011).
+        /// </summary>
+        private static readonly string[] funcoes = { "resourceProvider", "custodian", "owner", "user", "distributor", "originator",
+            "pointOfContact", "principalInvestigator", "processor", "publisher", "author" };
 
         private readonly HttpListener listener = new HttpListener();
 
@@ -97,30 +111,40 @@ namespace MetadataConversionServer
             XElement citeinfo = idinfo?.Element("citation")?.Element("citeinfo");
             XElement descript = idinfo?.Element("descript");
             XElement bounding = idinfo?.Element("spdom")?.Element("bounding");
+            string[] limites = { "westbc", "eastbc", "southbc", "northbc" };
+            XElement dataIdInfo = raiz.Element("dataIdInfo");
+            if (bounding == null)
+            {
+                bounding = dataIdInfo?.Element("dataExt")?.Element("geoEle")?.Element("GeoBndBox");
+                limites = new[] { "westBL", "eastBL", "southBL", "northBL" };
+            }
 
             string identificador = ((string)raiz.Element("Esri")?.Element("MetaID"))?.Trim('{', '}') ?? Guid.NewGuid().ToString();
 
             var identificacao = new XElement(gmd + "MD_DataIdentification",
                 new XElement(gmd + "citation", new XElement(gmd + "CI_Citation",
-                    Texto("title", (string)citeinfo?.Element("title")),
+                    Texto("title", (string)citeinfo?.Element("title") ?? (string)dataIdInfo?.Element("idCitation")?.Element("resTitle")),
                     Data(Texto(citeinfo?.Element("pubdate")), "publication"))),
-                Texto("abstract", (string)descript?.Element("abstract")),
+                Texto("abstract", (string)descript?.Element("abstract") ?? (string)dataIdInfo?.Element("idAbs")),
                 Opcional(descript?.Element("purpose"), e => Texto("purpose", e.Value)),
                 Opcional(idinfo?.Element("ptcontac")?.Element("cntinfo"), c => new XElement(gmd + "pointOfContact", Responsavel(c, "pointOfContact"))),
-                idinfo?.Element("keywords")?.Elements().Where(k => k.Name == "theme" || k.Name == "place").Select(PalavrasChave),
-                new XElement(gmd + "language", new XElement(gco + "CharacterString", (string)descript?.Element("langdata") ?? "por")),
+                idinfo?.Element("keywords")?.Elements().Where(k => k.Name == "theme" || k.Name == "place").Select(PalavrasChave)
+                    ?? dataIdInfo?.Elements("searchKeys").Select(p => new XElement(gmd + "descriptiveKeywords", new XElement(gmd + "MD_Keywords",
+                        p.Elements("keyword").Select(k => Texto("keyword", k.Value.Trim()))))),
+                new XElement(gmd + "language", Idioma(((string)descript?.Element("langdata"))?.Trim() ?? "por")),
                 Opcional(bounding, b => new XElement(gmd + "extent", new XElement(gmd + "EX_Extent",
                     new XElement(gmd + "geographicElement", new XElement(gmd + "EX_GeographicBoundingBox",
-                        Decimal("westBoundLongitude", b.Element("westbc")), Decimal("eastBoundLongitude", b.Element("eastbc")),
-                        Decimal("southBoundLatitude", b.Element("southbc")), Decimal("northBoundLatitude", b.Element("northbc"))))))));
+                        Decimal("westBoundLongitude", b.Element(limites[0])), Decimal("eastBoundLongitude", b.Element(limites[1])),
+                        Decimal("southBoundLatitude", b.Element(limites[2])), Decimal("northBoundLatitude", b.Element(limites[3]))))))));
 
             XElement metainfo = raiz.Element("metainfo");
             return new XDocument(new XElement(gmd + "MD_Metadata",
                 new XAttribute(XNamespace.Xmlns + "gmd", gmd), new XAttribute(XNamespace.Xmlns + "gco", gco),
                 Texto("fileIdentifier", identificador),
                 new XElement(gmd + "hierarchyLevel", Codigo("MD_ScopeCode", "dataset")),
-                Opcional(metainfo?.Element("metc")?.Element("cntinfo"), c => new XElement(gmd + "contact", Responsavel(c, "pointOfContact"))),
-                new XElement(gmd + "dateStamp", new XElement(gco + "Date", DataISO(Texto(metainfo?.Element("metd"))) ?? DateTime.Today.ToString("yyyy-MM-dd"))),
+                Opcional(metainfo?.Element("metc")?.Element("cntinfo"), c => new XElement(gmd + "contact", Responsavel(c, "pointOfContact")))
+                    ?? Opcional(raiz.Element("mdContact"), c => new XElement(gmd + "contact", ResponsavelArcGIS(c))),
+                new XElement(gmd + "dateStamp", new XElement(gco + "Date", DataISO(Texto(metainfo?.Element("metd")) ?? Texto(raiz.Element("mdDateSt"))) ?? DateTime.Today.ToString("yyyy-MM-dd"))),
                 new XElement(gmd + "identificationInfo", identificacao)));
         }
 
@@ -147,6 +171,16 @@ namespace MetadataConversionServer
         private static XElement Codigo(string lista, string valor)
         {
             return new XElement(gmd + lista, new XAttribute("codeList", listaCodigos + lista), new XAttribute("codeListValue", valor), valor);
+        }
+
+        /// <summary>
+        /// gmd:LanguageCode da lista ISO 639-2: um código de duas letras passa ao seu código de três (pt: por).
+        /// </summary>
+        private static XElement Idioma(string idioma)
+        {
+            int i = Array.IndexOf(idiomas, idioma.ToLowerInvariant());
+            string codigo = i >= 0 && i % 2 == 0 ? idiomas[i + 1] : idioma.ToLowerInvariant();
+            return new XElement(gmd + "LanguageCode", new XAttribute("codeList", listaIdiomas), new XAttribute("codeListValue", codigo), codigo);
         }
 
         /// <summary>
@@ -200,6 +234,22 @@ namespace MetadataConversionServer
                         Opcional(morada?.Element("postal"), c => Texto("postalCode", c.Value.Trim())),
                         Opcional(morada?.Element("country"), c => Texto("country", c.Value.Trim())),
                         cntinfo.Elements("cntemail").Select(v => Texto("electronicMailAddress", v.Value.Trim())))))),
+                new XElement(gmd + "role", Codigo("CI_RoleCode", funcao)));
+        }
+
+        /// <summary>
+        /// Contacto nas secções do ArcGIS (mdContact): nome, organização, correio electrónico e função.
+        /// </summary>
+        private static XElement ResponsavelArcGIS(XElement contacto)
+        {
+            int codigo;
+            string funcao = int.TryParse((string)contacto.Element("role")?.Element("RoleCd")?.Attribute("value"), out codigo) && codigo >= 1 && codigo <= funcoes.Length
+                ? funcoes[codigo - 1] : "pointOfContact";
+            return new XElement(gmd + "CI_ResponsibleParty",
+                Opcional(contacto.Element("rpIndName"), e => Texto("individualName", e.Value.Trim())),
+                Opcional(contacto.Element("rpOrgName"), e => Texto("organisationName", e.Value.Trim())),
+                new XElement(gmd + "contactInfo", new XElement(gmd + "CI_Contact", new XElement(gmd + "address", new XElement(gmd + "CI_Address",
+                    contacto.Elements("rpCntInfo").Elements("cntAddress").Elements("eMailAdd").Select(v => Texto("electronicMailAddress", v.Value.Trim())))))),
                 new XElement(gmd + "role", Codigo("CI_RoleCode", funcao)));
         }
     }

@@ -60,7 +60,9 @@ namespace Selvalia.GeMA.Tests
         public void PesquisaAvancada_RectanguloEnvolventeDosAcores()
         {
             Inicia();
-            string xmlPesquisa = Pesquisa.Obtem_StringInicioPesquisaXML(10) + Pesquisa.ObtemXML_OGCBBOX(new Envelope(-32.07, 35.54, -23.28, 42.13)) + Pesquisa.Obtem_StringFimPesquisaXML();
+            string xmlPesquisa = Pesquisa.Obtem_StringInicioPesquisaXML(10) + "<ogc:And>" + Pesquisa.ObtemXML_OGCBBOX(new Envelope(-32.07, 35.54, -23.28, 42.13))
+                + "<ogc:PropertyIsGreaterThan><ogc:PropertyName>apiso:CreationDate</ogc:PropertyName><ogc:Literal>2010-01-01</ogc:Literal></ogc:PropertyIsGreaterThan>"
+                + "</ogc:And>" + Pesquisa.Obtem_StringFimPesquisaXML();
             Assert.Equal("Ortofotomapas dos Açores", Assert.Single(Pesquisa.ObtemFicheirosMetadados(null, Envia(xmlPesquisa))).TituloRecurso);
         }
 
@@ -90,7 +92,7 @@ namespace Selvalia.GeMA.Tests
         {
             Inicia();
             string xmlPesquisa = Pesquisa.Obtem_StringInicioPesquisaXML(10)
-                + "<ogc:PropertyIsEqualTo><ogc:PropertyName>apiso:Role</ogc:PropertyName><ogc:Literal>owner</ogc:Literal></ogc:PropertyIsEqualTo>"
+                + "<ogc:PropertyIsNull><ogc:PropertyName>apiso:title</ogc:PropertyName></ogc:PropertyIsNull>"
                 + Pesquisa.Obtem_StringFimPesquisaXML();
             Assert.Null(Pesquisa.ObtemXMLPesquisa_OutputSchemaCSW(Envia(xmlPesquisa), xmlPesquisa));
         }
