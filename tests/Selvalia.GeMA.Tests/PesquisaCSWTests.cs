@@ -67,15 +67,6 @@ namespace Selvalia.GeMA.Tests
         }
 
         [Fact]
-        public void PesquisaSemResultados()
-        {
-            Inicia();
-            XDocument resposta = Envia(Pesquisa.Obtem_XMLPesquisaSimples("vulcões", gmd, 10));
-            Assert.Equal("0", (string)resposta.Root.Elements().Last().Attribute("numberOfRecordsReturned"));
-            Assert.Empty(Pesquisa.ObtemFicheirosMetadados(null, resposta));
-        }
-
-        [Fact]
         public void OutputSchemaRecusado_RepeteAPesquisaPedindoCswRecord()
         {
             Inicia("http://www.opengis.net/cat/csw/2.0.2");

@@ -126,6 +126,8 @@ namespace Selvalia.GeMA.Tests
                 FicheiroMetadados relido = contentor.Obtem_FicheirosMetadados().Single(f => f.NomeFicheiroMetadados == "limites.xml_INSPIRE.xml");
                 Assert.Equal(Constantes.Formato_ISO19139_INSPIRE, relido.FormatoMetadados);
                 Assert.Equal("Limites de freguesia da ilha Terceira", relido.ObjectosXML.Obtem_Titulo());
+                Assert.Equal("Limites administrativos das freguesias da ilha Terceira.", relido.ObjectosXML.Obtem_Resumo());
+                Assert.Equal("por", (string)relido.DocumentoX.Descendants(XName.Get("LanguageCode", Constantes.gmdNSName)).Single().Attribute("codeListValue"));
             }
             finally
             {
