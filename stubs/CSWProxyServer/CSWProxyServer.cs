@@ -225,7 +225,8 @@ namespace Stubs.CSWProxy
 
         /// <summary>
         /// Whether some value of the record compares with the literal as the condition asks: as numbers when both are
-        /// numbers, otherwise as text (dates as ISO date strings, e.g. 2010-05-01).
+        /// numbers, as dates when both are dates (the record's ISO date, e.g. 2010-05-01, and the literal as the search
+        /// form's date picker writes it, in this machine's culture), otherwise as text.
         /// </summary>
         static bool Compara(XElement filtro, XElement registo, Func<int, bool> condicao)
         {
@@ -233,8 +234,12 @@ namespace Stubs.CSWProxy
             return Valores(registo, (string)filtro.Elements().First()).Any(v =>
             {
                 double a, b;
-                return condicao(double.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out a) && double.TryParse(literal, NumberStyles.Float, CultureInfo.InvariantCulture, out b)
-                    ? a.CompareTo(b) : string.Compare(v, literal, StringComparison.OrdinalIgnoreCase));
+                DateTime da, db;
+                if (double.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out a) && double.TryParse(literal, NumberStyles.Float, CultureInfo.InvariantCulture, out b))
+                    return condicao(a.CompareTo(b));
+                if (DateTime.TryParse(v, CultureInfo.InvariantCulture, DateTimeStyles.None, out da) && DateTime.TryParse(literal, CultureInfo.CurrentCulture, DateTimeStyles.None, out db))
+                    return condicao(da.CompareTo(db));
+                return condicao(string.Compare(v, literal, StringComparison.OrdinalIgnoreCase));
             });
         }
 
