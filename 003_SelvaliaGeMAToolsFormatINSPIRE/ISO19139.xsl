@@ -62,25 +62,26 @@
     <xsl:param name="elementos"/>
     <xsl:if test="$elementos">
       <H2><xsl:value-of select="$titulo"/></H2>
-      <xsl:apply-templates select="$elementos" mode="elemento"/>
+      <UL indent="12"><xsl:apply-templates select="$elementos" mode="elemento"/></UL>
       <A HREF="#Top">Back to Top</A>
     </xsl:if>
   </xsl:template>
 
-  <!-- Each element: its name, its attributes (code list values, links), its text (unless it repeats the code), then its children. -->
+  <!-- Each element is a list item: its name, its attributes (code list values, links), its text (unless it
+       repeats the code), then its children as a nested list. Lists, not DL/DT/DD, because the PDF printer
+       (HtmlWorker) lays out lists and paragraphs only; it indents a nested list by its "indent" attribute,
+       which a browser ignores (it indents nested lists itself). -->
   <xsl:template match="*" mode="elemento">
-    <DL>
-      <DT>
-        <B><xsl:value-of select="local-name()"/></B>
-        <xsl:for-each select="@*[local-name() != 'codeList']">
-          <xsl:text> </xsl:text><I><xsl:value-of select="local-name()"/></I>: <xsl:value-of select="."/>
-        </xsl:for-each>
-        <xsl:if test="not(*) and normalize-space(.) and not(. = @codeListValue)">: <xsl:value-of select="."/></xsl:if>
-      </DT>
+    <LI>
+      <B><xsl:value-of select="local-name()"/></B>
+      <xsl:for-each select="@*[local-name() != 'codeList']">
+        <xsl:text> </xsl:text><I><xsl:value-of select="local-name()"/></I>: <xsl:value-of select="."/>
+      </xsl:for-each>
+      <xsl:if test="not(*) and normalize-space(.) and not(. = @codeListValue)">: <xsl:value-of select="."/></xsl:if>
       <xsl:if test="*">
-        <DD><xsl:apply-templates select="*" mode="elemento"/></DD>
+        <UL indent="12"><xsl:apply-templates select="*" mode="elemento"/></UL>
       </xsl:if>
-    </DL>
+    </LI>
   </xsl:template>
 
 </xsl:stylesheet>

@@ -16,8 +16,9 @@ namespace Selvalia.GeMA.Tests
 {
     /// <summary>
     /// O formato ISO 19139/INSPIRE (003) como 001 Fabrica_FormatoMetadados o cria, sobre
-    /// Data/INSPIRE: conjunto.xml (conjunto de dados com palavras-chave, restrições, extensão com
-    /// caixa, extensão temporal e altimétrica, qualidade) e servico.xml (serviço de visualização
+    /// Data/INSPIRE: conjunto.xml (conjunto de dados com representação vectorial, palavras-chave,
+    /// restrições, extensão com caixa, extensão temporal e altimétrica, catálogo de objetos,
+    /// qualidade) e servico.xml (serviço de visualização
     /// que opera sobre esse conjunto). Lê-se pelos modelos que o editor (002) usa, sem tipos WPF.
     /// Está na coleção do portal SMA porque a visualização usa o servidor de substituição.
     /// </summary>
@@ -139,6 +140,12 @@ namespace Selvalia.GeMA.Tests
                 (string)restricoesLegais[0].Element(gmd + "otherConstraints").Element(gmx + "Anchor").Attribute(xlink + "href"));
             Assert.Equal("Apenas para fins de estudo.", restricoesLegais[1].Element(gmd + "otherConstraints").Value);
             Assert.Equal("Conjunto de dados geográficos", gravado.Root.Element(gmd + "hierarchyLevelName").Value);
+            // O que o editor não mostra grava-se como estava: representação vectorial, catálogo de
+            // objetos, estado, fim "now" de um período e o domínio de validade do CRS vertical.
+            XDocument original = XDocument.Parse(Texto("conjunto.xml"));
+            XNamespace gml = Constantes.gmlNSName;
+            foreach (XName nome in new[] { gmd + "spatialRepresentationInfo", gmd + "contentInfo", gmd + "status", gml + "endPosition", gml + "domainOfValidity" })
+                Assert.True(XNode.DeepEquals(original.Descendants(nome).Last(), gravado.Descendants(nome).Last()), nome.LocalName);
 
             IObjectosXML recarregado = Carrega(gravado.ToString());
             Assert.Equal("Rede hidrográfica dos Açores", recarregado.Obtem_Titulo());

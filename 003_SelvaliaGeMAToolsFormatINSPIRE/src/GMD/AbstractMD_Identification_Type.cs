@@ -19,6 +19,9 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE.GMD
 		[XmlElement("credit")]
 		public ObservableCollection<CharacterString_PropertyType> credit { get; set; }
 		
+		[XmlElement("status")]
+		public ObservableCollection<MD_ProgressCode_PropertyType> status { get; set; }
+		
 		[XmlElement("pointOfContact")]
 		public ObservableCollection<CI_ResponsibleParty_PropertyType> pointOfContact { get; set; }
 		

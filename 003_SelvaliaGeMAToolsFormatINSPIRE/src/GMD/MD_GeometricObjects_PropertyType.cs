@@ -7,5 +7,10 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE.GMD
 	[XmlType(Namespace="http://www.isotc211.org/2005/gmd")]
 	public class MD_GeometricObjects_PropertyType
 	{
+		
+		public MD_GeometricObjects_Type MD_GeometricObjects
+		{
+			get; set; 
+		}
 	}
 }

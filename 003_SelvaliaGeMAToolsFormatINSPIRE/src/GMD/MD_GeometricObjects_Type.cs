@@ -8,5 +8,15 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE.GMD
 	[XmlType(Namespace="http://www.isotc211.org/2005/gmd")]
 	public class MD_GeometricObjects_Type : AbstractObject_Type
 	{
+		
+		public MD_GeometricObjectTypeCode_PropertyType geometricObjectType
+		{
+			get; set; 
+		}
+		
+		public Integer_PropertyType geometricObjectCount
+		{
+			get; set; 
+		}
 	}
 }

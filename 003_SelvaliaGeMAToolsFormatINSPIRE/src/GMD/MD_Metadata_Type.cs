@@ -18,7 +18,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE.GMD
 		/// </summary>
 		public static readonly List<string> DisabledElements = new List<string>
 		{
-			"spatialRepresentationInfo", "metadataExtensionInfo", "contentInfo", "portrayalCatalogueInfo",
+			"metadataExtensionInfo", "portrayalCatalogueInfo",
 			"applicationSchemaInfo", "series", "describes", "propertyType", "featureType", "featureAttribute"
 		};
 		
@@ -87,6 +87,12 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE.GMD
 			get; set; 
 		}
 		
+		[XmlElement("spatialRepresentationInfo")]
+		public ObservableCollection<MD_SpatialRepresentation_PropertyType> spatialRepresentationInfo
+		{
+			get; set; 
+		}
+		
 		[XmlElement("referenceSystemInfo")]
 		public ObservableCollection<MD_ReferenceSystem_PropertyType> referenceSystemInfo
 		{
@@ -95,6 +101,12 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE.GMD
 		
 		[XmlElement("identificationInfo")]
 		public ObservableCollection<MD_Identification_PropertyType> identificationInfo
+		{
+			get; set; 
+		}
+		
+		[XmlElement("contentInfo")]
+		public ObservableCollection<MD_ContentInformation_PropertyType> contentInfo
 		{
 			get; set; 
 		}

@@ -4,11 +4,8 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE.GML {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.opengis.net/gml")]
     public abstract class AbstractCRSType : IdentifiedObjectType {
         
-        /// <summary>
-        /// Kept by reference (xlink:href) only; an inline gmd:EX_Extent is not read.
-        /// </summary>
         [System.Xml.Serialization.XmlElementAttribute("domainOfValidity")]
-        public ReferenceType[] domainOfValidity { get; set; }
+        public domainOfValidity[] domainOfValidity { get; set; }
         
         [System.Xml.Serialization.XmlElementAttribute("scope")]
         public string[] scope { get; set; }

@@ -4,10 +4,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE.GML {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.opengis.net/gml")]
     public abstract class AbstractDatumType : IdentifiedObjectType {
         
-        /// <summary>
-        /// Kept by reference (xlink:href) only; an inline gmd:EX_Extent is not read.
-        /// </summary>
-        public ReferenceType domainOfValidity { get; set; }
+        public domainOfValidity domainOfValidity { get; set; }
         
         [System.Xml.Serialization.XmlElementAttribute("scope")]
         public string[] scope { get; set; }

@@ -17,7 +17,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE.GML {
                 id = id,
                 identifier = new CodeWithAuthorityType { codeSpace = codeSpace, Value = identifier },
                 name = new CodeType[] { new CodeType { Value = name } },
-                domainOfValidity = new ReferenceType[] { new ReferenceType { href = domainOfValidity } },
+                domainOfValidity = new domainOfValidity[] { new domainOfValidity { href = domainOfValidity } },
                 scope = new string[] { scope },
                 verticalCS = new VerticalCSPropertyType { VerticalCS = verticalCS },
                 verticalDatum = new VerticalDatumPropertyType { VerticalDatum = verticalDatum }

@@ -14,7 +14,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE.GML {
                 identifier = new CodeWithAuthorityType { codeSpace = codeSpace, Value = identifier },
                 name = new CodeType[] { new CodeType { Value = name } },
                 remarks = remarks,
-                domainOfValidity = new ReferenceType { href = domainOfValidity },
+                domainOfValidity = new domainOfValidity { href = domainOfValidity },
                 scope = new string[] { scope },
                 anchorDefinition = new CodeType { Value = anchorDefinition },
                 realizationEpoch = realizationEpoch,
