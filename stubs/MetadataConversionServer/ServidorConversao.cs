@@ -5,6 +5,7 @@
 // contacts, keywords, language, bounding box). Where the FGDC sections are absent, it reads
 // ArcGIS's own (dataIdInfo, mdContact, mdDateSt).
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -26,8 +27,8 @@ namespace MetadataConversionServer
         /// <summary>
         /// ISO 639-1 para ISO 639-2/B, para as línguas que o modelo INSPIRE conhece.
         /// </summary>
-        private static readonly string[] idiomas = ("pt por en eng de ger bg bul cs cze da dan sk slo sl slv et est es spa fi fin fr fre " +
-            "el gre nl dut hu hun ga gle it ita lv lav lt lit mt mlt pl pol ro rum sv swe").Split(' ');
+        private static readonly Dictionary<string, string> idiomas = ("pt por en eng de ger bg bul cs cze da dan sk slo sl slv et est es spa fi fin fr fre " +
+            "el gre nl dut hu hun ga gle it ita lv lav lt lit mt mlt pl pol ro rum sv swe").Split(' ').Chunk(2).ToDictionary(par => par[0], par => par[1]);
 
         /// <summary>
         /// CI_RoleCode pelo código numérico do ArcGIS (RoleCd value 001 a 011).
@@ -178,8 +179,9 @@ namespace MetadataConversionServer
         /// </summary>
         private static XElement Idioma(string idioma)
         {
-            int i = Array.IndexOf(idiomas, idioma.ToLowerInvariant());
-            string codigo = i >= 0 && i % 2 == 0 ? idiomas[i + 1] : idioma.ToLowerInvariant();
+            string codigo;
+            if (!idiomas.TryGetValue(idioma.ToLowerInvariant(), out codigo))
+                codigo = idioma.ToLowerInvariant();
             return new XElement(gmd + "LanguageCode", new XAttribute("codeList", listaIdiomas), new XAttribute("codeListValue", codigo), codigo);
         }
 
