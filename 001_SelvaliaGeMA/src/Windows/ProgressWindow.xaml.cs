@@ -133,9 +133,16 @@ namespace Selvalia.GeMA.Windows
 
                 // Completion runs on the thread that started the worker, so onCompletionTask may
                 // touch the UI before the window closes. Exceptions from runTask arrive in
-                // ev.Error and are not checked here.
+                // ev.Error; the window then closes and the error is shown without running
+                // onCompletionTask.
                 worker.RunWorkerCompleted += (object sender, RunWorkerCompletedEventArgs ev) =>
                 {
+                    if (ev.Error != null)
+                    {
+                        this.Close();
+                        MessageBox.Show(ev.Error.Message, this.Title, MessageBoxButton.OK, MessageBoxImage.Error);
+                        return;
+                    }
                     if (onCompletionTask != null) onCompletionTask();
                     this.Close();
                 };
