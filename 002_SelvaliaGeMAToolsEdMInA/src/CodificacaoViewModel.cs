@@ -13,8 +13,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
   public class CodificacaoViewModel : Grelha_ViewModel
   {
     /// <summary>
-    /// Never assigned in the constructor, so members that read this field get null; those using
-    /// _grelhaModel work.
+    /// Assigned in the constructor from the same model passed to the base as _grelhaModel.
     /// </summary>
     private readonly IGrelhaModel _codificacaoModel;
 
@@ -31,6 +30,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
     /// </summary>
     public CodificacaoViewModel(ICodificacaoModel codificacaoModel, bool apenasLeitura) : base(codificacaoModel)
     {
+      _codificacaoModel = codificacaoModel;
     }
 
     /// <summary>
