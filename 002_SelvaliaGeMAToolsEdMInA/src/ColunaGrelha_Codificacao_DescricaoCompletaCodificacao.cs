@@ -152,13 +152,13 @@ namespace Selvalia.GeMA.Tools.EdMInA
                                     }
 
                                     //Colocar o texto correspondente
-                                    string nomeSubstituto = "InfoFeatureAccessService";           
+                                    string nomeSubstituto = "infoFeatureAccessService";           
                                     switch (nome){
                                         case "WMS":
                                             nomeSubstituto = "infoMapAccessService";
                                             break;
                                         case "WCS":
-                                            nomeSubstituto = "InfoCoverageAccessService";
+                                            nomeSubstituto = "infoCoverageAccessService";
                                             break;
                                         default:
                                             break;
@@ -246,7 +246,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
                                     tipoDataInscricao.ActualizaDataContext();
                                     //Preencher com o ano de 2003 e não constar como dado a preencher
                                     tipoDataInscricao.Valor = "2003";
-                                    tipoDataInscricao.EscolhaData.SelectedDate = new DateTime(2013, 1, 1);
+                                    tipoDataInscricao.EscolhaData.SelectedDate = new DateTime(2003, 1, 1);
                                 }
                             }
                         }
