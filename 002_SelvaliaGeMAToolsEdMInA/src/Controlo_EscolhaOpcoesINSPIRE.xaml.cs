@@ -640,9 +640,13 @@ namespace Selvalia.GeMA.Tools.EdMInA
                                             {
                                                 var palavra = opcao.CharacterString;
 
-                                                // Only CharacterString is compared, so a keyword
-                                                // stored only as an Anchor is not removed by this
-                                                // method.
+                                                if (palavra == "")
+                                                {
+                                                    palavra = opcao.Anchor.Value;
+                                                }
+
+                                                // An empty CharacterString is compared by its
+                                                // Anchor text, as when presetting and adding.
                                                 if (palavra == opcaoINSPIRE)
                                                 {
                                                     // Leaving the loop right after Remove is required,
