@@ -358,6 +358,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
         private FrameworkElement ObtemComboBox_TipoServicoDadosGeograficos(object dataItem) {
             ComboBox seleccaoFuncaoEntidade = new ComboBox();
             Acrescenta_ItensComboBox(seleccaoFuncaoEntidade, new List<string>(FuncoesEntidadeConverter.funcoesEntidadeResponsavel.Keys));
+            seleccaoFuncaoEntidade.Items.Clear();
             seleccaoFuncaoEntidade.SetBinding(ItemsControl.ItemsSourceProperty,
                 new Binding() { Source = FuncoesEntidadeConverter.funcoesEntidadeResponsavel.Values });
             seleccaoFuncaoEntidade.SetBinding(Selector.SelectedItemProperty,
