@@ -91,10 +91,11 @@ namespace Selvalia.GeMA.Tools.EdMInA
         // Metodos para implementacao da interface IContextoAdicional_ViewModel
         public List<Button> ObtemComandosContextoExtra(object objecto)
         {
-            // The click handlers read this field when clicked, so every button opens the picker
-            // for the tab from the latest call. If objecto is not a TabItem, the field becomes
+            // The field holds the tab from the latest call; each click handler uses the tab
+            // captured for its own button. If objecto is not a TabItem, the field becomes
             // null.
             separador = objecto as TabItem;
+            TabItem separadorBotao = separador;
 
             List<Button> botoes = new List<Button>();
 
@@ -115,7 +116,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
                 {
                     // Each click opens a new picker window.
                     Controlo_EscolhaCDGPrioritarioINSPIRE control = new Controlo_EscolhaCDGPrioritarioINSPIRE();
-                    control.Separador = this.separador;
+                    control.Separador = separadorBotao;
                     control.Show();
                 };
                 botoes.Add(btnCDG);
