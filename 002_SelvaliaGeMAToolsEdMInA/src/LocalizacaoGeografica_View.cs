@@ -221,12 +221,12 @@ namespace Selvalia.GeMA.Tools.EdMInA
                     var y1 = Canvas.GetTop(rect);
 
                     // A click without a drag leaves Width and Height unset (NaN), so both corners
-                    // come out as NaN.
+                    // come out as NaN and the extent is left as it is.
                     var x2 = x1 + rect.Width;
                     var y2 = y1 + rect.Height;
 
                     canvas.Children.Remove(rect);
-                    if (mapa.Extent != null)
+                    if (mapa.Extent != null && !double.IsNaN(x2) && !double.IsNaN(y2))
                     {
                         ESRI.ArcGIS.Client.Geometry.MapPoint c1 = mapa.ScreenToMap(new Point(x1, y1));
                         ESRI.ArcGIS.Client.Geometry.MapPoint c2 = mapa.ScreenToMap(new Point(x2, y2));
