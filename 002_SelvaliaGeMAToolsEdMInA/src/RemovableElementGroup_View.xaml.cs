@@ -191,7 +191,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
                 string regulationDate = string.Empty;
                 if (ControlsViewModels[0].ObjectosXML.Obtem_TipoRecurso() == "service")
                 {
-                    regulationDate = "2010-11-23";
+                    regulationDate = "2009-10-20";
                 }
                 else
                 {
