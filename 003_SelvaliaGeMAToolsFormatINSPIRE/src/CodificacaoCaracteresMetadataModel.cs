@@ -45,9 +45,10 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 
         public bool ObjectoExistente()
         {
-            // Only checks the property wrapper; ObtemContexto and Valida still dereference
-            // MD_CharacterSetCode inside it.
-            return _MD_Metadata.characterSet != null;
+            // Checks both the property wrapper and the MD_CharacterSetCode that ObtemContexto
+            // and Valida dereference inside it.
+            return _MD_Metadata.characterSet != null
+                && _MD_Metadata.characterSet.MD_CharacterSetCode != null;
         }
 
         public object ObtemContexto()
