@@ -862,8 +862,12 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 
             // Tokens must match exactly, so "Ii" or "iI" are not recognised.
             int indexComecoNumeroRomano = ListaStringsContemString(stringsSeparadas, usoDeNumerosRomanos);
+            int indexNumeroRomanoII = ListaStringsContemString(stringsSeparadas, new List<string>() { "ii", "II", "2" });
+            int indexNumeroRomanoIII = ListaStringsContemString(stringsSeparadas, new List<string>() { "iii", "III", "3" });
 
-            if (indexComecoNumeroRomano != -1)
+            if (indexComecoNumeroRomano != -1
+                && (indexNumeroRomanoII == -1 || indexComecoNumeroRomano < indexNumeroRomanoII)
+                && (indexNumeroRomanoIII == -1 || indexComecoNumeroRomano < indexNumeroRomanoIII))
             {
                 identificadorAnexo = "I";
             }
@@ -873,7 +877,8 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 
                 indexComecoNumeroRomano = ListaStringsContemString(stringsSeparadas, usoDeNumerosRomanos);
 
-                if (indexComecoNumeroRomano != -1)
+                if (indexComecoNumeroRomano != -1
+                    && (indexNumeroRomanoIII == -1 || indexComecoNumeroRomano < indexNumeroRomanoIII))
                 {
                     identificadorAnexo = "II";
                 }
