@@ -156,10 +156,9 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
                 {
                     if (date.CI_Date != null && date.CI_Date.dateType != null && date.CI_Date.dateType.CI_DateTypeCode != null && date.CI_Date.dateType.CI_DateTypeCode.codeListValue == "publication")
                     {
-                        // date.Date is turned into a string through ToString, so a null date
-                        // object or a null Date value here would throw instead of being counted as
-                        // missing.
-                        if (string.IsNullOrWhiteSpace(date.CI_Date.date.Date.ToString()))
+                        // date.Date is turned into a string through ToString; a null date
+                        // object or a null Date value is counted as missing.
+                        if (date.CI_Date.date == null || date.CI_Date.date.Date == null || string.IsNullOrWhiteSpace(date.CI_Date.date.Date.ToString()))
                         {
                             nomissingValue++;
                         }
