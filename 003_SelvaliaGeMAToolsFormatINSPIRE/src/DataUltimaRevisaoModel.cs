@@ -155,9 +155,8 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 			int r = 0 ;
 			foreach (var d in _MD_Metadata.Obtem_Identification().citation.CI_Citation.date)
 			{
-				// Unlike the other loops this does not check for null, so an entry without a date
-				// type throws here.
-				if(d.CI_Date.dateType.CI_DateTypeCode.codeListValue == "revision") r++;
+				// Entries without a date type or type code are not counted.
+				if(d.CI_Date != null && d.CI_Date.dateType != null && d.CI_Date.dateType.CI_DateTypeCode != null && d.CI_Date.dateType.CI_DateTypeCode.codeListValue == "revision") r++;
 			}
 			return r;
 		}
@@ -192,8 +191,8 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 				foreach (var d in _MD_Metadata.Obtem_Identification().citation.CI_Citation.date)
 				{
 					if(d.CI_Date != null && d.CI_Date.dateType != null && d.CI_Date.dateType.CI_DateTypeCode !=null && d.CI_Date.dateType.CI_DateTypeCode.codeListValue=="revision"){
-						// An entry with a type code but no date object throws here.
-						if(string.IsNullOrWhiteSpace((string)d.CI_Date.date.Date))
+						// An entry with a type code but no date object counts as a missing date.
+						if(d.CI_Date.date == null || string.IsNullOrWhiteSpace((string)d.CI_Date.date.Date))
 						{
 							r++;
 						}
