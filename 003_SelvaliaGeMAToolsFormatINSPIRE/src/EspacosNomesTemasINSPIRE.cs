@@ -123,7 +123,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         /// </summary>
         public static String Obtem_EspacoNomes_Tema(string nomeNamespaceTema)
         {
-            Type types = Assembly.GetExecutingAssembly().GetType("INSPIRE.INSPIRE");
+            Type types = typeof(EspacosNomesTemasINSPIRE);
 
             MemberInfo[] membersInt = types.GetMembers();
 
