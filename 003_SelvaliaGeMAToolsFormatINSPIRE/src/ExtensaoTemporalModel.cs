@@ -263,14 +263,16 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         /// </summary>
         public void ObtemCollectionChanged(NotifyCollectionChangedEventHandler trataCollectionChanged)
         {
-            var temporalElement = (ObtemContexto() as EX_Extent_Type).temporalElement;
+            var ext = ObtemContexto() as EX_Extent_Type;
+            var temporalElement = ext != null ? ext.temporalElement : null;
             if (temporalElement != null)
                 temporalElement.CollectionChanged += trataCollectionChanged;
         }
 
         public int ObtemNumeroElementos()
         {
-            var temporalElement = (ObtemContexto() as EX_Extent_Type).temporalElement;
+            var ext = ObtemContexto() as EX_Extent_Type;
+            var temporalElement = ext != null ? ext.temporalElement : null;
             if (temporalElement != null)
                 return temporalElement.Count;
             return 0;
