@@ -429,10 +429,8 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE.GCO
 					// A null or unparsable DecimalAsString reads as decimal.MinValue.
 					decimalValue = decimal.MinValue;
 
-					// Writing the fallback back through the setter replaces DecimalAsString with
-					// MinValue formatted as "-79228162514264337593543950335.00". Merely reading
-					// Decimal therefore changes what a later serialization writes.
-					this.Decimal = decimalValue;
+					// DecimalAsString is left as it is, so reading Decimal never changes what a
+					// later serialization writes.
 				}
 				
 				// On success the string is left untouched, so parsing "1.50" returns 1.50m without
