@@ -144,7 +144,9 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         public int ObtemNumeroElementos()
         {
             // Unlike the other accessors this tolerates a missing collection and reports zero.
-            if (ObtemContexto() == null ||
+            if (contextoBase.DQ_DataQuality == null ||
+                contextoBase.DQ_DataQuality.lineage == null ||
+                ObtemContexto() == null ||
                 (ObtemContexto() as LI_Lineage_Type).processStep == null)
                 return 0;
             return (ObtemContexto() as LI_Lineage_Type).processStep.Count;
