@@ -98,7 +98,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
                 {
                     // A value the converter cannot map counts as no selection, which covers the
                     // empty value set by CriaObjecto.
-                    if (converter.Convert(languageCode.LanguageCode.codeListValue, null, null, null) == null)
+                    if (languageCode.LanguageCode == null || converter.Convert(languageCode.LanguageCode.codeListValue, null, null, null) == null)
                     {
                         return ValidationStrings.MissingSelection;
                     }
