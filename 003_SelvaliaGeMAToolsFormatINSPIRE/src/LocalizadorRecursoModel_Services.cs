@@ -31,13 +31,12 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         }
 
         /// <summary>
-        /// The context comes from the first identificationInfo entry cast to
-        /// SV_ServiceIdentification_Type. The "as" cast yields null for any other identification
-        /// type, and the property access on that throws.
+        /// The context is the digital transfer options of the first transfer options entry,
+        /// which holds the onLine list.
         /// </summary>
         public object ObtemContexto()
         {
-            return ((object)_MD_Metadata.identificationInfo[0].AbstractMD_Identification as SV_ServiceIdentification_Type).containsOperations;
+            return _MD_Metadata.distributionInfo.MD_Distribution.transferOptions[0].MD_DigitalTransferOptions;
         }
 
         /// <summary>
