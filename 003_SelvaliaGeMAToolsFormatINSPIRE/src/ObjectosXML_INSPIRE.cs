@@ -787,7 +787,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 					current2.Value = "0";
 				}
 			}
-			foreach (XElement current3 in documentoX.Root.Elements())
+			foreach (XElement current3 in documentoX.Root.Elements().ToList<XElement>())
 			{
 				// Top-level children whose local name is listed in
 				// MD_Metadata_Type.DisabledElements are removed before deserialising.
