@@ -47,7 +47,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 				return null;
 			}
 			var descriptiveKeywordsTemp = identificacaoFicheiroMetadados.descriptiveKeywords.Where(
-				a => a.MD_Keywords != null && a.MD_Keywords.thesaurusName != null && a.MD_Keywords.thesaurusName.CI_Citation.title.CharacterString == "ISO - 19119 geographic services taxonomy");
+				a => a.MD_Keywords != null && a.MD_Keywords.thesaurusName != null && a.MD_Keywords.thesaurusName.CI_Citation != null && a.MD_Keywords.thesaurusName.CI_Citation.title != null && a.MD_Keywords.thesaurusName.CI_Citation.title.CharacterString == "ISO - 19119 geographic services taxonomy");
 			return descriptiveKeywordsTemp.Count() == 0 ? null : descriptiveKeywordsTemp.First();
 		}
 
