@@ -257,7 +257,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
                         // A keyword counts as missing only when neither its plain text nor its
                         // Anchor value maps to a GEMET entry.
                         if (converter1.Convert(item.CharacterString, null, null, null) == null &&
-                            converter1.Convert(item.Anchor.Value, null, null, null) == null)
+                            (item.Anchor == null || converter1.Convert(item.Anchor.Value, null, null, null) == null))
                         {
                             quantosMissing++;
                         }
