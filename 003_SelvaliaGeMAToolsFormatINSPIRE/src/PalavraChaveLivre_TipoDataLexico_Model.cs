@@ -91,12 +91,15 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 		{
 			try
 			{
-				// Existence requires the chain down to date_First only.
+				// Existence requires the chain down to the date type code.
 				return contextoBase.MD_Keywords != null 
 						&& contextoBase.MD_Keywords.keyword != null 
 						&& contextoBase.MD_Keywords.thesaurusName != null
 						&& contextoBase.MD_Keywords.thesaurusName.CI_Citation != null
-						&& contextoBase.MD_Keywords.thesaurusName.CI_Citation.date_First != null;
+						&& contextoBase.MD_Keywords.thesaurusName.CI_Citation.date_First != null
+						&& contextoBase.MD_Keywords.thesaurusName.CI_Citation.date_First.CI_Date != null
+						&& contextoBase.MD_Keywords.thesaurusName.CI_Citation.date_First.CI_Date.dateType != null
+						&& contextoBase.MD_Keywords.thesaurusName.CI_Citation.date_First.CI_Date.dateType.CI_DateTypeCode != null;
 			}
 			catch { return false; }
 		}
