@@ -64,9 +64,9 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 
         public void Delete()
         {
-            foreach (ModelPackage p in this.ElementosCompostos)
+            foreach (ModelPackage p in this.ElementosCompostos.ToArray())
             {
-                RemoveElementoComposto(p);
+                RemoveElementoComposto(p.Contexto);
             }
         }
 
@@ -303,9 +303,9 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 
         public void Delete()
         {
-            foreach (ModelPackage p in this.ElementosCompostos)
+            foreach (ModelPackage p in this.ElementosCompostos.ToArray())
             {
-                RemoveElementoComposto(p);
+                RemoveElementoComposto(p.Contexto);
             }
         }
 
