@@ -115,7 +115,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
             if (valorAtribuir == "REGULAMENTO (CE) N. o 976/2009 DA COMISSÃO de 19 de Outubro de 2009 que estabelece as disposições de execução da Directiva 2007/2/CE do Parlamento Europeu e do Conselho no que respeita aos serviços de rede")
             {
                 item.DQ_ConformanceResult.specification.CI_Citation.title.CharacterString = null;
-                item.DQ_ConformanceResult.specification.CI_Citation.title.Anchor = new Anchor_Type() { href = "http://data.europa.eu/eli/reg/2010/1089", Value = valorAtribuir };
+                item.DQ_ConformanceResult.specification.CI_Citation.title.Anchor = new Anchor_Type() { href = "http://data.europa.eu/eli/reg/2009/976", Value = valorAtribuir };
             }
             else if (valorAtribuir == "REGULAMENTO (UE) N. o 1089/2010 DA COMISSÃO de 23 de Novembro de 2010 que estabelece as disposições de execução da Directiva 2007/2/CE do Parlamento Europeu e do Conselho relativamente à interoperabilidade dos conjuntos e serviços de dados geográficos")
             {
