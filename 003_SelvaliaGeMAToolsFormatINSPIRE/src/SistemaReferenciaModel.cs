@@ -130,10 +130,10 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
                         errosIdentificacao++;
                         continue;
                     }
-                    // code and codeSpace are read without a null check; rows built by Adiciona
-                    // always have both.
-                    if (string.IsNullOrWhiteSpace(item.MD_ReferenceSystem.referenceSystemIdentifier.RS_Identifier.code.CharacterString)) errosIdentificacao++;
-                    if (string.IsNullOrWhiteSpace(item.MD_ReferenceSystem.referenceSystemIdentifier.RS_Identifier.codeSpace.CharacterString)) errosIdentificacao++;
+                    // A missing code or codeSpace element counts as a missing field; rows built by
+                    // Adiciona always have both.
+                    if (item.MD_ReferenceSystem.referenceSystemIdentifier.RS_Identifier.code == null || string.IsNullOrWhiteSpace(item.MD_ReferenceSystem.referenceSystemIdentifier.RS_Identifier.code.CharacterString)) errosIdentificacao++;
+                    if (item.MD_ReferenceSystem.referenceSystemIdentifier.RS_Identifier.codeSpace == null || string.IsNullOrWhiteSpace(item.MD_ReferenceSystem.referenceSystemIdentifier.RS_Identifier.codeSpace.CharacterString)) errosIdentificacao++;
                 }
             }
             // For example, two rows each with an empty code give two errors and the plural
