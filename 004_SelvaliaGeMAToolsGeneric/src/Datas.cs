@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Selvalia.GeMA.Tools.Generic
 {
@@ -24,7 +25,7 @@ namespace Selvalia.GeMA.Tools.Generic
                     DateTime dataTratar = new DateTime(int.Parse(dataCorrigir.Substring(0, 4)), int.Parse(dataCorrigir.Substring(4, 2)), int.Parse(dataCorrigir.Substring(6, 2)));
                     if (dataTratar.CompareTo(new DateTime(1900, 1, 1)) == 1)
                     {
-                        dataCorrigida = dataTratar.ToShortDateString();
+                        dataCorrigida = dataTratar.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
                     }
                 }
                 catch (Exception)
@@ -34,7 +35,7 @@ namespace Selvalia.GeMA.Tools.Generic
                     DateTime dataTratar = new DateTime(int.Parse(dataCorrigir.Substring(4, 4)), int.Parse(dataCorrigir.Substring(2, 2)), int.Parse(dataCorrigir.Substring(0, 2)));
                     if (dataTratar.CompareTo(new DateTime(1900, 1, 1)) == 1)
                     {
-                        dataCorrigida = dataTratar.ToShortDateString();
+                        dataCorrigida = dataTratar.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
                     }
                 }
             }
@@ -47,7 +48,7 @@ namespace Selvalia.GeMA.Tools.Generic
                         DateTime dataTratar = new DateTime(int.Parse(dataCorrigir.Substring(0, 4)), int.Parse(dataCorrigir.Substring(5, 2)), int.Parse(dataCorrigir.Substring(8, 2)));
                         if (dataTratar.CompareTo(new DateTime(1900, 1, 1)) == 1)
                         {
-                            dataCorrigida = dataTratar.ToShortDateString();
+                            dataCorrigida = dataTratar.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
                         }
                     }
                 }
@@ -64,7 +65,7 @@ namespace Selvalia.GeMA.Tools.Generic
                         DateTime dataTratar = new DateTime(int.Parse(dataCorrigir.Substring(6, 4)), int.Parse(dataCorrigir.Substring(3, 2)), int.Parse(dataCorrigir.Substring(0, 2)));
                         if (dataTratar.CompareTo(new DateTime(1900, 1, 1)) == 1)
                         {
-                            dataCorrigida = dataTratar.ToShortDateString();
+                            dataCorrigida = dataTratar.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
                         }
                     }
                 }
@@ -79,8 +80,7 @@ namespace Selvalia.GeMA.Tools.Generic
             }
             else
             {
-                // Assumes ToShortDateString yields dd/MM/yyyy under the current culture; other
-                // cultures produce wrong slices or throw.
+                // dataCorrigida is always dd/MM/yyyy, formatted with the invariant culture.
                 return dataCorrigida.Substring(6, 4) + "-" + dataCorrigida.Substring(3, 2) + "-" + dataCorrigida.Substring(0, 2);
             }
         }

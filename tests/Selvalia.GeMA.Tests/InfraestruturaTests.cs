@@ -39,6 +39,15 @@ namespace Selvalia.GeMA.Tests
             Assert.Equal(esperada, EmPtPT(() => Datas.CorrigeFormatoData(data)));
         }
 
+        [Fact]
+        public void Datas_CorrigeFormatoData_NaoDependeDaCulturaDaMaquina()
+        {
+            CultureInfo anterior = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
+            try { Assert.Equal("2024-03-15", Datas.CorrigeFormatoData("15/03/2024")); }
+            finally { CultureInfo.CurrentCulture = anterior; }
+        }
+
         [Theory]
         [InlineData("1899-12-31")]
         [InlineData("2024.03.15")]
