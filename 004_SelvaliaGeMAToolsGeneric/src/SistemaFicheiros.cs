@@ -52,9 +52,11 @@ namespace Selvalia.GeMA.Tools.Generic
 
             if (_resultado == true)
             {
-                // The StreamReader is not disposed, so the file handle stays open until
-                // finalisation.
-                _documentoDevolver = XDocument.Load(new StreamReader(_odOpenFileDialogEducation.OpenFile()));
+                // The StreamReader is disposed once loading ends, releasing the file handle.
+                using (StreamReader _leitor = new StreamReader(_odOpenFileDialogEducation.OpenFile()))
+                {
+                    _documentoDevolver = XDocument.Load(_leitor);
+                }
             }
 
             return _documentoDevolver;
@@ -79,16 +81,26 @@ namespace Selvalia.GeMA.Tools.Generic
 
                 // Assumes OpenFiles and FileNames share the same order, so stream i belongs to
                 // path i.
-                for (int i = 0; i < _arrayStreams.Length; i++)
+                try
                 {
-                    Stream _streamFicheiro = _arrayStreams[i];
-                    string _caminhoFicheiro = _caminhosFicheiros[i];
-
-                    _ficheirosXLever.Add(new FicheiroX()
+                    for (int i = 0; i < _arrayStreams.Length; i++)
                     {
-                        DocumentoX = XDocument.Load(new StreamReader(_streamFicheiro)),
-                        NomeFicheiro = Texto.ObtemRestoStringAposUltimaBarra(_caminhoFicheiro)
-                    });
+                        Stream _streamFicheiro = _arrayStreams[i];
+                        string _caminhoFicheiro = _caminhosFicheiros[i];
+
+                        _ficheirosXLever.Add(new FicheiroX()
+                        {
+                            DocumentoX = XDocument.Load(new StreamReader(_streamFicheiro)),
+                            NomeFicheiro = Texto.ObtemRestoStringAposUltimaBarra(_caminhoFicheiro)
+                        });
+                    }
+                }
+                finally
+                {
+                    foreach (Stream _streamAberto in _arrayStreams)
+                    {
+                        _streamAberto.Dispose();
+                    }
                 }
             }
 
