@@ -20,6 +20,10 @@ namespace Selvalia.GeMA.Tools.Generic.UserInterface
             ShowDialog();
         }
 
-        public new event EventHandler Closed;
+        public new event EventHandler Closed
+        {
+            add { base.Closed += value; }
+            remove { base.Closed -= value; }
+        }
     }
 }
