@@ -369,9 +369,9 @@ namespace Selvalia.GeMA.Tools.Generic
         {
             foreach (XElement elemento in documentoX.Descendants())
             {
-                // This assigns names only by local name. Namespace declaration attributes are left
-                // on the elements, so prefixes that are still declared can reappear when the
-                // document is serialized.
+                // This assigns names only by local name. Namespace declaration attributes are
+                // removed from the elements, so no declared prefix or default namespace is left.
+                elemento.Attributes().Where(a => a.IsNamespaceDeclaration).Remove();
                 elemento.Name = elemento.Name.LocalName;
             }
 
@@ -486,9 +486,9 @@ namespace Selvalia.GeMA.Tools.Generic
         /// <param name="caminhoElementoX"></param>
         public static void RemoveElemento(XDocument documentoX, string caminhoElementoX)
         {
-            // The element is found by removing all of the parent's content and re-adding the other
-            // child elements. This also removes the parent's attributes and any text, comments or
-            // processing instructions. A path that matches nothing makes elementoRemover null,
+            // The element is removed by removing the parent's child elements and re-adding the other
+            // child elements. The parent's attributes and any text, comments or processing
+            // instructions are kept. A path that matches nothing makes elementoRemover null,
             // which throws on .Parent.
             XElement elementoRemover = documentoX.XPathSelectElement(caminhoElementoX);
 
@@ -504,7 +504,7 @@ namespace Selvalia.GeMA.Tools.Generic
                 }
             }
 
-            elementoPai.RemoveAll();
+            elementoPai.Elements().Remove();
 
             foreach (XElement elemento in restantesElementosFilhos)
             {
