@@ -103,6 +103,8 @@ namespace Selvalia.GeMA.Tools.GeoDB
             {
                 // Obter os metadados                
                 string metadadosStringXML = ObtemMetadados(nomeBaseDados, nomeFeatureClass);
+                if (string.IsNullOrEmpty(metadadosStringXML))
+                    continue;
 
                 // Converter os metadados para XDocument
                 XDocument metadadosXDocument = XDocument.Parse(metadadosStringXML);
@@ -178,6 +180,9 @@ namespace Selvalia.GeMA.Tools.GeoDB
             {                
                 string metadadosStringXML = ObtemMetadados(nomeBaseDados, nomeFeatureClass);
 
+                if (string.IsNullOrEmpty(metadadosStringXML))
+                    continue;
+
                 // Converter os metadados para XDocument
                 XDocument metadadosXDocument = XDocument.Parse(metadadosStringXML);
                 Generic.X.AlteraValorElementoXMLMetadados(metadadosXDocument, elementoMetadadosAlterar, valorElementoMetadadosAlterar);
@@ -193,6 +198,9 @@ namespace Selvalia.GeMA.Tools.GeoDB
             foreach (String nomeFeatureClass in listaFeatureClass)
             {
                 string metadadosStringXML = ObtemMetadados(nomeBaseDados, nomeFeatureClass);
+                if (string.IsNullOrEmpty(metadadosStringXML))
+                    continue;
+
                 // The file name is the feature class name plus ".xml". Existing files are handled
                 // however GravarFicheiroXMLDisco handles them, and a name containing path
                 // characters changes the target location.
