@@ -146,9 +146,15 @@ namespace Selvalia.GeMA.Tools.Format.FGDC
 
         public bool ObjectoExistente_IdentificadorFicheiro()
         {
-            // Throws NullReferenceException when Esri itself is null, because unlike the other
-            // existence checks this one has no try/catch.
-            return metadados.Esri.MetaID != null;
+            try
+            {
+                // A missing Esri section throws inside the try and is reported as not existing.
+                return metadados.Esri.MetaID != null;
+            }
+            catch
+            {
+                return false;
+            }
         }
 
         public void CriaObjecto_IdentificadorFicheiro()
