@@ -143,6 +143,9 @@ namespace Selvalia.GeMA.Tests
         [Fact]
         public void Carrega_SubmeteAprovacao_AceiteOuRecusada()
         {
+            // Sem sessão o portal recusa o carregamento, e a recusa chega a quem carrega.
+            Assert.ThrowsAny<Exception>(() => _fonte.UploadMetadataFiles("DRA", new[] { "furnas.xml" }, new[] { Texto("<a/>") }, null, null));
+
             ContentorMetadados dra = DRA();
             string lagoas = _fonte.Obtem_ConteudoFicheiroMetadados(Ficheiro(dra.Obtem_FicheirosMetadadosAprovados(), "lagoas.xml"));
             string furnas = lagoas.Replace("lagoas-0001", "furnas-0001");

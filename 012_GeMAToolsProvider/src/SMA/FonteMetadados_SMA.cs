@@ -494,6 +494,7 @@ namespace GeMA.Tools.Provider.SMA
             var contentJson = new StringContent(jsonString, Encoding.UTF8, "application/json");
             HttpResponseMessage response = httpClient.PostAsync(fileURL, contentJson).Result;
             response.Content.ReadAsStringAsync();
+            response.EnsureSuccessStatusCode();
         }
 
         public string ChangeStatus(string folderName, string fileName, string newStatus)
