@@ -54,7 +54,8 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         {
             // Assumes data identification exists; Valida and ObtemContexto then index [0], so they
             // rely on CriaObjecto having run.
-            return _MD_Metadata.Obtem_DataIdentification().characterSet != null && _MD_Metadata.Obtem_DataIdentification().characterSet.Count != 0;
+            return _MD_Metadata.Obtem_DataIdentification().characterSet != null && _MD_Metadata.Obtem_DataIdentification().characterSet.Count != 0
+                && _MD_Metadata.Obtem_DataIdentification().characterSet[0].MD_CharacterSetCode != null;
         }
 
         public object ObtemContexto()
