@@ -139,7 +139,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 				foreach (var d in _MD_Metadata.Obtem_Identification().citation.CI_Citation.date)
 				{
 					if(d.CI_Date != null && d.CI_Date.dateType != null && d.CI_Date.dateType.CI_DateTypeCode !=null && d.CI_Date.dateType.CI_DateTypeCode.codeListValue=="creation"){
-						if(string.IsNullOrWhiteSpace((string)d.CI_Date.date.Date))
+						if(d.CI_Date.date == null || string.IsNullOrWhiteSpace((string)d.CI_Date.date.Date))
 						{
 							r++;
 						}
