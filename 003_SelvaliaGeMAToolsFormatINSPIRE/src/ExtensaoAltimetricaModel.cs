@@ -235,14 +235,16 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 
         public void ObtemCollectionChanged(NotifyCollectionChangedEventHandler trataCollectionChanged)
         {
-            var verticalElement = (ObtemContexto() as EX_Extent_Type).verticalElement;
+            var ext = ObtemContexto() as EX_Extent_Type;
+            var verticalElement = ext != null ? ext.verticalElement : null;
             if (verticalElement != null)
                 verticalElement.CollectionChanged += trataCollectionChanged;
         }
 
         public int ObtemNumeroElementos()
         {
-            var verticalElement = (ObtemContexto() as EX_Extent_Type).verticalElement;
+            var ext = ObtemContexto() as EX_Extent_Type;
+            var verticalElement = ext != null ? ext.verticalElement : null;
             if (verticalElement != null)
                 return verticalElement.Count;
             return 0;
