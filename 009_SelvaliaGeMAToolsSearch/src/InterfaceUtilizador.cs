@@ -209,7 +209,7 @@ namespace Selvalia.GeMA.Tools.Search
             // This relies on the comparative row layout, where the value input is at index 3
             // (Coluna_ValorPesquisar). The field picker fires this handler again on every new
             // choice. Each time, the input at that index is replaced with one that fits the field.
-            UIElement textoAntigo = painelPilha.Children[3];
+            UIElement textoAntigo = painelPilha.Children[Coluna_ValorPesquisar];
 
             // Toma nota do campo de pesquisa seleccionado.
             string campoPesquisa = item.Content.ToString();
@@ -261,7 +261,7 @@ namespace Selvalia.GeMA.Tools.Search
             }
 
             // Substitui a combobox de tipo de pesquisa por uma mais adequada ao campo de pesquisa seleccionado.
-            var seleccaoTipoAntiga = painelPilha.Children[2];
+            var seleccaoTipoAntiga = painelPilha.Children[Coluna_TipoComparacao];
             // Index 2 is Coluna_TipoComparacao. Substitui_FilhoPainel inserts at the index it
             // removed, so the value input replaced above stays at index 3.
             var seleccaoTipoNova = ObtemNovo_SeleccaoTipoPesquisa(campoPesquisa);

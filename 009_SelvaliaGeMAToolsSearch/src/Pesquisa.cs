@@ -452,13 +452,13 @@ namespace Selvalia.GeMA.Tools.Search
         private string Obtem_MeioXML(TreeViewItem itemArvore)
         {
             StackPanel painelHorizontal = (StackPanel)itemArvore.Header;
-            string tipoPesquisa = ((painelHorizontal.Children[0] as Label).Content).ToString();
+            string tipoPesquisa = ((painelHorizontal.Children[InterfaceUtilizador.Coluna_TipoOperador] as Label).Content).ToString();
             string textoPesquisar = Obtem_TextoPesquisar(painelHorizontal);
 
             switch (tipoPesquisa)
             {
                 case "Operador Lógico":
-                    string tipoOperadorLogico = (painelHorizontal.Children[1] as Label).Content.ToString();
+                    string tipoOperadorLogico = (painelHorizontal.Children[InterfaceUtilizador.Coluna_EOu] as Label).Content.ToString();
                     string operadorLogicoXML;
                     // Any operator label other than "E" becomes ogc:Or. A logical node with no
                     // children yields an empty And or Or element.
@@ -472,10 +472,10 @@ namespace Selvalia.GeMA.Tools.Search
                     return "<" + operadorLogicoXML + ">" + strings + "</" + operadorLogicoXML + ">";
 
                 case "Operador Comparativo":
-                    string campoPesquisar = (painelHorizontal.Children[1] as ComboBox).SelectionBoxItem.ToString();
+                    string campoPesquisar = (painelHorizontal.Children[InterfaceUtilizador.Coluna_SeleccaoCampoPesquisa] as ComboBox).SelectionBoxItem.ToString();
                     campoPesquisar = InterfaceUtilizador.Obtem_NomeCampoPesquisar(campoPesquisar);
 
-                    string tipoComparacao = (painelHorizontal.Children[2] as ComboBox).SelectionBoxItem.ToString();
+                    string tipoComparacao = (painelHorizontal.Children[InterfaceUtilizador.Coluna_TipoComparacao] as ComboBox).SelectionBoxItem.ToString();
 
                     string literalXML;
                     // "Contém" wraps the text in wildcards to match a substring. For "agua" the
@@ -496,7 +496,7 @@ namespace Selvalia.GeMA.Tools.Search
                 case "Operador Geográfico":
                     // The map extent is read from the first child of the Canvas at position 1 of
                     // the header.
-                    Envelope extentMapa = ((painelHorizontal.Children[1] as Canvas).Children[0] as ESRI.ArcGIS.Client.Map).Extent;
+                    Envelope extentMapa = ((painelHorizontal.Children[InterfaceUtilizador.Coluna_Mapa] as Canvas).Children[0] as ESRI.ArcGIS.Client.Map).Extent;
                     return ObtemXML_OGCBBOX(extentMapa);
 
 
@@ -514,7 +514,7 @@ namespace Selvalia.GeMA.Tools.Search
                 // The value control is expected at position 3. Any failure, including a missing
                 // control or an unhandled field, gives an empty string. A swallowed "Pesquisa não
                 // implementada." therefore ends up as an empty search value.
-                object childrenElement = painelHorizontal.Children[3];
+                object childrenElement = painelHorizontal.Children[InterfaceUtilizador.Coluna_ValorPesquisar];
                 if (childrenElement.GetType() == typeof(TextBox))
                 {
                     return (childrenElement as TextBox).Text;
@@ -528,7 +528,7 @@ namespace Selvalia.GeMA.Tools.Search
                     string textoMostradoCombobox = (childrenElement as ComboBox).SelectionBoxItem.ToString();
                     // For combo boxes, the displayed label is mapped to the value the catalogue
                     // expects, and the mapping is chosen by the field selected at position 1.
-                    switch (((painelHorizontal.Children[1] as ComboBox).SelectionBoxItem.ToString()))
+                    switch (((painelHorizontal.Children[InterfaceUtilizador.Coluna_SeleccaoCampoPesquisa] as ComboBox).SelectionBoxItem.ToString()))
                     {
                         case "Categoria temática":
                             return Constantes.Obtem_CategoriaTematicaCorrespondente(textoMostradoCombobox);
