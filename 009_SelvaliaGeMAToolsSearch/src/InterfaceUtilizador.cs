@@ -144,7 +144,7 @@ namespace Selvalia.GeMA.Tools.Search
                         var seleccaoCampoPesquisa = ObtemNovo_SeleccaoCampoPesquisa();
                         painelPilha.Children.Add(seleccaoCampoPesquisa);
 
-                        var seleccaoTipoPesquisa = ObtemNovo_SeleccaoTipoPesquisa();
+                        var seleccaoTipoPesquisa = ObtemNovo_SeleccaoTipoComparacao();
                         painelPilha.Children.Add(seleccaoTipoPesquisa);
 
                         var textoPesquisar = ObtemNovo_PreenchimentoTextoPesquisar();
@@ -182,16 +182,16 @@ namespace Selvalia.GeMA.Tools.Search
 
 
             // Retira a combobox de selecção "e"/"ou". Substitui com um texto.
-            Label eOuAntigo = ObtemNovo_LabelEOu(eOu);
+            Label labelEOu = ObtemNovo_LabelEOu(eOu);
             // The ComboBox is swapped for a label, so the and/or choice is final once made. It
             // stays at the same index, 1.
-            Substitui_FilhoPainel(painelPilha, seleccaoEOu, eOuAntigo);
+            Substitui_FilhoPainel(painelPilha, seleccaoEOu, labelEOu);
 
             // Insere um botão de acrescentar linhas à direita da combobox, que apenas pode acrescentar linhas, e não novas sub-expansões.
-            Button acrescentarAntigo = ObtemNovo_BotaoAcrescentarLinha();
+            Button botaoAcrescentar = ObtemNovo_BotaoAcrescentarLinha();
             // This is added after the remove button, so it does not shift the indexed controls
             // before it.
-            painelPilha.Children.Add(acrescentarAntigo);
+            painelPilha.Children.Add(botaoAcrescentar);
 
             // Acrescenta uma nova linha na expansão.
             Acrescenta_LinhaPesquisaAvancada(itemExpansao.Items);
@@ -264,7 +264,7 @@ namespace Selvalia.GeMA.Tools.Search
             var seleccaoTipoAntiga = painelPilha.Children[Coluna_TipoComparacao];
             // Index 2 is Coluna_TipoComparacao. Substitui_FilhoPainel inserts at the index it
             // removed, so the value input replaced above stays at index 3.
-            var seleccaoTipoNova = ObtemNovo_SeleccaoTipoPesquisa(campoPesquisa);
+            var seleccaoTipoNova = ObtemNovo_SeleccaoTipoComparacao(campoPesquisa);
             Substitui_FilhoPainel(painelPilha, seleccaoTipoAntiga, seleccaoTipoNova);
         }
 
@@ -388,7 +388,7 @@ namespace Selvalia.GeMA.Tools.Search
         /// <summary>
         /// Acrescenta itens a uma ComboBox.
         /// </summary>
-        private static void Acrescenta_ItensComboBox(System.Windows.Controls.ComboBox seleccaoTipoPesquisa, List<string> itens)
+        private static void Acrescenta_ItensComboBox(System.Windows.Controls.ComboBox comboBox, List<string> itens)
         {
             // Acrescenta os itens à ComboBox.
             foreach (string tipo in itens)
@@ -398,7 +398,7 @@ namespace Selvalia.GeMA.Tools.Search
                 // the value used.
                 var item = new ComboBoxItem();
                 item.Content = tipo;
-                seleccaoTipoPesquisa.Items.Add(item);
+                comboBox.Items.Add(item);
             }
         }
 
@@ -418,12 +418,12 @@ namespace Selvalia.GeMA.Tools.Search
             // Cria o mapa.
             var map = new Map { Extent = new Envelope(-32.07, 35.54, -23.28, 42.13), Width = 400, Height = 300 };
             // The service URL is fixed here, so the map always loads this tiled street map layer.
-            var layer2 = new ArcGISTiledMapServiceLayer
+            var camadaMapaRuas = new ArcGISTiledMapServiceLayer
             {
                 ID = "StreetMapLayer",
                 Url = "http://server.arcgisonline.com/ArcGIS/rest/services/ESRI_StreetMap_World_2D/MapServer"
             };
-            map.Layers.Add(layer2);
+            map.Layers.Add(camadaMapaRuas);
             // PanFactor 0.1 moves the view by a tenth of the visible extent on each pan step.
             var navigation = new Navigation
             {
@@ -524,10 +524,10 @@ namespace Selvalia.GeMA.Tools.Search
         /// </summary>
         private static Label ObtemNovo_LabelTipoOperador(string tipoOperador)
         {
-            var operadorLogico = new Label { Width = 150 };
+            var labelTipoOperador = new Label { Width = 150 };
 
-            operadorLogico.Content = tipoOperador;
-            return operadorLogico;
+            labelTipoOperador.Content = tipoOperador;
+            return labelTipoOperador;
         }
 
         /// <summary>
@@ -555,10 +555,10 @@ namespace Selvalia.GeMA.Tools.Search
         {
             // Same width and margin as the and/or picker, so the row does not shift when the label
             // takes its place.
-            var eOuAntigo = new Label { Width = 50, Margin = new Thickness(5, 0, 0, 0) };
+            var labelEOu = new Label { Width = 50, Margin = new Thickness(5, 0, 0, 0) };
 
-            eOuAntigo.Content = eOu;
-            return eOuAntigo;
+            labelEOu.Content = eOu;
+            return labelEOu;
         }
 
         /// <summary>
@@ -614,7 +614,7 @@ namespace Selvalia.GeMA.Tools.Search
         /// <summary>
         /// Cria a combobox de selecção do tipo de comparação.
         /// </summary>
-        private System.Windows.Controls.ComboBox ObtemNovo_SeleccaoTipoPesquisa()
+        private System.Windows.Controls.ComboBox ObtemNovo_SeleccaoTipoComparacao()
         {
             // Cria a interface.
             var seleccaoTipoPesquisa = new System.Windows.Controls.ComboBox { Width = 125, Margin = new Thickness(5, 0, 0, 0) };
@@ -639,7 +639,7 @@ namespace Selvalia.GeMA.Tools.Search
         /// <summary>
         /// Cria a combobox de selecção do tipo de comparação adequada ao campo de pesquisa.
         /// </summary>
-        private System.Windows.Controls.ComboBox ObtemNovo_SeleccaoTipoPesquisa(string campoPesquisa)
+        private System.Windows.Controls.ComboBox ObtemNovo_SeleccaoTipoComparacao(string campoPesquisa)
         {
             // Cria a interface.
             var seleccaoTipoPesquisa = new System.Windows.Controls.ComboBox { Width = 125, Margin = new Thickness(5, 0, 0, 0) };

@@ -112,38 +112,38 @@ namespace Selvalia.GeMA.Tools.Search
             // text.
             if (resultadosX.Root.Name == XName.Get("{http://www.opengis.net/ows}ExceptionReport"))
             {
-                string messagemErro = string.Empty;
+                string mensagemErro = string.Empty;
                 // Each part is read in its own try block so that a missing exceptionCode, locator
                 // or ExceptionText drops only that line and keeps the rest.
                 try
                 {
-                    messagemErro += Environment.NewLine + "Código do Erro: " + resultadosX.Root.Element(XName.Get("{http://www.opengis.net/ows}Exception")).Attribute(XName.Get("exceptionCode")).Value;
+                    mensagemErro += Environment.NewLine + "Código do Erro: " + resultadosX.Root.Element(XName.Get("{http://www.opengis.net/ows}Exception")).Attribute(XName.Get("exceptionCode")).Value;
                 }
                 catch { }
                 try
                 {
-                    messagemErro += Environment.NewLine + "Localização do Erro: " + resultadosX.Root.Element(XName.Get("{http://www.opengis.net/ows}Exception")).Attribute(XName.Get("locator")).Value;
+                    mensagemErro += Environment.NewLine + "Localização do Erro: " + resultadosX.Root.Element(XName.Get("{http://www.opengis.net/ows}Exception")).Attribute(XName.Get("locator")).Value;
                 }
                 catch { }
                 try
                 {
-                    messagemErro += Environment.NewLine + "Mensagem do Erro: " + resultadosX.Root.Element(XName.Get("{http://www.opengis.net/ows}Exception")).Element(XName.Get("ExceptionText")).Value;
+                    mensagemErro += Environment.NewLine + "Mensagem do Erro: " + resultadosX.Root.Element(XName.Get("{http://www.opengis.net/ows}Exception")).Element(XName.Get("ExceptionText")).Value;
                 }
                 catch { }
 
                 string textoInicioMensagemErro = "Ocorreu um erro no servidor:" + Environment.NewLine;
                 // If none of the three parts could be read, a generic text is still returned so
                 // that the report is never mistaken for a valid result.
-                if (messagemErro == string.Empty)
+                if (mensagemErro == string.Empty)
                 {
-                    messagemErro = textoInicioMensagemErro + "Recebido um relatório de Excepção, o qual não foi possível interpretar.";
+                    mensagemErro = textoInicioMensagemErro + "Recebido um relatório de Excepção, o qual não foi possível interpretar.";
                 }
                 else
                 {
-                    messagemErro = textoInicioMensagemErro + messagemErro;
+                    mensagemErro = textoInicioMensagemErro + mensagemErro;
                 }
 
-                return messagemErro;
+                return mensagemErro;
             }
             else
             {
@@ -205,28 +205,28 @@ namespace Selvalia.GeMA.Tools.Search
         {
             XElement rootElement = resultadosX.Root;
 
-            string numberOfRecordsMatched;
+            string numeroRegistosDevolvidos;
             // The count comes from numberOfRecordsReturned on the last child of the root, which is
             // taken as csw:SearchResults. int.Parse throws when the attribute is missing or not
             // numeric, and CSWAsync_Completed then shows that as a server error.
-            XAttribute numberOfRecordsMatchedAttribute = rootElement.Elements().Last().Attribute("numberOfRecordsReturned");
-            numberOfRecordsMatched = numberOfRecordsMatchedAttribute.Value;
-            int numeroResultados = int.Parse(numberOfRecordsMatched);
+            XAttribute atributoNumeroRegistosDevolvidos = rootElement.Elements().Last().Attribute("numberOfRecordsReturned");
+            numeroRegistosDevolvidos = atributoNumeroRegistosDevolvidos.Value;
+            int numeroResultados = int.Parse(numeroRegistosDevolvidos);
 
             MainPage_PesquisaMetadados.painelNumeroResultados.Visibility = System.Windows.Visibility.Visible;
             (MainPage_PesquisaMetadados.painelNumeroResultados.Children[1] as System.Windows.Controls.TextBlock).Text = numeroResultados.ToString();
 
 
-            string temporaryFilesDirectory;
+            string tituloResultados;
             // _textoPesquisa is set only by the simple search, so a later advanced search on the
             // same instance still picks the simple-search label.
             if (_textoPesquisa != null)
             {
-                temporaryFilesDirectory = "Resultados Pesquisa: " + _textoPesquisa;
+                tituloResultados = "Resultados Pesquisa: " + _textoPesquisa;
             }
             else
             {
-                temporaryFilesDirectory = "Resultados Pesquisa Avançada";
+                tituloResultados = "Resultados Pesquisa Avançada";
             }
             _mainPagePesquisaMetadados.ListaFicheirosMetadados = ObtemFicheirosMetadados(_mainPagePesquisaMetadados.FonteMetadados, resultadosX);
         }
@@ -330,7 +330,7 @@ namespace Selvalia.GeMA.Tools.Search
             CSWSoapClient client = new CSWSoapClient(securedBinding, new EndpointAddress(_mainPagePesquisaMetadados.FonteMetadados.CaminhoFonteMetadados));
             // A new client and handler are made per request, so a retry from TrataResultados opens
             // a new client.
-            client.GetRecords_ExternoCompleted += new EventHandler<GetRecords_ExternoCompletedEventArgs>(CSWASync_Completed);
+            client.GetRecords_ExternoCompleted += new EventHandler<GetRecords_ExternoCompletedEventArgs>(GetRecords_ExternoCompleted);
             client.GetRecords_ExternoAsync(uri, xmlPesquisa);
         }
 
@@ -341,7 +341,7 @@ namespace Selvalia.GeMA.Tools.Search
             CSWAsync_Completed(error, result);
         }
 
-        void CSWASync_Completed(object sender, GetRecords_ExternoCompletedEventArgs e)
+        void GetRecords_ExternoCompleted(object sender, GetRecords_ExternoCompletedEventArgs e)
         {
             
             Exception error = e.Error;
@@ -440,8 +440,8 @@ namespace Selvalia.GeMA.Tools.Search
 
             // Only Items[0] is used, so the tree must have exactly one root condition. An empty
             // tree throws here.
-            TreeViewItem childItem = (TreeViewItem)Arvore_PesquisaAvancada.Items[0];
-            string stringMeio = Obtem_MeioXML(childItem);
+            TreeViewItem itemRaiz = (TreeViewItem)Arvore_PesquisaAvancada.Items[0];
+            string stringMeio = Obtem_MeioXML(itemRaiz);
 
             string xmlPesquisa = stringInicio + stringMeio + stringFim;
 
@@ -452,10 +452,10 @@ namespace Selvalia.GeMA.Tools.Search
         private string Obtem_MeioXML(TreeViewItem itemArvore)
         {
             StackPanel painelHorizontal = (StackPanel)itemArvore.Header;
-            string tipoPesquisa = ((painelHorizontal.Children[InterfaceUtilizador.Coluna_TipoOperador] as Label).Content).ToString();
+            string tipoOperador = ((painelHorizontal.Children[InterfaceUtilizador.Coluna_TipoOperador] as Label).Content).ToString();
             string textoPesquisar = Obtem_TextoPesquisar(painelHorizontal);
 
-            switch (tipoPesquisa)
+            switch (tipoOperador)
             {
                 case "Operador Lógico":
                     string tipoOperadorLogico = (painelHorizontal.Children[InterfaceUtilizador.Coluna_EOu] as Label).Content.ToString();
@@ -464,12 +464,12 @@ namespace Selvalia.GeMA.Tools.Search
                     // children yields an empty And or Or element.
                     if (tipoOperadorLogico == "E") { operadorLogicoXML = "ogc:And"; }
                     else { operadorLogicoXML = "ogc:Or"; }
-                    string strings = string.Empty;
+                    string condicoesFilhasXML = string.Empty;
                     foreach (TreeViewItem treeViewItem in itemArvore.Items)
                     {
-                        strings += Obtem_MeioXML(treeViewItem);
+                        condicoesFilhasXML += Obtem_MeioXML(treeViewItem);
                     }
-                    return "<" + operadorLogicoXML + ">" + strings + "</" + operadorLogicoXML + ">";
+                    return "<" + operadorLogicoXML + ">" + condicoesFilhasXML + "</" + operadorLogicoXML + ">";
 
                 case "Operador Comparativo":
                     string campoPesquisar = (painelHorizontal.Children[InterfaceUtilizador.Coluna_SeleccaoCampoPesquisa] as ComboBox).SelectionBoxItem.ToString();
@@ -514,18 +514,18 @@ namespace Selvalia.GeMA.Tools.Search
                 // The value control is expected at position 3. Any failure, including a missing
                 // control or an unhandled field, gives an empty string. A swallowed "Pesquisa não
                 // implementada." therefore ends up as an empty search value.
-                object childrenElement = painelHorizontal.Children[InterfaceUtilizador.Coluna_ValorPesquisar];
-                if (childrenElement.GetType() == typeof(TextBox))
+                object controloValor = painelHorizontal.Children[InterfaceUtilizador.Coluna_ValorPesquisar];
+                if (controloValor.GetType() == typeof(TextBox))
                 {
-                    return (childrenElement as TextBox).Text;
+                    return (controloValor as TextBox).Text;
                 }
-                else if (childrenElement.GetType() == typeof(DatePicker))
+                else if (controloValor.GetType() == typeof(DatePicker))
                 {
-                    return (childrenElement as DatePicker).Text;
+                    return (controloValor as DatePicker).Text;
                 }
-                else if (childrenElement.GetType() == typeof(ComboBox))
+                else if (controloValor.GetType() == typeof(ComboBox))
                 {
-                    string textoMostradoCombobox = (childrenElement as ComboBox).SelectionBoxItem.ToString();
+                    string textoMostradoCombobox = (controloValor as ComboBox).SelectionBoxItem.ToString();
                     // For combo boxes, the displayed label is mapped to the value the catalogue
                     // expects, and the mapping is chosen by the field selected at position 1.
                     switch (((painelHorizontal.Children[InterfaceUtilizador.Coluna_SeleccaoCampoPesquisa] as ComboBox).SelectionBoxItem.ToString()))
@@ -667,14 +667,14 @@ namespace Selvalia.GeMA.Tools.Search
 
             QueryConstraintType queryConstraint = new QueryConstraintType();
             FilterType filter = new FilterType();
-            PropertyIsLikeType likeVertentes = Obtem_PropertyIsLike("*",
+            PropertyIsLikeType likeTitulo = Obtem_PropertyIsLike("*",
                                                                        "?",
                                                                         "\\",
                                                                         "apiso:title",
                                                                         "*inspire"
                                                                         );
 
-            filter.Items = new PropertyIsLikeType[] { likeVertentes };
+            filter.Items = new PropertyIsLikeType[] { likeTitulo };
             filter.ItemsElementName = new ItemsChoiceType13[] { ItemsChoiceType13.PropertyIsLike };
             queryConstraint.Item = filter;
             queryConstraint.version = "1.1.0";
