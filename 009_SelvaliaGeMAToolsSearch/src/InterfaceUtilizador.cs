@@ -566,9 +566,7 @@ namespace Selvalia.GeMA.Tools.Search
         /// </summary>
         private static TextBox ObtemNovo_PreenchimentoTextoPesquisar()
         {
-            var preenchimentoPesquisa = new TextBox { Width = 300, Margin = new Thickness(5, 0, 0, 0) };
-
-            return preenchimentoPesquisa;
+            return new TextBox { Width = 300, Margin = new Thickness(5, 0, 0, 0) };
         }
 
         /// <summary>

@@ -337,8 +337,7 @@ namespace Selvalia.GeMA.Tools.Search
         void CSW_GetRecordByIdCompleted(object sender, GetRecordByIdCompletedEventArgs e)
         {
             Exception error = e.Error;
-            string result = e.Result;
-            CSWAsync_Completed(error, result);
+            CSWAsync_Completed(error, e.Result);
         }
 
         void GetRecords_ExternoCompleted(object sender, GetRecords_ExternoCompletedEventArgs e)
@@ -353,9 +352,8 @@ namespace Selvalia.GeMA.Tools.Search
             }
             else
             {
-                string result = e.Result;   //Retirado o Argumento do Getrecords_ExternoCOmpletedEvent Args, referência para os dados de retorno da operação
-
-                CSWAsync_Completed(error, result);
+                //Retirado o Argumento do Getrecords_ExternoCOmpletedEvent Args, referência para os dados de retorno da operação
+                CSWAsync_Completed(error, e.Result);
             }
         }
         #endregion
@@ -443,9 +441,7 @@ namespace Selvalia.GeMA.Tools.Search
             TreeViewItem itemRaiz = (TreeViewItem)Arvore_PesquisaAvancada.Items[0];
             string stringMeio = Obtem_MeioXML(itemRaiz);
 
-            string xmlPesquisa = stringInicio + stringMeio + stringFim;
-
-            return xmlPesquisa;
+            return stringInicio + stringMeio + stringFim;
         }
 
         //METODO RECURSIVO, COM TRANSVERSAL PRE-ORDEM DOS NODOS DA ARVORE DE DECISÃO REPRESENTANTES DA PESQUISA AVANÇADA
@@ -621,8 +617,7 @@ namespace Selvalia.GeMA.Tools.Search
 
         internal static string Obtem_StringFimPesquisaXML()
         {
-            string stringFim = "</ogc:Filter> </csw:Constraint> </csw:Query> </csw:GetRecords>";
-            return stringFim;
+            return "</ogc:Filter> </csw:Constraint> </csw:Query> </csw:GetRecords>";
         }
 
         internal static string Obtem_StringInicioPesquisaXML(int numeroMaximoResultados)
