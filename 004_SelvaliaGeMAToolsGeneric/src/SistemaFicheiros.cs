@@ -44,16 +44,16 @@ namespace Selvalia.GeMA.Tools.Generic
         {
             XDocument _documentoDevolver = null;
 
-            Microsoft.Win32.OpenFileDialog _odOpenFileDialogEducation = new Microsoft.Win32.OpenFileDialog();
-            _odOpenFileDialogEducation.Multiselect = false;
+            Microsoft.Win32.OpenFileDialog _janelaAbrirFicheiro = new Microsoft.Win32.OpenFileDialog();
+            _janelaAbrirFicheiro.Multiselect = false;
 
             // Display OpenFileDialog by calling ShowDialog method 
-            bool? _resultado = _odOpenFileDialogEducation.ShowDialog();
+            bool? _resultado = _janelaAbrirFicheiro.ShowDialog();
 
             if (_resultado == true)
             {
                 // The StreamReader is disposed once loading ends, releasing the file handle.
-                using (StreamReader _leitor = new StreamReader(_odOpenFileDialogEducation.OpenFile()))
+                using (StreamReader _leitor = new StreamReader(_janelaAbrirFicheiro.OpenFile()))
                 {
                     _documentoDevolver = XDocument.Load(_leitor);
                 }
@@ -67,17 +67,17 @@ namespace Selvalia.GeMA.Tools.Generic
         /// </summary>
         public static List<FicheiroX> ObtemJanela_CarregarFicheiros()
         {
-            List<FicheiroX> _ficheirosXLever = new List<FicheiroX>();
-            Microsoft.Win32.OpenFileDialog _odOpenFileDialogEducation = new Microsoft.Win32.OpenFileDialog();
-            _odOpenFileDialogEducation.Multiselect = true;
+            List<FicheiroX> _ficheirosXDevolver = new List<FicheiroX>();
+            Microsoft.Win32.OpenFileDialog _janelaAbrirFicheiro = new Microsoft.Win32.OpenFileDialog();
+            _janelaAbrirFicheiro.Multiselect = true;
 
             // Display OpenFileDialog by calling ShowDialog method 
-            bool? _resultado = _odOpenFileDialogEducation.ShowDialog();
+            bool? _resultado = _janelaAbrirFicheiro.ShowDialog();
 
             if (_resultado == true)
             {
-                Stream[] _arrayStreams = _odOpenFileDialogEducation.OpenFiles();
-                string[] _caminhosFicheiros = _odOpenFileDialogEducation.FileNames;
+                Stream[] _arrayStreams = _janelaAbrirFicheiro.OpenFiles();
+                string[] _caminhosFicheiros = _janelaAbrirFicheiro.FileNames;
 
                 // Assumes OpenFiles and FileNames share the same order, so stream i belongs to
                 // path i.
@@ -88,7 +88,7 @@ namespace Selvalia.GeMA.Tools.Generic
                         Stream _streamFicheiro = _arrayStreams[i];
                         string _caminhoFicheiro = _caminhosFicheiros[i];
 
-                        _ficheirosXLever.Add(new FicheiroX()
+                        _ficheirosXDevolver.Add(new FicheiroX()
                         {
                             DocumentoX = XDocument.Load(new StreamReader(_streamFicheiro)),
                             NomeFicheiro = Texto.ObtemRestoStringAposUltimaBarra(_caminhoFicheiro)
@@ -104,7 +104,7 @@ namespace Selvalia.GeMA.Tools.Generic
                 }
             }
 
-            return _ficheirosXLever;
+            return _ficheirosXDevolver;
         }
 
         public static string Localiza_Ficheiro()
