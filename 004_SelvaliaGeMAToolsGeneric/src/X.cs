@@ -392,16 +392,16 @@ namespace Selvalia.GeMA.Tools.Generic
             // XPath invalid. Any other index, such as "[2]", is kept.
             IEnumerable<XElement> elementosResultado = documentoX.XPathSelectElements(elementoMetadados.Replace("[]", ""));
 
-            int numAltercoes = elementosResultado.Count();
+            int numElementosEncontrados = elementosResultado.Count();
             // Only a path that matches exactly one element is changed. A count of 0 or more than 1
             // is returned unchanged, so callers can tell a missing element from an ambiguous one.
-            if (numAltercoes != 1)
+            if (numElementosEncontrados != 1)
             {
-                return numAltercoes;
+                return numElementosEncontrados;
             }
 
             elementosResultado.First().Value = valorAtribuirElementoMetadados.ToString();
-            return numAltercoes;
+            return numElementosEncontrados;
         }
 
         /// <summary>
@@ -416,14 +416,14 @@ namespace Selvalia.GeMA.Tools.Generic
         {
             IEnumerable<XElement> elementosResultado = documentoX.XPathSelectElements(elementoMetadados.Replace("[]", ""), gestorEspacoNomes);
 
-            int numAltercoes = elementosResultado.Count();
-            if (numAltercoes != 1)
+            int numElementosEncontrados = elementosResultado.Count();
+            if (numElementosEncontrados != 1)
             {
-                return numAltercoes;
+                return numElementosEncontrados;
             }
 
             elementosResultado.First().Value = valorAtribuirElementoMetadados.ToString();
-            return numAltercoes;
+            return numElementosEncontrados;
         }
 
         /// <summary>
@@ -468,11 +468,11 @@ namespace Selvalia.GeMA.Tools.Generic
 
             string nomeElementoX = caminhoElementoX.Substring(indexOfBarra + 1);
 
-            int indiceCurvaXimage = nomeElementoX.IndexOf('[');
+            int indiceParentesesRecto = nomeElementoX.IndexOf('[');
 
-            if (indiceCurvaXimage != -1)
+            if (indiceParentesesRecto != -1)
             {
-                nomeElementoX = nomeElementoX.Substring(0, indiceCurvaXimage);
+                nomeElementoX = nomeElementoX.Substring(0, indiceParentesesRecto);
             }
 
             XElement novoElementoMetadados = new XElement(nomeElementoX);
@@ -789,8 +789,8 @@ namespace Selvalia.GeMA.Tools.Generic
         /// <returns></returns>
         public static XmlDocument ObtemDocumentoXML(string caminhoFicheiroXML, string tipoLocalizacaoFicheiroXML)
         {
-            XmlDocument documentoXMLdecorrespondencias;
-            documentoXMLdecorrespondencias = new XmlDocument();
+            XmlDocument documentoXML;
+            documentoXML = new XmlDocument();
             XmlResolver xmlResolver = null;
 
             XmlReaderSettings definicoesLeitura = new XmlReaderSettings();
@@ -809,20 +809,20 @@ namespace Selvalia.GeMA.Tools.Generic
                         // The default credentials of the process identity are sent with the
                         // request for the document.
                         xmlResolver.Credentials = CredentialCache.DefaultCredentials;
-                        documentoXMLdecorrespondencias.XmlResolver = null;
+                        documentoXML.XmlResolver = null;
                         // Evitar que o WCF responda com Codigo de Erro 305 - Use Proxy
                         Uri enderecoDocumento = xmlResolver.ResolveUri(null, caminhoFicheiroXML + "?noredirect=true");
                         using (Stream streamDocumento = (Stream)xmlResolver.GetEntity(enderecoDocumento, null, typeof(Stream)))
                         using (XmlReader leitorDocumento = XmlReader.Create(streamDocumento, definicoesLeitura, enderecoDocumento.AbsoluteUri))
                         {
-                            documentoXMLdecorrespondencias.Load(leitorDocumento);
+                            documentoXML.Load(leitorDocumento);
                         }
                         break;
                     case Localizacao_Path:
-                        documentoXMLdecorrespondencias.XmlResolver = null;
+                        documentoXML.XmlResolver = null;
                         using (XmlReader leitorFicheiro = XmlReader.Create(caminhoFicheiroXML, definicoesLeitura))
                         {
-                            documentoXMLdecorrespondencias.Load(leitorFicheiro);
+                            documentoXML.Load(leitorFicheiro);
                         }
                         break;
                     default:
@@ -834,7 +834,7 @@ namespace Selvalia.GeMA.Tools.Generic
             {
                 throw erro;
             }
-            return documentoXMLdecorrespondencias;
+            return documentoXML;
         }
 
         /// <summary>
