@@ -638,7 +638,7 @@ namespace Selvalia.GeMA.Tools.Generic
             // The tree view gets one node per root element, and only leaves get the element's text
             // as a tooltip. Names are shown in expanded form, so namespaced elements appear as
             // "{uri}name".
-            foreach (XElement elementoX in XDocument.Parse(metadadosStringXML).Elements().Select(elementoX => elementoX))
+            foreach (XElement elementoX in XDocument.Parse(metadadosStringXML).Elements())
             {
                 Arvore_Item_View noRaiz = new Arvore_Item_View();
                 noRaiz.Header = elementoX.Name.ToString();
@@ -665,7 +665,7 @@ namespace Selvalia.GeMA.Tools.Generic
                 noRaizNovo.Header = elementoX.Name.ToString();
                 if (!elementoX.HasElements)
                 {
-                    noRaizNovo.ToolTip = elementoX.Value.ToString();
+                    noRaizNovo.ToolTip = elementoX.Value;
                 }
 
                 noRaiz.Items.Add(noRaizNovo);
@@ -697,7 +697,7 @@ namespace Selvalia.GeMA.Tools.Generic
         {
             // Descendants() walks the document in document order, excluding the document itself,
             // so rows follow the tree top-down, including the root.
-            IEnumerable<XElement> elementos = XDocument.Parse(stringXML).Descendants().Select(elementoX => elementoX);
+            IEnumerable<XElement> elementos = XDocument.Parse(stringXML).Descendants();
             DataTable tabelaElementosXML = new DataTable();
             tabelaElementosXML.Columns.Add(new DataColumn(Coluna_ElementoXML, typeof(string)) { ReadOnly = true });
             tabelaElementosXML.Columns.Add(new DataColumn(Coluna_ValorElementoXML, typeof(string)) { ReadOnly = false });
@@ -717,7 +717,7 @@ namespace Selvalia.GeMA.Tools.Generic
                 // value column.
                 if (!elemento.HasElements)
                 {
-                    novaLinha[Coluna_ValorElementoXML] =  elemento.Value.ToString();
+                    novaLinha[Coluna_ValorElementoXML] =  elemento.Value;
                 }
 
                 tabelaElementosXML.Rows.Add(novaLinha);
@@ -740,7 +740,7 @@ namespace Selvalia.GeMA.Tools.Generic
 
             arvore.ShowNodeToolTips = true;
 
-            foreach (XElement elementoX in XDocument.Parse(metadadosStringXML).Elements().Select(elementoX => elementoX))
+            foreach (XElement elementoX in XDocument.Parse(metadadosStringXML).Elements())
             {
                 TreeNode noRaiz = new TreeNode(elementoX.Name.ToString());
                 // Expand is called before the node is added to the tree.
@@ -769,7 +769,7 @@ namespace Selvalia.GeMA.Tools.Generic
 
                 if (!elementoX.HasElements)
                 {
-                    noRaizNovo.ToolTipText = elementoX.Value.ToString();
+                    noRaizNovo.ToolTipText = elementoX.Value;
                 }
 
                 noRaiz.Nodes.Add(noRaizNovo);
