@@ -63,7 +63,7 @@ namespace Selvalia.GeMA.Tools.Provider.Temporary
         /// <summary>
         /// Only the format factory is kept. The second argument is never stored.
         /// </summary>
-        public FonteMetadados_MemoriaTemporaria(IFabrica_FormatoMetadados fabricaFormatoMetadados, string x)
+        public FonteMetadados_MemoriaTemporaria(IFabrica_FormatoMetadados fabricaFormatoMetadados, string caminhoFonteMetadados)
         {
             _fabricaFormatoMetadados = fabricaFormatoMetadados;
         }
