@@ -37,26 +37,26 @@ namespace Selvalia.GeMA
         {
             get
             {
-                string nomeUtilizadorQuePediuAcesso;
+                string nomeFonteMostrar;
 
                 if (NomeSugeridoParaMostrarUtilizador.Equals(string.Empty))
                 {
-                    nomeUtilizadorQuePediuAcesso = _fonteMetadadosModel.CaminhoFonteMetadados;
+                    nomeFonteMostrar = _fonteMetadadosModel.CaminhoFonteMetadados;
                 }
                 else
                 {
-                    nomeUtilizadorQuePediuAcesso = NomeSugeridoParaMostrarUtilizador;
+                    nomeFonteMostrar = NomeSugeridoParaMostrarUtilizador;
                 }
 
                 // The converter is called directly with no target type, parameter or culture.
                 var tipoAutenticacao = new TipoAutenticacao_Converter().Convert(this._fonteMetadadosModel.Autenticacao.TipoAutenticacao, null, null, null);
-                var textoPararColocarNoEcra1 = tipoAutenticacao.ToString();
+                var textoTipoAutenticacao = tipoAutenticacao.ToString();
 
-                var textoPararColocarNoEcra2 = this._fonteMetadadosModel.Autenticacao.NomeUtilizador;
-                var textoPararColocarNoEcra = nomeUtilizadorQuePediuAcesso + " (" + textoPararColocarNoEcra1 + ": " + textoPararColocarNoEcra2 + ")";
+                var nomeUtilizador = this._fonteMetadadosModel.Autenticacao.NomeUtilizador;
+                var textoEcra = nomeFonteMostrar + " (" + textoTipoAutenticacao + ": " + nomeUtilizador + ")";
                 // A null or empty user name leaves ": )". For example, "C:\dados (X: )" becomes
                 // "C:\dados (X)".
-                return textoPararColocarNoEcra.Replace(": )", ")");
+                return textoEcra.Replace(": )", ")");
            
             }
         }
