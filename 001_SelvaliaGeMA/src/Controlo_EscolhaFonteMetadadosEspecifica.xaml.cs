@@ -85,7 +85,7 @@ namespace Selvalia.GeMA
             // Sorted with the default, culture-sensitive string comparison.
             this.listaFonteMetadados.Sort();
             Lista_Favoritos.ItemsSource = this.listaFonteMetadados;
-            ActualizaVisibilidade_ListaServidores();
+            ActualizaVisibilidade_ListaFavoritos();
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace Selvalia.GeMA
         /// fills it. Once hidden, the field is editable and selection no longer writes to it. The
         /// width is taken from the search row when the list opens.
         /// </summary>
-        private void ActualizaVisibilidade_ListaServidores()
+        private void ActualizaVisibilidade_ListaFavoritos()
         {
             if (Lista_Favoritos.Visibility == Visibility.Visible)
             {
@@ -149,15 +149,15 @@ namespace Selvalia.GeMA
             try
             {
                 // Starts from the stored list, so the favourites not opened in this window are kept.
-                var listaServidoresSQL = RegistryWindows.ObtemRegistry_FontesMetadados() ?? new List<string> ();
+                var listaFontesMetadados = RegistryWindows.ObtemRegistry_FontesMetadados() ?? new List<string> ();
 
                 // The value is added only once, by exact match, so duplicates are not stored.
-                if (!listaServidoresSQL.Contains(caminhoFonteMetadados))
+                if (!listaFontesMetadados.Contains(caminhoFonteMetadados))
                 {
-                    listaServidoresSQL.Add(caminhoFonteMetadados);
+                    listaFontesMetadados.Add(caminhoFonteMetadados);
                 }
 
-                RegistryWindows.AtribuiRegistry_FontesMetadados(listaServidoresSQL);
+                RegistryWindows.AtribuiRegistry_FontesMetadados(listaFontesMetadados);
                 // Also stores the typed text as the last used value, which
                 // AtribuiUltimoValorUtilizado_FonteMetadados reads back.
                 RegistryWindows.AtribuiRegistry_ServidorBasesDados(this.Preenchimento_PesquisaFonteMetadados.Text);
