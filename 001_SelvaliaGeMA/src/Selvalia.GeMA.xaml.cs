@@ -183,15 +183,14 @@ namespace Selvalia.GeMA
 
                                 try
                                 {
-                                    string pdfFilepath = fileName;
                                     // The document is A4. It must be opened before parsing and
                                     // closed afterwards, because closing flushes the content to
                                     // the file stream.
                                     Document doc = new Document(iTextSharp.text.PageSize.A4);
-                                    PdfWriter wri = PdfWriter.GetInstance(doc, new FileStream(pdfFilepath, FileMode.Create));
+                                    PdfWriter wri = PdfWriter.GetInstance(doc, new FileStream(fileName, FileMode.Create));
                                     
                                     doc.Open();
-                                    HTMLWorker html = new HTMLWorker((IDocListener)doc);
+                                    HTMLWorker html = new HTMLWorker(doc);
 
                                     StringReader read = new StringReader(textoHTMLFicheiroConvertido);
 
@@ -1447,9 +1446,9 @@ namespace Selvalia.GeMA
 
         #region Metodos Privados
 
-        private void AlteraEstado_BotoesAprovacao(bool tornarVisivel)
+        private void AlteraEstado_BotoesAprovacao(bool activar)
         {
-            ControloBotoes.Botao_SubmeterAprovar.IsEnabled = tornarVisivel;
+            ControloBotoes.Botao_SubmeterAprovar.IsEnabled = activar;
 
             if (Separadores.SelectedContent is Controlo_ListagensMetadados)
             {
@@ -1487,8 +1486,7 @@ namespace Selvalia.GeMA
                 
                 // Any failure here, including no grid or an unexpected item type, yields an empty
                 // list, which callers treat as "nothing selected".
-                var dataGrid = (System.Windows.Controls.DataGrid)grelha;
-                return (dataGrid.SelectedItems.Cast<FicheiroMetadados>()).ToList();
+                return (grelha.SelectedItems.Cast<FicheiroMetadados>()).ToList();
             }
             catch { return new List<FicheiroMetadados>(); }
         }
