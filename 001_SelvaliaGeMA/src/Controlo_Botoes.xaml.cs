@@ -441,7 +441,7 @@ namespace Selvalia.GeMA
                 BotaoLink_View btn = sender as BotaoLink_View;
                 // Relative URI built from the button's x:Name, such as
                 // "../Images/Botao_Editar_MouseOver.png". Renaming a button breaks its images.
-                String localizacaoImagem = "../Images/" + btn.Name.ToString() + terminacaoFicheiro;
+                String localizacaoImagem = "../Images/" + btn.Name + terminacaoFicheiro;
 
                 // Replaces the Source of the first Image found inside the button. If no button or
                 // image is found, nothing changes.
