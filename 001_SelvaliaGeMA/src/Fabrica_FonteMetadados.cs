@@ -21,9 +21,7 @@ namespace Selvalia.GeMA
             // Picks the provider from the shape of the path, then builds it with a new format
             // factory.
             Constantes.TipoFonteMetadados tipoFonteMetadados = Identifica_TipoFonteMetadados(caminhoFonteMetadados);
-            IFonteMetadados fonteMetadados = Obtem_FonteMetadados(tipoFonteMetadados, caminhoFonteMetadados);
-
-            return fonteMetadados;
+            return Obtem_FonteMetadados(tipoFonteMetadados, caminhoFonteMetadados);
         }
 
         #endregion Métodos públicos
@@ -60,16 +58,16 @@ namespace Selvalia.GeMA
         /// "X:\" or "\\" prefixes are file system; everything else is a geographic database. An
         /// empty string throws from Substring.
         /// </summary>
-        static public Constantes.TipoFonteMetadados Identifica_TipoFonteMetadados(string nomeServidor)
+        static public Constantes.TipoFonteMetadados Identifica_TipoFonteMetadados(string caminhoFonteMetadados)
         {
-            if (nomeServidor.StartsWith("http://") || nomeServidor.StartsWith("https://"))
+            if (caminhoFonteMetadados.StartsWith("http://") || caminhoFonteMetadados.StartsWith("https://"))
             {
-                if (nomeServidor.IndexOf("csw", StringComparison.CurrentCultureIgnoreCase) != -1)
+                if (caminhoFonteMetadados.IndexOf("csw", StringComparison.CurrentCultureIgnoreCase) != -1)
                     return Constantes.TipoFonteMetadados.CSW;
                 else
                     return Constantes.TipoFonteMetadados.ServidorSharePoint;
             }
-            else if (nomeServidor.Substring(1).StartsWith(@":\") || nomeServidor.StartsWith(@"\\"))
+            else if (caminhoFonteMetadados.Substring(1).StartsWith(@":\") || caminhoFonteMetadados.StartsWith(@"\\"))
             {
                 return Constantes.TipoFonteMetadados.SistemaFicheiros;
             }
