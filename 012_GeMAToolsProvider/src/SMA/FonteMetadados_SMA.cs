@@ -230,9 +230,7 @@ namespace GeMA.Tools.Provider.SMA
             int indiceBarra = ficheiroMetadados.CaminhoAbsolutoSemNomeFicheiroMetadados.LastIndexOf('\\');
             indiceBarra = indiceBarra == -1 ? 0 : indiceBarra + 1;
 
-            string document = GetFile(ficheiroMetadados.CaminhoAbsolutoSemNomeFicheiroMetadados.Substring(indiceBarra), ficheiroMetadados.NomeFicheiroMetadados);
-
-            return document;
+            return GetFile(ficheiroMetadados.CaminhoAbsolutoSemNomeFicheiroMetadados.Substring(indiceBarra), ficheiroMetadados.NomeFicheiroMetadados);
         }
 
         public DateTime Obtem_DataModificacaoFicheiro(FicheiroMetadados ficheiroMetadados)
@@ -338,8 +336,7 @@ namespace GeMA.Tools.Provider.SMA
 
         private ApprovalState CalculateApprovalState(MetadataInfo mi)
         {
-            ApprovalState appState = new ApprovalState();
-            return appState;
+            return new ApprovalState();
         }
 
         /// <summary>
@@ -358,9 +355,7 @@ namespace GeMA.Tools.Provider.SMA
 
             var ms = new MemoryStream(Encoding.UTF8.GetBytes(result));
 
-            JWT jwt = (JWT)ser.ReadObject(ms);
-
-            return jwt;
+            return (JWT)ser.ReadObject(ms);
         }
 
         public List<ContentorMetadados> GetEntities()
@@ -375,7 +370,7 @@ namespace GeMA.Tools.Provider.SMA
             var ms = new MemoryStream(Encoding.UTF8.GetBytes(result));
 
             var entities = (List<ContentorMetadadosSMA>)ser.ReadObject(ms);
-            var contents = entities.Cast<ContentorMetadadosSMA>().Select(contentor =>
+            var contents = entities.Select(contentor =>
             new ContentorMetadados()
             {
                 NomeContentor = contentor.Title,
@@ -470,9 +465,7 @@ namespace GeMA.Tools.Provider.SMA
             }
 
             HttpResponseMessage response = httpClient.GetAsync(fileURL + urlParams).Result;
-            string result = response.Content.ReadAsStringAsync().Result;
-
-            return result;
+            return response.Content.ReadAsStringAsync().Result;
         }
 
         public string GetFileProp(string folderName, string fileName, string propertyName)
@@ -481,9 +474,7 @@ namespace GeMA.Tools.Provider.SMA
             string urlParams = "?e=" + EscapeUrlValue(folderName) + "&f=" + EscapeUrlValue(fileName) + "&p=" + EscapeUrlValue(propertyName);
 
             HttpResponseMessage response = httpClient.GetAsync(filePropURL + urlParams).Result;
-            string result = response.Content.ReadAsStringAsync().Result;
-
-            return result;
+            return response.Content.ReadAsStringAsync().Result;
         }
 
 
@@ -503,17 +494,14 @@ namespace GeMA.Tools.Provider.SMA
             // newStatus is sent as given. The only caller here passes "s".
             string urlParams = "?e=" + EscapeUrlValue(folderName) + "&f=" + EscapeUrlValue(fileName) + "&s=" + EscapeUrlValue(newStatus);
             HttpResponseMessage response = httpClient.GetAsync(changeStatusURL + urlParams).Result;
-            string result = response.Content.ReadAsStringAsync().Result;
-
-            return result;
+            return response.Content.ReadAsStringAsync().Result;
         }
 
         public static string GetGeMAVersion()
         {
             // Returns the raw response body as it arrives.
             HttpResponseMessage response = httpClient.GetAsync(geMAVersionURL).Result;
-            string result = response.Content.ReadAsStringAsync().Result;
-            return result;
+            return response.Content.ReadAsStringAsync().Result;
         }
 
         private static string EscapeUrlValue(string value)
