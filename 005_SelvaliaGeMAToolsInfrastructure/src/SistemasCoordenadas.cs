@@ -98,8 +98,7 @@ namespace Selvalia.GeMA.Tools.Infrastructure
         /// </summary>
         public static List<string> ObterDescricoesCompletas()
         {
-            List<string> lista = ListaSistemasCoordenadas.Select(a => a.DescricaoCompleta).ToList();
-            return lista;
+            return ListaSistemasCoordenadas.Select(a => a.DescricaoCompleta).ToList();
         }
     }
 }
