@@ -20,7 +20,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
     public class ColunaGrelha_Codificacao_DescricaoCompletaCodificacao: ColunaGrelha_Seleccao_View
     {
 
-        private readonly IColunaGrelha_Seleccao_Model _codificacaoViewModel;
+        private readonly IColunaGrelha_Seleccao_Model _codificacaoNomesModel;
         private readonly IObjectosXML _objectosXML;
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
         public ColunaGrelha_Codificacao_DescricaoCompletaCodificacao(IObjectosXML objectosXML, IColunaGrelha_Seleccao_Model codificacaoViewModel, bool apenasLeitura)
             : base(codificacaoViewModel, "Nome", false)
         {
-            this._codificacaoViewModel = codificacaoViewModel;
+            this._codificacaoNomesModel = codificacaoViewModel;
             this._objectosXML = objectosXML;
         }
 
@@ -70,13 +70,13 @@ namespace Selvalia.GeMA.Tools.EdMInA
         /// <returns></returns>
         protected override FrameworkElement ObtemComboBox(object dataItem)
         {
-            ComboBox sleccaoNome = (ComboBox)base.ObtemComboBox(dataItem);
+            ComboBox seleccaoNome = (ComboBox)base.ObtemComboBox(dataItem);
             
             //Inicializar a dropBox com o valor apropriado, caso exista
-            sleccaoNome.Text = distributionNames.FirstOrDefault(x => x.Value == ((MD_Format_PropertyType) dataItem).MD_Format.name.CharacterString).Key;
+            seleccaoNome.Text = distributionNames.FirstOrDefault(x => x.Value == ((MD_Format_PropertyType) dataItem).MD_Format.name.CharacterString).Key;
 
             //Adicionar o evento associado a mudança do valor na dropBox
-            sleccaoNome.SelectionChanged += (sender, e) =>
+            seleccaoNome.SelectionChanged += (sender, e) =>
             {
                 // The selected item's text must be one of the distributionNames keys. The indexer
                 // on the next line throws KeyNotFoundException for any other text.
@@ -172,20 +172,20 @@ namespace Selvalia.GeMA.Tools.EdMInA
                                     {
                                         // Children[1] is the DataGrid. Its ItemsSource holds the
                                         // current keywords.
-                                        var useKeywords = ((keywordGrid.Children[1] as DataGrid).ItemsSource as IEnumerable<Title_PropertyType>);  //Obtém as keywords
-                                        bool word = false;
-                                        foreach (Title_PropertyType portage in useKeywords)
+                                        var palavrasChave = ((keywordGrid.Children[1] as DataGrid).ItemsSource as IEnumerable<Title_PropertyType>);  //Obtém as keywords
+                                        bool existePalavraChave = false;
+                                        foreach (Title_PropertyType palavraChave in palavrasChave)
                                         {
-                                            string characterString = portage.CharacterString;
+                                            string characterString = palavraChave.CharacterString;
                                             // Only an empty string falls back to the anchor value;
                                             // a null CharacterString is compared as is.
                                             if (characterString == "") 
                                             {
-                                                characterString = portage.Anchor.Value;
+                                                characterString = palavraChave.Anchor.Value;
                                             }
                                             if (characterString == nomeSubstituto)
                                             {
-                                                word = true;
+                                                existePalavraChave = true;
                                             }
                                         }
 
@@ -193,9 +193,9 @@ namespace Selvalia.GeMA.Tools.EdMInA
                                         // cast gives null. After adding, the handler returns, so
                                         // the value and date cells below are filled only on the
                                         // other paths.
-                                        if (word == false)
+                                        if (existePalavraChave == false)
                                         {
-                                            (useKeywords as System.Collections.ObjectModel.ObservableCollection<Title_PropertyType>).Add
+                                            (palavrasChave as System.Collections.ObjectModel.ObservableCollection<Title_PropertyType>).Add
                                                 (new Title_PropertyType()
                                                 {
                                                     CharacterString = nomeSubstituto
@@ -254,7 +254,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
                 }
 
             };
-            return sleccaoNome;
+            return seleccaoNome;
         }
     }
 }
