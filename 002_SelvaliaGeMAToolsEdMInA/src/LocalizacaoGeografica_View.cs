@@ -79,11 +79,9 @@ namespace Selvalia.GeMA.Tools.EdMInA
         private ESRI.ArcGIS.Client.Geometry.Envelope ObtemEnvelopeDoModel(object objectoSeleccionado)
         {
             if (objectoSeleccionado == null) return null;
-            decimal xMin, yMin, xMax, yMax;
-            // The view model returns its values in the order xMin, yMax, xMax, yMin, and the
-            // envelope is built from them in that order.
-            localizacaoGeograficaViewModel.GetValues(objectoSeleccionado, out xMin, out yMax, out xMax, out yMin);
-            return new ESRI.ArcGIS.Client.Geometry.Envelope((double)xMin, (double)xMax, (double)yMax, (double)yMin);
+            decimal limiteOeste, limiteNorte, limiteSul, limiteEste;
+            localizacaoGeograficaViewModel.GetValues(objectoSeleccionado, out limiteOeste, out limiteEste, out limiteSul, out limiteNorte);
+            return new ESRI.ArcGIS.Client.Geometry.Envelope((double)limiteOeste, (double)limiteSul, (double)limiteEste, (double)limiteNorte);
         }
 
         private void Actualiza_ExtentMapa(object sender)
@@ -120,11 +118,10 @@ namespace Selvalia.GeMA.Tools.EdMInA
                 HorizontalAlignment = HorizontalAlignment.Center
             };
 
-            string serviceUrl = ArcGISOnline_ESRI_StreetMap_World_2D;
             mapa.Layers.Add(new ESRI.ArcGIS.Client.ArcGISTiledMapServiceLayer()
             {
                 ID = "StreetMapLayer",
-                Url = serviceUrl
+                Url = ArcGISOnline_ESRI_StreetMap_World_2D
             });
 
             foreach (var l in mapa.Layers)
