@@ -383,7 +383,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
         {
             foreach (var seccaoInterface in SeccoesInterface)
             {
-                painelConteudoPagina.Children.Add(seccaoInterface.ElementoUI as UIElement);
+                painelConteudoPagina.Children.Add(seccaoInterface.ElementoUI);
             }
         }
 
@@ -433,8 +433,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
             // An unknown title gives null from FirstOrDefault, and the member access then throws.
             // AcrescentaElementoInterface catches that and reports that the item could not be
             // shown.
-            var seccao = (SeccoesInterface.Where(si => si.Titulo == tituloSeccao).FirstOrDefault()).ElementoUI as StackPanel;
-            return seccao;
+            return (SeccoesInterface.Where(si => si.Titulo == tituloSeccao).FirstOrDefault()).ElementoUI as StackPanel;
         }
 
         /// <summary>
@@ -447,11 +446,11 @@ namespace Selvalia.GeMA.Tools.EdMInA
             // Alpha is fixed at FF, and s must hold at least six hex digits, or Substring throws.
             // The arguments are passed in the order alpha, red, green, blue. For example, "BADDE9"
             // gives A=FF, R=BA, G=DD, B=E9.
-            Byte r = Convert.ToByte("FF", 16);
-            Byte g = Convert.ToByte(s.Substring(0, 2), 16);
-            Byte b = Convert.ToByte(s.Substring(2, 2), 16);
-            Byte a = Convert.ToByte(s.Substring(4, 2), 16);
-            return Color.FromArgb(r, g, b, a);
+            Byte a = Convert.ToByte("FF", 16);
+            Byte r = Convert.ToByte(s.Substring(0, 2), 16);
+            Byte g = Convert.ToByte(s.Substring(2, 2), 16);
+            Byte b = Convert.ToByte(s.Substring(4, 2), 16);
+            return Color.FromArgb(a, r, g, b);
         }
 
         #region MODULO DE ESTILO
@@ -498,7 +497,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
                 // detection.
                 if(controlo.Visibility != Visibility.Collapsed)
                 {
-                    (Obtem_SeccaoINSPIRE(seccoesRespectivosControlos.Obtem_NomeSeccao(controlo.NomeControlo))).Children.Add(AtribuiBorda((UIElement)controlo));
+                    (Obtem_SeccaoINSPIRE(seccoesRespectivosControlos.Obtem_NomeSeccao(controlo.NomeControlo))).Children.Add(AtribuiBorda(controlo));
                     // The control is only recorded after it has been placed, so the filters can
                     // always cast its Parent to Border.
                     elementosInterface.Add(controlo);
@@ -553,9 +552,9 @@ namespace Selvalia.GeMA.Tools.EdMInA
                 // Only the stops of the brush are replaced, so the gradient direction set in
                 // AtribuiBorda is kept. A border whose brush is not a LinearGradientBrush is left
                 // unchanged.
-                var border = (controlo.Parent as Border).BorderBrush as LinearGradientBrush;
-                if (border != null)
-                    border.GradientStops = gradientStops;
+                var pincelBorda = (controlo.Parent as Border).BorderBrush as LinearGradientBrush;
+                if (pincelBorda != null)
+                    pincelBorda.GradientStops = gradientStops;
             }
         }
         #endregion
