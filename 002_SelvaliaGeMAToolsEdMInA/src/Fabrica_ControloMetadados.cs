@@ -44,17 +44,17 @@ namespace Selvalia.GeMA.Tools.EdMInA
                 case "TipoRecurso":
                     {
                         var tipoRecurso = new SeleccaoViewModel(ObjectosXML.Obtem_TipoRecursoModel());
-                        // The removal flag is true only when a resource type is already stored and
+                        // The read-only flag is true only when a resource type is already stored and
                         // it is neither "dataset" nor "datasetNonINSPIRECompliant". For example, a
                         // stored "service" gives true, and an empty model gives false whatever the
                         // type.
-                        var apagarRecursosDatasetNaoINSPIRECompliant = tipoRecurso.ObjectoExistente()
+                        var tipoRecursoApenasLeitura = tipoRecurso.ObjectoExistente()
                             && ObjectosXML.Obtem_TipoRecurso() != "dataset" && ObjectosXML.Obtem_TipoRecurso() != "datasetNonINSPIRECompliant";
                         return new Seleccao_View(
                             nomeControlo,
                             tipoRecurso,
                             true,
-                            apagarRecursosDatasetNaoINSPIRECompliant);
+                            tipoRecursoApenasLeitura);
                     }
                 case "TituloRecurso":
                     return new Preenchimento_View(
@@ -97,12 +97,12 @@ namespace Selvalia.GeMA.Tools.EdMInA
                         // This flag is true only for the "service" resource type. It is passed in
                         // the same argument slot that the other grids use for their fixed true or
                         // false value, so service records get a different setting for this grid.
-                        var apagarLocalizadorRecurso = ObjectosXML.Obtem_TipoRecurso() == "service";
+                        var localizadorRecursoObrigatorio = ObjectosXML.Obtem_TipoRecurso() == "service";
                         var localizadorRecurso = new LocalizadorRecursoViewModel(ObjectosXML.Obtem_LocalizadorRecursoModel());
                         return new Grelha_View(
                             nomeControlo,
                             localizadorRecurso,
-                            apagarLocalizadorRecurso,
+                            localizadorRecursoObrigatorio,
                             apenasLeitura,
                             new List<ColunaGrelha_View>()
                                     {
@@ -724,9 +724,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
                                                     });
                         ((GrupoElementos_View)extensao).TipoRegraValidacaoFilhos = GrupoElementos_View.TipoRegraValidacao.ApenasUmActivo;
 
-                        // The variable name says temporal, but the group is named
-                        // "AmbitoQualidade" and holds the level and the extent.
-                        var dominioTemporal = new GrupoElementos_View(
+                        var ambitoQualidade = new GrupoElementos_View(
                                                 "AmbitoQualidade",
                                                 true,
                                                 AbstractComposto_View.BorderElementos.Pequena,
@@ -736,8 +734,8 @@ namespace Selvalia.GeMA.Tools.EdMInA
                                                     extensao
                                                 });
 
-                        var declacaoModel = new Preenchimento_ViewModel(models[3] as IPreenchimentoModel);
-                        var declaracao = new PreenchimentoMultiLinhaView("HistoricoDeclaracao", declacaoModel, true, apenasLeitura);
+                        var declaracaoViewModel = new Preenchimento_ViewModel(models[3] as IPreenchimentoModel);
+                        var declaracao = new PreenchimentoMultiLinhaView("HistoricoDeclaracao", declaracaoViewModel, true, apenasLeitura);
 
                         var processoGridModel = new Grelha_ViewModel(models[4] as IGrelhaModel);
                         var processoGrid = new Grelha_View("HistoricoEtapaProcesso", processoGridModel, false, apenasLeitura,
@@ -778,7 +776,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
                         return new List<IControlo>()
                                 {
-                                    dominioTemporal,
+                                    ambitoQualidade,
                                     historico,
                                     relatorios
                                 };
@@ -854,10 +852,10 @@ namespace Selvalia.GeMA.Tools.EdMInA
                 // 17.
                 case "RelatoriosQualidade":
                     {
-                        var medidaModel = new Seleccao_View("RelatorioTipo", new SeleccaoViewModel(models[0] as ISeleccaoModel), true, apenasLeitura);
-                        var nomeModel = new Preenchimento_View("RelatorioDesignacaoMedida", new Preenchimento_ViewModel(models[1] as IPreenchimentoModel), false, apenasLeitura);
-                        var identificacaoModel = new Preenchimento_View("RelatorioIdentificacaoMedida", new Preenchimento_ViewModel(models[2] as IPreenchimentoModel), false, apenasLeitura);
-                        var descricaoModel = new Preenchimento_View("RelatorioDescricaoMedida", new Preenchimento_ViewModel(models[3] as IPreenchimentoModel), false, apenasLeitura);
+                        var tipoRelatorio = new Seleccao_View("RelatorioTipo", new SeleccaoViewModel(models[0] as ISeleccaoModel), true, apenasLeitura);
+                        var designacaoMedida = new Preenchimento_View("RelatorioDesignacaoMedida", new Preenchimento_ViewModel(models[1] as IPreenchimentoModel), false, apenasLeitura);
+                        var identificacaoMedida = new Preenchimento_View("RelatorioIdentificacaoMedida", new Preenchimento_ViewModel(models[2] as IPreenchimentoModel), false, apenasLeitura);
+                        var descricaoMedida = new Preenchimento_View("RelatorioDescricaoMedida", new Preenchimento_ViewModel(models[3] as IPreenchimentoModel), false, apenasLeitura);
 
                         var metodoAvaliacao = new Seleccao_View("RelatorioTipoMetodoAvaliacao", new SeleccaoViewModel(models[4] as ISeleccaoModel), false, apenasLeitura);
 
@@ -885,10 +883,10 @@ namespace Selvalia.GeMA.Tools.EdMInA
                             AbstractComposto_View.BorderElementos.Pequena,
                             new List<IControlo>()
                             {
-                                medidaModel,
-                                nomeModel,
-                                identificacaoModel,
-                                descricaoModel,
+                                tipoRelatorio,
+                                designacaoMedida,
+                                identificacaoMedida,
+                                descricaoMedida,
                                 metodoAvaliacao,
                                 procedimentoAvaliacao,
                                 data
