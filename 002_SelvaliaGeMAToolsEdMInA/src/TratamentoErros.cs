@@ -27,18 +27,18 @@ namespace Selvalia.GeMA.Tools.EdMInA
                 Child = new TextBlock { Text = mensagemErro}
             };
             painelPossuidorElementoPossuidorErro.Children.Add(elementoMensagemErro); 
-            IControlo currentfullbarPainel = painelPossuidorElementoPossuidorErro as IControlo;
+            IControlo controloActual = painelPossuidorElementoPossuidorErro as IControlo;
             // Walks up through ParentView, colouring every enclosing group pink so a nested error
             // is visible when its parents are collapsed.
-            while (currentfullbarPainel != null)
+            while (controloActual != null)
             {
-                InterfaceUtilizador_EdMInA.ChangeBorderColorGradients(currentfullbarPainel,
+                InterfaceUtilizador_EdMInA.ChangeBorderColorGradients(controloActual,
                     new GradientStopCollection(new GradientStop[]
                         {
                             new GradientStop(Colors.Pink,0),
                             new GradientStop(Colors.White,1)
                         }));
-                currentfullbarPainel = currentfullbarPainel.ParentView;
+                controloActual = controloActual.ParentView;
             } 
         }
 
@@ -49,14 +49,14 @@ namespace Selvalia.GeMA.Tools.EdMInA
                 painelPossuidorElementoPossuidorErro.Children.Remove(elementoMensagemErro);
                 elementoMensagemErro = null;
             }
-            IControlo currentfullbarPainel = painelPossuidorElementoPossuidorErro as IControlo;
+            IControlo controloActual = painelPossuidorElementoPossuidorErro as IControlo;
             // Stops at the first ancestor that still has errors; that ancestor and everything
             // above it keep the error colour.
-            while (currentfullbarPainel != null && currentfullbarPainel.GetValidationErrorCount() == 0)
+            while (controloActual != null && controloActual.GetValidationErrorCount() == 0)
             {
-                InterfaceUtilizador_EdMInA.ChangeBorderColorGradients(currentfullbarPainel,
+                InterfaceUtilizador_EdMInA.ChangeBorderColorGradients(controloActual,
                     InterfaceUtilizador_EdMInA.ElementNormalBorderGradient);
-                currentfullbarPainel = currentfullbarPainel.ParentView;
+                controloActual = controloActual.ParentView;
             }
         }
     }
