@@ -100,8 +100,8 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
         private StackPanel Obtem_Acordeao()
         {
-            StackPanel erradaPanel = new StackPanel();
-            erradaPanel.Orientation = Orientation.Vertical;
+            StackPanel painelAcordeao = new StackPanel();
+            painelAcordeao.Orientation = Orientation.Vertical;
             listaVistas = new ListBox() { SelectionMode = SelectionMode.Single };
             // With vertical scrolling disabled, the list grows to fit all its items instead of
             // scrolling inside the side panel.
@@ -114,8 +114,8 @@ namespace Selvalia.GeMA.Tools.EdMInA
             // exactly.
             listaVistas.SelectedItem = Vista_Actual;
             listaVistas.SelectionChanged += delegate { ActualizaMenuVistas(); };
-            erradaPanel.Children.Add(new TextBlock() { Text = "Vista" });
-            erradaPanel.Children.Add(listaVistas);
+            painelAcordeao.Children.Add(new TextBlock() { Text = "Vista" });
+            painelAcordeao.Children.Add(listaVistas);
             ListBox seccoesINSPIRE = new ListBox() { HorizontalAlignment = System.Windows.HorizontalAlignment.Stretch, SelectionMode = SelectionMode.Single };
             ScrollViewer.SetVerticalScrollBarVisibility(seccoesINSPIRE, ScrollBarVisibility.Disabled);
             foreach (string titulo in _home.interfaceUtilizador.ObtemTitulos_SeccoesINSPIRE())
@@ -136,9 +136,9 @@ namespace Selvalia.GeMA.Tools.EdMInA
                     _home.interfaceUtilizador.ActualizaInterface_Filtra_SeccaoINSPIRE();
                 }
             };
-            erradaPanel.Children.Add(new TextBlock() { Text = "Secções" });
-            erradaPanel.Children.Add(seccoesINSPIRE);
-            return erradaPanel;
+            painelAcordeao.Children.Add(new TextBlock() { Text = "Secções" });
+            painelAcordeao.Children.Add(seccoesINSPIRE);
+            return painelAcordeao;
         }
         /// <summary>
         /// Actualiza o painel de acordo com a vista seleccionada.
