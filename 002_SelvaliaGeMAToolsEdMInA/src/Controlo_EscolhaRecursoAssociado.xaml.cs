@@ -40,7 +40,7 @@ namespace Selvalia.GeMA.Tools.EdMInA {
 
         private ComboBox seleccaoCategoriaTematica;
 
-        public Controlo_EscolhaRecursoAssociado(RecursoAssociadoViewModel janelaOrigem) {
+        public Controlo_EscolhaRecursoAssociado(RecursoAssociadoViewModel recursoAssociadoViewModel) {
             InitializeComponent();
             Grid.SetRow(grelhaMetadados, 4);
             grelhaMetadados.AutoGenerateColumns = false;
@@ -69,13 +69,13 @@ namespace Selvalia.GeMA.Tools.EdMInA {
                 if (e2.AddedItems.Count > 0) {
                     // The caller's result fields are written before the user answers. On "No" they
                     // keep the values of the last row offered.
-                    janelaOrigem.resultado_FileIdentifier =
+                    recursoAssociadoViewModel.resultado_FileIdentifier =
                         (e2.AddedItems[0] as MetadataAttributes).FileIdentifier;
-                    janelaOrigem.resultado_ResourceTitle =
+                    recursoAssociadoViewModel.resultado_ResourceTitle =
                         (e2.AddedItems[0] as MetadataAttributes).ResourceTitle;
 
                     MessageBoxResult result = MessageBox.Show(
-                        "Deseja assumir o recurso '" + janelaOrigem.resultado_ResourceTitle + "' ? ",
+                        "Deseja assumir o recurso '" + recursoAssociadoViewModel.resultado_ResourceTitle + "' ? ",
                         "Recurso Associado",
                         MessageBoxButton.YesNo,
                         MessageBoxImage.Question);
