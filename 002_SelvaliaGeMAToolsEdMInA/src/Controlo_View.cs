@@ -348,14 +348,14 @@ namespace Selvalia.GeMA.Tools.EdMInA
         }
         
         protected override FrameworkElement GenerateEditingElement(DataGridCell cell, object dataItem) {
-            return ObtemComboBox_TipoServicoDadosGeograficos(dataItem);
+            return ObtemComboBox_FuncaoEntidade(dataItem);
         }
 
         protected override FrameworkElement GenerateElement(DataGridCell cell, object dataItem) {
-            return ObtemComboBox_TipoServicoDadosGeograficos(dataItem);
+            return ObtemComboBox_FuncaoEntidade(dataItem);
         }
 
-        private FrameworkElement ObtemComboBox_TipoServicoDadosGeograficos(object dataItem) {
+        private FrameworkElement ObtemComboBox_FuncaoEntidade(object dataItem) {
             ComboBox seleccaoFuncaoEntidade = new ComboBox();
             Acrescenta_ItensComboBox(seleccaoFuncaoEntidade, new List<string>(FuncoesEntidadeConverter.funcoesEntidadeResponsavel.Keys));
             seleccaoFuncaoEntidade.Items.Clear();
@@ -368,9 +368,9 @@ namespace Selvalia.GeMA.Tools.EdMInA
             return seleccaoFuncaoEntidade;
         }
 
-        private static void Acrescenta_ItensComboBox(ComboBox seleccaoTipoPesquisa, List<string> itens) {
+        private static void Acrescenta_ItensComboBox(ComboBox seleccao, List<string> itens) {
             foreach (string valor in itens) {
-                seleccaoTipoPesquisa.Items.Add(valor);
+                seleccao.Items.Add(valor);
             }
         }
     }
