@@ -126,7 +126,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
                         if (palavrasChave != null)
                         {
-                            TabItem tabButtonOptions = null;
+                            TabItem separadorLexico = null;
 
                             UIElementCollection palavrasChaveBordas = palavrasChave.Children;
                             if (palavrasChaveBordas.Count > 1)
@@ -146,18 +146,18 @@ namespace Selvalia.GeMA.Tools.EdMInA
                                         // existe uma palavra com palavraChave "Options"
                                         if (itemTab_Preenchimento.Valor.ToString() == "Options")
                                         {
-                                            tabButtonOptions = itemTab;
+                                            separadorLexico = itemTab;
 
                                             // esta palavra chave existe e a sua seleccao é feita aqui
-                                            Grelha_View opcoesINSPIRE = ((tabButtonOptions.Content as StackPanel).Children[1] as Border).Child as Grelha_View;
+                                            Grelha_View opcoesINSPIRE = ((separadorLexico.Content as StackPanel).Children[1] as Border).Child as Grelha_View;
                                             // A grid with a single child has no DataGrid yet, so
                                             // there are no stored keywords to read.
                                             if (opcoesINSPIRE.Children.Count > 1)
                                             {
                                                 // verifica qual das opções já existe nesta palavra chave e preenche a checkbox conforme a opção
-                                                var title = (opcoesINSPIRE.Children[1] as DataGrid).ItemsSource;
+                                                var palavrasChaveExistentes = (opcoesINSPIRE.Children[1] as DataGrid).ItemsSource;
 
-                                                foreach (Format.INSPIRE.GMX.Title_PropertyType title_PropertyType in title)
+                                                foreach (Format.INSPIRE.GMX.Title_PropertyType title_PropertyType in palavrasChaveExistentes)
                                                 {
                                                     var palavra = title_PropertyType.CharacterString;
 
@@ -212,16 +212,16 @@ namespace Selvalia.GeMA.Tools.EdMInA
                                         // existe uma palavra com palavraChave "Spatial scope"
                                         if (itemTab_Preenchimento.Valor.ToString() == "Spatial scope")
                                         {
-                                            tabButtonOptions = itemTab;
+                                            separadorLexico = itemTab;
 
                                             // esta palavra chave existe e a sua seleccao é feita aqui
-                                            Grelha_View opcoesINSPIRE = ((tabButtonOptions.Content as StackPanel).Children[1] as Border).Child as Grelha_View;
+                                            Grelha_View opcoesINSPIRE = ((separadorLexico.Content as StackPanel).Children[1] as Border).Child as Grelha_View;
                                             if (opcoesINSPIRE.Children.Count > 1)
                                             {
                                                 // verifica qual das opções já existe nesta palavra chave e preenche a checkbox conforme a opção
-                                                var title = (opcoesINSPIRE.Children[1] as DataGrid).ItemsSource;
+                                                var palavrasChaveExistentes = (opcoesINSPIRE.Children[1] as DataGrid).ItemsSource;
 
-                                                foreach (Format.INSPIRE.GMX.Title_PropertyType title_PropertyType in title)
+                                                foreach (Format.INSPIRE.GMX.Title_PropertyType title_PropertyType in palavrasChaveExistentes)
                                                 {
                                                     var palavra = title_PropertyType.CharacterString;
 
@@ -462,7 +462,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
                         if (palavrasChave != null)
                         {
-                            TabItem tabButtonOptions = null;
+                            TabItem separadorLexico = null;
 
                             UIElementCollection palavrasChaveBordas = palavrasChave.Children;
                             if (palavrasChaveBordas.Count > 1)
@@ -477,32 +477,32 @@ namespace Selvalia.GeMA.Tools.EdMInA
                                     if ((itemTab_Preenchimento.Valor != null) && (itemTab_Preenchimento.Valor.ToString() == lexicoEncontrar))
                                     {
                                         // existe uma palavra com palavraChave "Options"
-                                        tabButtonOptions = itemTab;
+                                        separadorLexico = itemTab;
                                     }
                                 }
                             }
                             // No group with this title exists yet. A new tab is created and bound
                             // before its grid, title and date are filled in.
-                            if (tabButtonOptions == null)
+                            if (separadorLexico == null)
                             {
                                 // cria uma nova opção 
-                                tabButtonOptions = palavrasChave.AdicionaElementoCompostoNovo();
+                                separadorLexico = palavrasChave.AdicionaElementoCompostoNovo();
                                 // actualiza data context
                                 palavrasChave.ActualizaDataContext();
                                 palavrasChave.AtribuiConteudo();
                             }
 
-                            Grelha_View opcoesINSPIRE = ((tabButtonOptions.Content as StackPanel).Children[1] as Border).Child as Grelha_View;
+                            Grelha_View opcoesINSPIRE = ((separadorLexico.Content as StackPanel).Children[1] as Border).Child as Grelha_View;
                             if (opcoesINSPIRE.Children.Count > 1)
                             {
                                 // acrescenta opção à grelha desta palavra chave
-                                var INSPIRECORE = (opcoesINSPIRE.Children[1] as DataGrid).ItemsSource;
+                                var palavrasChaveGrelha = (opcoesINSPIRE.Children[1] as DataGrid).ItemsSource;
                                 // Prevents duplicate keywords. Entries whose CharacterString is
                                 // empty are compared by their Anchor text.
                                 bool jaExisteOpcao = false;
 
                                 // verifica se essa opção já existe
-                                foreach (Format.INSPIRE.GMX.Title_PropertyType opcao in INSPIRECORE)
+                                foreach (Format.INSPIRE.GMX.Title_PropertyType opcao in palavrasChaveGrelha)
                                 {
                                     var palavra = opcao.CharacterString;
 
@@ -520,7 +520,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
                                 // caso não exista, acrescenta
                                 if (jaExisteOpcao == false)
                                 {
-                                    (INSPIRECORE as ObservableCollection<Format.INSPIRE.GMX.Title_PropertyType>).Add(new Format.INSPIRE.GMX.Title_PropertyType
+                                    (palavrasChaveGrelha as ObservableCollection<Format.INSPIRE.GMX.Title_PropertyType>).Add(new Format.INSPIRE.GMX.Title_PropertyType
                                         {
                                             CharacterString = opcaoINSPIRE
                                         }
@@ -545,7 +545,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
                             }
 
                             // cria novo para o preenchimento do tituIo
-                            Preenchimento_View tabButtonOptions_Preenchimento = (((tabButtonOptions.Content as StackPanel).Children[3] as Border).Child as Preenchimento_View);
+                            Preenchimento_View tabButtonOptions_Preenchimento = (((separadorLexico.Content as StackPanel).Children[3] as Border).Child as Preenchimento_View);
                             // The title object is recreated and then given lexicoEncontrar. This
                             // keeps the group findable by the same title on the next search.
                             tabButtonOptions_Preenchimento.prenchimentoViewModel.Delete();
@@ -560,7 +560,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
                             ObtemDadoKeywords_Type_TipoDado_DateTime.thesaurusName.CI_Citation.title.CharacterString = lexicoEncontrar;
 
                             // cria novo para a data INSPIRE
-                            EscolhaDataView tabButtonOptions_Data = (((tabButtonOptions.Content as StackPanel).Children[4] as Border).Child as EscolhaDataView);
+                            EscolhaDataView tabButtonOptions_Data = (((separadorLexico.Content as StackPanel).Children[4] as Border).Child as EscolhaDataView);
                             // The group date is rebuilt from nothing as a "publication" date. It
                             // is then set to dataLexico, which replaces any date the user had
                             // entered.
@@ -613,7 +613,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
                         if (palavrasChave != null)
                         {
-                            TabItem tabButtonOptions = null;
+                            TabItem separadorLexico = null;
 
                             UIElementCollection palavrasChaveBordas = palavrasChave.Children;
                             if (palavrasChaveBordas.Count > 1)
@@ -629,14 +629,14 @@ namespace Selvalia.GeMA.Tools.EdMInA
                                     if ((itemTab_Preenchimento.Valor != null) && ((itemTab_Preenchimento.Valor.ToString() == lexicoEncontrar)))
                                     {
                                         // existe uma palavra com palavraChave "Options"
-                                        tabButtonOptions = itemTab;
+                                        separadorLexico = itemTab;
 
                                         // esta palavra chave existe e a opção é removida
-                                        Grelha_View opcoesINSPIRE = ((tabButtonOptions.Content as StackPanel).Children[1] as Border).Child as Grelha_View;
+                                        Grelha_View opcoesINSPIRE = ((separadorLexico.Content as StackPanel).Children[1] as Border).Child as Grelha_View;
                                         if (opcoesINSPIRE.Children.Count > 1)
                                         {
-                                            var INSPIRECORE = (opcoesINSPIRE.Children[1] as DataGrid).ItemsSource as ObservableCollection<Format.INSPIRE.GMX.Title_PropertyType>;
-                                            foreach (Format.INSPIRE.GMX.Title_PropertyType opcao in INSPIRECORE)
+                                            var palavrasChaveGrelha = (opcoesINSPIRE.Children[1] as DataGrid).ItemsSource as ObservableCollection<Format.INSPIRE.GMX.Title_PropertyType>;
+                                            foreach (Format.INSPIRE.GMX.Title_PropertyType opcao in palavrasChaveGrelha)
                                             {
                                                 var palavra = opcao.CharacterString;
 
@@ -653,7 +653,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
                                                     // because changing an ObservableCollection during
                                                     // foreach makes the next step throw. Only the first
                                                     // copy in each tab is removed.
-                                                    INSPIRECORE.Remove(opcao);
+                                                    palavrasChaveGrelha.Remove(opcao);
                                                     break;
                                                 }
                                             }
