@@ -28,7 +28,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
                     StackPanel stack = Separador.Content as StackPanel;
                     ((stack.Children[1] as Border).Child as Grelha_View).grelhaViewModel.CriaObjecto();
                     dynamic grelha_view = (stack.Children[1] as Border).Child as Grelha_View;
-                    dynamic identificacao = grelha_view.grelhaViewModel.ObtemContexto();
+                    dynamic palavrasChave = grelha_view.grelhaViewModel.ObtemContexto();
                     grelha_view.grelhaViewModel.AdicionaItem();
                     grelha_view.ActualizaDataContext();
                     grelha_view.AtribuiConteudo();
@@ -38,13 +38,13 @@ namespace Selvalia.GeMA.Tools.EdMInA
                     // -1, which throws into the catch.
                     seleccao = seleccao.Substring(0, (index == -1) ? seleccao.Length : index - 1);
                     // Writes the last keyword, so it must run after AdicionaItem.
-                    identificacao.keyword[identificacao.keyword.Count - 1].CharacterString = seleccao;
+                    palavrasChave.keyword[palavrasChave.keyword.Count - 1].CharacterString = seleccao;
                     dynamic prenchimento_view = (stack.Children[3] as Border).Child as Preenchimento_View;
                     prenchimento_view.prenchimentoViewModel.Delete();
                     prenchimento_view.prenchimentoViewModel.CriaObjecto();
                     prenchimento_view.ActualizaDataContext();
                     prenchimento_view.AtribuiConteudo();
-                    identificacao.thesaurusName.CI_Citation.title.CharacterString = "INSPIRE priority data set";
+                    palavrasChave.thesaurusName.CI_Citation.title.CharacterString = "INSPIRE priority data set";
                     dynamic escolhaData_view = (stack.Children[4] as Border).Child as EscolhaDataView;
                     escolhaData_view.escolhaDataViewModel.Delete();
                     escolhaData_view.escolhaDataViewModel.CriaObjecto();
