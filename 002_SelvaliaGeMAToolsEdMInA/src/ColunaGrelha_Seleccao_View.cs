@@ -77,9 +77,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
                 {
                     if (this.Header.ToString() == "Restrições de Acesso")
                     {
-                        string selected = e.AddedItems[0].ToString();
-
-                        string s1 = selected;
+                        string seleccionado = e.AddedItems[0].ToString();
 
                         // Goes up from the cell content to the row presenter and picks the sibling
                         // cell by its index among the cells, so column order must keep the target
@@ -89,21 +87,19 @@ namespace Selvalia.GeMA.Tools.EdMInA
                         // and locked.
                         TextBox textBox = ((VisualTreeHelper.GetChild(d, 1) as DataGridCell).Content as TextBox);
                         textBox.IsEnabled = false;
-                        textBox.Text = s1;
+                        textBox.Text = seleccionado;
 
                     }
                     if (this.Header.ToString() == "Restrições de Uso")
                     {
 
-                        string selected = e.AddedItems[0].ToString();
-
-                        string s1 = selected;
+                        string seleccionado = e.AddedItems[0].ToString();
                         DependencyObject d = VisualTreeHelper.GetParent((s as ComboBox).Parent);
                         TextBox textBox = (VisualTreeHelper.GetChild(d, 3) as DataGridCell).Content as TextBox;
 
                         // Only "Outras restrições" unlocks the text cell at index 3 and empties it
                         // for free text; any other choice copies the choice and locks it.
-                        if (s1 == "Outras restrições")
+                        if (seleccionado == "Outras restrições")
                         {
                             textBox.IsEnabled = true;
                             textBox.Text = "";
@@ -111,7 +107,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
                         else
                         {
                             textBox.IsEnabled = false;
-                            textBox.Text = s1;
+                            textBox.Text = seleccionado;
                         }
                     }
                 }
