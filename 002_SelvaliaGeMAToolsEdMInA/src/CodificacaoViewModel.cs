@@ -21,7 +21,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
     {
       get
       {
-        return ((IModel) _codificacaoModel).ObjectosXML;
+        return _codificacaoModel.ObjectosXML;
       }
     }
 
@@ -49,7 +49,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public object ObtemContexto()
     {
-      return ((IModel) _codificacaoModel).ObtemContexto();
+      return _codificacaoModel.ObtemContexto();
     }
 
     /// <summary>
@@ -62,17 +62,17 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public bool ObjectoExistente()
     {
-      return ((IModel) _codificacaoModel).ObjectoExistente();
+      return _codificacaoModel.ObjectoExistente();
     }
 
     public void Delete()
     {
-      ((IModel) _codificacaoModel).Delete();
+      _codificacaoModel.Delete();
     }
 
     public void CriaObjecto()
     {
-      ((IModel) _codificacaoModel).CriaObjecto();
+      _codificacaoModel.CriaObjecto();
     }
 
     public void AdicionaItem()
@@ -107,7 +107,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public string Valida()
     {
-      return ((IModel) _codificacaoModel).Valida();
+      return _codificacaoModel.Valida();
     }
 
     public bool PermiteAdicionar()

@@ -16,7 +16,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
     {
       get
       {
-        return ((IModel) _consistenciaTopologicaModel).ObjectosXML;
+        return _consistenciaTopologicaModel.ObjectosXML;
       }
     }
 
@@ -27,7 +27,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public object ObtemContexto()
     {
-      return ((IModel) _consistenciaTopologicaModel).ObtemContexto();
+      return _consistenciaTopologicaModel.ObtemContexto();
     }
 
     /// <summary>
@@ -40,17 +40,17 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public bool ObjectoExistente()
     {
-      return ((IModel) _consistenciaTopologicaModel).ObjectoExistente();
+      return _consistenciaTopologicaModel.ObjectoExistente();
     }
 
     public void Delete()
     {
-      ((IModel) _consistenciaTopologicaModel).Delete();
+      _consistenciaTopologicaModel.Delete();
     }
 
     public void CriaObjecto()
     {
-      ((IModel) _consistenciaTopologicaModel).CriaObjecto();
+      _consistenciaTopologicaModel.CriaObjecto();
     }
 
     public void AdicionaItem()
@@ -85,7 +85,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public string Valida()
     {
-      return ((IModel) _consistenciaTopologicaModel).Valida();
+      return _consistenciaTopologicaModel.Valida();
     }
 
     public bool PermiteAdicionar()

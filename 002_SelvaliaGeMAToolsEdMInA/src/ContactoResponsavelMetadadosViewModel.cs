@@ -20,7 +20,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
     {
       get
       {
-        return ((IModel) _contactoResponsavelMetadadosModel).ObjectosXML;
+        return _contactoResponsavelMetadadosModel.ObjectosXML;
       }
     }
 
@@ -32,7 +32,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public object ObtemContexto()
     {
-      return ((IModel) _contactoResponsavelMetadadosModel).ObtemContexto();
+      return _contactoResponsavelMetadadosModel.ObtemContexto();
     }
 
     /// <summary>
@@ -45,17 +45,17 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public bool ObjectoExistente()
     {
-      return ((IModel) _contactoResponsavelMetadadosModel).ObjectoExistente();
+      return _contactoResponsavelMetadadosModel.ObjectoExistente();
     }
 
     public void Delete()
     {
-      ((IModel) _contactoResponsavelMetadadosModel).Delete();
+      _contactoResponsavelMetadadosModel.Delete();
     }
 
     public void CriaObjecto()
     {
-      ((IModel) _contactoResponsavelMetadadosModel).CriaObjecto();
+      _contactoResponsavelMetadadosModel.CriaObjecto();
     }
 
     public void AdicionaItem()
@@ -70,7 +70,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public int ObtemNumeroElementos()
     {
-      return ((IGrelhaModel) _contactoResponsavelMetadadosModel).ObtemNumeroElementos();
+      return _contactoResponsavelMetadadosModel.ObtemNumeroElementos();
     }
 
     /// <summary>
@@ -90,12 +90,12 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public string Valida()
     {
-      return ((IModel) _contactoResponsavelMetadadosModel).Valida();
+      return _contactoResponsavelMetadadosModel.Valida();
     }
 
     public bool PermiteAdicionar()
     {
-      return ((IGrelhaModel) _contactoResponsavelMetadadosModel).PermiteAdicionar();
+      return _contactoResponsavelMetadadosModel.PermiteAdicionar();
     }
   }
 }

@@ -21,7 +21,7 @@ namespace Selvalia.GeMA.Tools.EdMInA {
         }
 
         public IList<object> FiltraBindingSource() {
-            return (List<object>)_dataPublicacaoModel.FiltraBindingSource();
+            return _dataPublicacaoModel.FiltraBindingSource();
         }
 
         public bool ObjectoExistente() {
@@ -50,7 +50,7 @@ namespace Selvalia.GeMA.Tools.EdMInA {
 
         public void AtribuiCollectionChanged(DataGrid grelha) {
             // Each collection change rebinds the grid to the model's filtered list.
-            _dataPublicacaoModel.ObtemCollectionChanged((s, e) => grelha.ItemsSource = (List<object>)_dataPublicacaoModel.FiltraBindingSource());
+            _dataPublicacaoModel.ObtemCollectionChanged((s, e) => grelha.ItemsSource = _dataPublicacaoModel.FiltraBindingSource());
         }
 
         public string ObtemPropertyPath() {

@@ -17,7 +17,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
     {
       get
       {
-        return ((IModel) _distanciaModel).ObjectosXML;
+        return _distanciaModel.ObjectosXML;
       }
     }
 
@@ -28,44 +28,42 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public object ObtemContexto()
     {
-      return ((IModel) _distanciaModel).ObtemContexto();
+      return _distanciaModel.ObtemContexto();
     }
 
     public IList<object> FiltraBindingSource()
     {
-      // The cast requires the model to return a List<object>; any other IList implementation
-      // throws InvalidCastException here.
-      return (List<object>) _distanciaModel.FiltraBindingSource();
+      return _distanciaModel.FiltraBindingSource();
     }
 
     public bool ObjectoExistente()
     {
-      return ((IModel) _distanciaModel).ObjectoExistente();
+      return _distanciaModel.ObjectoExistente();
     }
 
     public void Delete()
     {
-      ((IModel) _distanciaModel).Delete();
+      _distanciaModel.Delete();
     }
 
     public void CriaObjecto()
     {
-      ((IModel) _distanciaModel).CriaObjecto();
+      _distanciaModel.CriaObjecto();
     }
 
     public void AdicionaItem()
     {
-      ((IGrelhaModel) _distanciaModel).Adiciona();
+      _distanciaModel.Adiciona();
     }
 
     public void RemoveItem(string nomeItem, object itemRemover)
     {
-      ((IGrelhaModel) _distanciaModel).Remove(itemRemover);
+      _distanciaModel.Remove(itemRemover);
     }
 
     public int ObtemNumeroElementos()
     {
-      return ((IGrelhaModel) _distanciaModel).ObtemNumeroElementos();
+      return _distanciaModel.ObtemNumeroElementos();
     }
 
     /// <summary>
@@ -74,11 +72,11 @@ namespace Selvalia.GeMA.Tools.EdMInA
     /// </summary>
     public void AtribuiCollectionChanged(DataGrid grelha)
     {
-      ((IGrelhaModel) _distanciaModel).ObtemCollectionChanged((object _, NotifyCollectionChangedEventArgs __) => 
+      _distanciaModel.ObtemCollectionChanged((object _, NotifyCollectionChangedEventArgs __) => 
       {
         // The grid gets a fresh filtered list on every collection change instead of observing the
         // model's collection directly.
-        grelha.ItemsSource = (List<object>) _distanciaModel.FiltraBindingSource();
+        grelha.ItemsSource = _distanciaModel.FiltraBindingSource();
         // Re-validates after each change, but the returned message is discarded here.
         Valida();
       });
@@ -96,12 +94,12 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public string Valida()
     {
-      return ((IModel) _distanciaModel).Valida();
+      return _distanciaModel.Valida();
     }
 
     public bool PermiteAdicionar()
     {
-      return ((IGrelhaModel) _distanciaModel).PermiteAdicionar();
+      return _distanciaModel.PermiteAdicionar();
     }
   }
 }

@@ -25,7 +25,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
 		public IList<object> FiltraBindingSource()
 		{
-			return (List<object>)_escalaEquivalenteModel.FiltraBindingSource();
+			return _escalaEquivalenteModel.FiltraBindingSource();
 		}
 
 		public bool ObjectoExistente()
@@ -62,7 +62,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 		{
 			// After each change, the grid is rebound first and validation runs afterwards; the
 			// validation message is not used.
-			_escalaEquivalenteModel.ObtemCollectionChanged((s, e) => { grelha.ItemsSource = (List<object>)_escalaEquivalenteModel.FiltraBindingSource(); Valida(); });
+			_escalaEquivalenteModel.ObtemCollectionChanged((s, e) => { grelha.ItemsSource = _escalaEquivalenteModel.FiltraBindingSource(); Valida(); });
 		}
 
 		public string ObtemPropertyPath()
@@ -90,7 +90,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
             // Writes the scale denominator, then rebinds the grid so the edited row shows the
             // stored value rather than what was typed.
             _escalaEquivalenteModel.AtribuiValor("Denominador", itemGrelha, valor);
-            grelha.ItemsSource = (List<object>)_escalaEquivalenteModel.FiltraBindingSource();
+            grelha.ItemsSource = _escalaEquivalenteModel.FiltraBindingSource();
             Valida();
         }
 	}

@@ -14,7 +14,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
     {
       get
       {
-        return ((IModel) _identificadorFicheiroModel).ObjectosXML;
+        return _identificadorFicheiroModel.ObjectosXML;
       }
     }
 
@@ -25,27 +25,27 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
 		public object ObtemContexto()
 		{
-      return ((IModel) _identificadorFicheiroModel).ObtemContexto();
+      return _identificadorFicheiroModel.ObtemContexto();
 		}
 
     public bool ObjectoExistente()
     {
-      return ((IModel) _identificadorFicheiroModel).ObjectoExistente();
+      return _identificadorFicheiroModel.ObjectoExistente();
     }
 
 		public void CriaObjecto()
 		{
-      ((IModel) _identificadorFicheiroModel).CriaObjecto();
+      _identificadorFicheiroModel.CriaObjecto();
     }
 
     public string ObtemPropertyPath()
     {
-      return ((IModel) _identificadorFicheiroModel).ObtemPropertyPath();
+      return _identificadorFicheiroModel.ObtemPropertyPath();
     }
 
     public string Valida()
     {
-      return ((IModel) _identificadorFicheiroModel).Valida();
+      return _identificadorFicheiroModel.Valida();
     }
 
     /// <summary>
@@ -66,7 +66,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public void Delete()
     {
-      ((IModel) _identificadorFicheiroModel).Delete();
+      _identificadorFicheiroModel.Delete();
     }
   }
 }

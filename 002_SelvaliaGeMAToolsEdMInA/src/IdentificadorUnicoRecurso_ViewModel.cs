@@ -19,9 +19,7 @@ namespace Selvalia.GeMA.Tools.EdMInA {
             return _identificadorUnicoRecursoModel.ObtemContexto();
         }
         public IList<object> FiltraBindingSource() {
-            // The cast assumes the model hands back a List<object>; any other IList would throw
-            // InvalidCastException here.
-            return (List<object>)_identificadorUnicoRecursoModel.FiltraBindingSource();
+            return _identificadorUnicoRecursoModel.FiltraBindingSource();
         }
         public bool ObjectoExistente() {
             return _identificadorUnicoRecursoModel.ObjectoExistente();
@@ -45,7 +43,7 @@ namespace Selvalia.GeMA.Tools.EdMInA {
         public void AtribuiCollectionChanged(DataGrid grelha) {
             // Whenever the model's collection changes, the grid's ItemsSource is reassigned to a
             // fresh filtered list, so the grid shows only what the filter returns.
-            _identificadorUnicoRecursoModel.ObtemCollectionChanged((_, __) => grelha.ItemsSource = (List<object>)_identificadorUnicoRecursoModel.FiltraBindingSource());
+            _identificadorUnicoRecursoModel.ObtemCollectionChanged((_, __) => grelha.ItemsSource = _identificadorUnicoRecursoModel.FiltraBindingSource());
         }
         public string ObtemPropertyPath() {
             return _identificadorUnicoRecursoModel.ObtemPropertyPath();

@@ -24,8 +24,7 @@ namespace Selvalia.GeMA.Tools.EdMInA {
         }
 
         public IList<object> FiltraBindingSource() {
-            // Assumes the model returns a List<object>; otherwise the cast throws.
-            return (List<object>) _localizacaoGeograficaModel.FiltraBindingSource();
+            return _localizacaoGeograficaModel.FiltraBindingSource();
         }
 
         public bool ObjectoExistente() {
@@ -60,7 +59,7 @@ namespace Selvalia.GeMA.Tools.EdMInA {
 
         public void AtribuiCollectionChanged(DataGrid grelha) {
             // Each collection change rebinds the grid to a newly filtered list.
-            _localizacaoGeograficaModel.ObtemCollectionChanged((_, __) => grelha.ItemsSource = (List<object>)_localizacaoGeograficaModel.FiltraBindingSource());
+            _localizacaoGeograficaModel.ObtemCollectionChanged((_, __) => grelha.ItemsSource = _localizacaoGeograficaModel.FiltraBindingSource());
         }
 
         public string ObtemPropertyPath() {

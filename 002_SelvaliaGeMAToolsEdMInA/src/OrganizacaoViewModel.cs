@@ -20,7 +20,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
     {
       get
       {
-        return ((IModel) _organizacaoModel).ObjectosXML;
+        return _organizacaoModel.ObjectosXML;
       }
     }
 
@@ -32,7 +32,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public object ObtemContexto()
     {
-      return ((IModel) _organizacaoModel).ObtemContexto();
+      return _organizacaoModel.ObtemContexto();
     }
 
     /// <summary>
@@ -45,7 +45,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public bool ObjectoExistente()
     {
-      return ((IModel) _organizacaoModel).ObjectoExistente();
+      return _organizacaoModel.ObjectoExistente();
     }
 
     /// <summary>
@@ -53,12 +53,12 @@ namespace Selvalia.GeMA.Tools.EdMInA
     /// </summary>
     public void LimpaObjecto()
     {
-      ((IModel) _organizacaoModel).Delete();
+      _organizacaoModel.Delete();
     }
 
     public void CriaObjecto()
     {
-      ((IModel) _organizacaoModel).CriaObjecto();
+      _organizacaoModel.CriaObjecto();
     }
 
     public void AdicionaItem()
@@ -73,7 +73,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public int ObtemNumeroElementos()
     {
-      return ((IGrelhaModel) _organizacaoModel).ObtemNumeroElementos();
+      return _organizacaoModel.ObtemNumeroElementos();
     }
 
     /// <summary>
@@ -88,7 +88,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public string Valida()
     {
-      return ((IModel) _organizacaoModel).Valida();
+      return _organizacaoModel.Valida();
     }
   }
 }

@@ -20,7 +20,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
     {
       get
       {
-        return ((IModel) _responsavelDistribuidorModel).ObjectosXML;
+        return _responsavelDistribuidorModel.ObjectosXML;
       }
     }
 
@@ -32,7 +32,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public object ObtemContexto()
     {
-      return ((IModel) _responsavelDistribuidorModel).ObtemContexto();
+      return _responsavelDistribuidorModel.ObtemContexto();
     }
 
     /// <summary>
@@ -45,17 +45,17 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public bool ObjectoExistente()
     {
-      return ((IModel) _responsavelDistribuidorModel).ObjectoExistente();
+      return _responsavelDistribuidorModel.ObjectoExistente();
     }
 
     public void Delete()
     {
-      ((IModel) _responsavelDistribuidorModel).Delete();
+      _responsavelDistribuidorModel.Delete();
     }
 
     public void CriaObjecto()
     {
-      ((IModel) _responsavelDistribuidorModel).CriaObjecto();
+      _responsavelDistribuidorModel.CriaObjecto();
     }
 
     public void AdicionaItem()
@@ -70,7 +70,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public int ObtemNumeroElementos()
     {
-      return ((IGrelhaModel) _responsavelDistribuidorModel).ObtemNumeroElementos();
+      return _responsavelDistribuidorModel.ObtemNumeroElementos();
     }
 
     /// <summary>
@@ -91,12 +91,12 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public string Valida()
     {
-      return ((IModel) _responsavelDistribuidorModel).Valida();
+      return _responsavelDistribuidorModel.Valida();
     }
 
     public bool PermiteAdicionar()
     {
-      return ((IGrelhaModel) _responsavelDistribuidorModel).PermiteAdicionar();
+      return _responsavelDistribuidorModel.PermiteAdicionar();
     }
   }
 }

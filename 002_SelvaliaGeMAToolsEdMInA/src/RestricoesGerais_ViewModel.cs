@@ -18,7 +18,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
     {
       get
       {
-        return ((IModel) _restricoesGerais_Model).ObjectosXML;
+        return _restricoesGerais_Model.ObjectosXML;
       }
     }
 
@@ -29,42 +29,42 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public object ObtemContexto()
     {
-      return ((IModel) _restricoesGerais_Model).ObtemContexto();
+      return _restricoesGerais_Model.ObtemContexto();
     }
 
     public IList<object> FiltraBindingSource()
     {
-      return (List<object>) _restricoesGerais_Model.FiltraBindingSource();
+      return _restricoesGerais_Model.FiltraBindingSource();
     }
 
     public bool ObjectoExistente()
     {
-      return ((IModel) _restricoesGerais_Model).ObjectoExistente();
+      return _restricoesGerais_Model.ObjectoExistente();
     }
 
     public void Delete()
     {
-      ((IModel) _restricoesGerais_Model).Delete();
+      _restricoesGerais_Model.Delete();
     }
 
     public void CriaObjecto()
     {
-      ((IModel) _restricoesGerais_Model).CriaObjecto();
+      _restricoesGerais_Model.CriaObjecto();
     }
 
     public void AdicionaItem()
     {
-      ((IGrelhaModel) _restricoesGerais_Model).Adiciona();
+      _restricoesGerais_Model.Adiciona();
     }
 
     public void RemoveItem(string nomeItem, object itemRemover)
     {
-      ((IGrelhaModel) _restricoesGerais_Model).Remove(itemRemover);
+      _restricoesGerais_Model.Remove(itemRemover);
     }
 
     public int ObtemNumeroElementos()
     {
-      return ((IGrelhaModel) _restricoesGerais_Model).ObtemNumeroElementos();
+      return _restricoesGerais_Model.ObtemNumeroElementos();
     }
 
     /// <summary>
@@ -72,7 +72,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
     /// </summary>
     public void AtribuiCollectionChanged(DataGrid grelha)
     {
-      ((IGrelhaModel) _restricoesGerais_Model).ObtemCollectionChanged((object _, NotifyCollectionChangedEventArgs __) => grelha.ItemsSource = (List<object>) _restricoesGerais_Model.FiltraBindingSource());
+      _restricoesGerais_Model.ObtemCollectionChanged((object _, NotifyCollectionChangedEventArgs __) => grelha.ItemsSource = _restricoesGerais_Model.FiltraBindingSource());
     }
 
     public string ObtemPropertyPath()
@@ -139,12 +139,12 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public string Valida()
     {
-      return ((IModel) _restricoesGerais_Model).Valida();
+      return _restricoesGerais_Model.Valida();
     }
 
     public bool PermiteAdicionar()
     {
-      return ((IGrelhaModel) _restricoesGerais_Model).PermiteAdicionar();
+      return _restricoesGerais_Model.PermiteAdicionar();
     }
   }
 }

@@ -18,7 +18,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
     {
       get
       {
-        return ((IModel) _restricoesLegais_Model).ObjectosXML;
+        return _restricoesLegais_Model.ObjectosXML;
       }
     }
 
@@ -29,47 +29,47 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public object ObtemContexto()
     {
-      return ((IModel) _restricoesLegais_Model).ObtemContexto();
+      return _restricoesLegais_Model.ObtemContexto();
     }
 
     public IList<object> FiltraBindingSource()
     {
-      return (List<object>) _restricoesLegais_Model.FiltraBindingSource();
+      return _restricoesLegais_Model.FiltraBindingSource();
     }
 
     public bool ObjectoExistente()
     {
-      return ((IModel) _restricoesLegais_Model).ObjectoExistente();
+      return _restricoesLegais_Model.ObjectoExistente();
     }
 
     public void Delete()
     {
-      ((IModel) _restricoesLegais_Model).Delete();
+      _restricoesLegais_Model.Delete();
     }
 
     public void CriaObjecto()
     {
-      ((IModel) _restricoesLegais_Model).CriaObjecto();
+      _restricoesLegais_Model.CriaObjecto();
     }
 
     public void AdicionaItem()
     {
-      ((IGrelhaModel) _restricoesLegais_Model).Adiciona();
+      _restricoesLegais_Model.Adiciona();
     }
 
     public void RemoveItem(string nomeItem, object itemRemover)
     {
-      ((IGrelhaModel) _restricoesLegais_Model).Remove(itemRemover);
+      _restricoesLegais_Model.Remove(itemRemover);
     }
 
     public int ObtemNumeroElementos()
     {
-      return ((IGrelhaModel) _restricoesLegais_Model).ObtemNumeroElementos();
+      return _restricoesLegais_Model.ObtemNumeroElementos();
     }
 
     public void AtribuiCollectionChanged(DataGrid grelha)
     {
-      ((IGrelhaModel) _restricoesLegais_Model).ObtemCollectionChanged((object _, NotifyCollectionChangedEventArgs __) => grelha.ItemsSource = (List<object>) _restricoesLegais_Model.FiltraBindingSource());
+      _restricoesLegais_Model.ObtemCollectionChanged((object _, NotifyCollectionChangedEventArgs __) => grelha.ItemsSource = _restricoesLegais_Model.FiltraBindingSource());
     }
 
     public string ObtemPropertyPath()
@@ -99,7 +99,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
         DataGrid grelhaRestricaoLegal = objecto as DataGrid;
 
         // With no row selected, neither column is changed and the user is told to select a row.
-        if ((grelhaRestricaoLegal as DataGrid).SelectedItem == null)
+        if (grelhaRestricaoLegal.SelectedItem == null)
           MessageBox.Show("Deverá selecionar previamente uma linha da grelha.");
         else
         {
@@ -117,12 +117,12 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public string Valida()
     {
-      return ((IModel) _restricoesLegais_Model).Valida();
+      return _restricoesLegais_Model.Valida();
     }
 
     public bool PermiteAdicionar()
     {
-      return ((IGrelhaModel) _restricoesLegais_Model).PermiteAdicionar();
+      return _restricoesLegais_Model.PermiteAdicionar();
     }
   }
 }
