@@ -392,7 +392,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
         protected override FrameworkElement GenerateElement(DataGridCell cell, object dataItem) {
             DataGrid grelha_EnderecosElectronicos = new DataGrid() {
                 IsReadOnly = _apenasLeitura, HeadersVisibility = DataGridHeadersVisibility.None,
-                RowHeight = 25, HorizontalAlignment = HorizontalAlignment.Stretch, AutoGenerateColumns = false, CanUserAddRows = false
+                RowHeight = IControlo.AlturaLinhaGrelha, HorizontalAlignment = HorizontalAlignment.Stretch, AutoGenerateColumns = false, CanUserAddRows = false
             };
             // When the collection changes, the source is reassigned so the nested grid shows the
             // current list for this row.

@@ -189,7 +189,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
             {
                 if (t == typeof(IContextoAdicional_ViewModel))
                 {
-                    var comandosExtra = ((object)grelhaViewModel as IContextoAdicional_ViewModel).ObtemComandosContextoExtra(grelha);
+                    var comandosExtra = (grelhaViewModel as IContextoAdicional_ViewModel).ObtemComandosContextoExtra(grelha);
 
                     foreach (Button but in comandosExtra) //acrescentar comandos extra definidos na ViewModel
                     {
@@ -276,7 +276,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
             grelha = new DataGrid()
             {
                 IsReadOnly = _apenasLeitura,
-                RowHeight = 25,
+                RowHeight = IControlo.AlturaLinhaGrelha,
                 RowHeaderWidth = 16,
                 SelectionMode = DataGridSelectionMode.Single,
                 AutoGenerateColumns = false,
