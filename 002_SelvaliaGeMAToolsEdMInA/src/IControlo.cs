@@ -182,7 +182,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
                 Orientation = System.Windows.Controls.Orientation.Vertical;
 
                 //criar e associar a tool tip
-                ToolTip toolTip = new ToolTip { Content = DescricaoElemento, Placement = System.Windows.Controls.Primitives.PlacementMode.Mouse }; ;
+                ToolTip toolTip = new ToolTip { Content = DescricaoElemento, Placement = System.Windows.Controls.Primitives.PlacementMode.Mouse };
                 ToolTipService.SetToolTip(this, toolTip);
                 // The duration is in milliseconds: 30 seconds.
                 ToolTipService.SetShowDuration(this, 30000);
