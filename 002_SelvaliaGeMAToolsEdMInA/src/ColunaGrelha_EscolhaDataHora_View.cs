@@ -117,7 +117,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
             public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
             {
                 DateTime? date = value as DateTime?;
-                if ((value == null || !date.HasValue) || !date.HasValue) return "00:00";
+                if (value == null || !date.HasValue) return "00:00";
 
                 return date.Value.ToString("HH:mm");
             }
