@@ -89,7 +89,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
       /// </summary>
       public override bool Activo
       {
-         // Bug #273: Abas vazias não são validadas
+         // Abas vazias não são validadas
          // Se vai validar quais é que estão preenchidos
          // Aqui está a tentar ver se existe alguma aba aberta! (caso contrário a condição é chata!)
          get
@@ -346,7 +346,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
       #region métodos 
 
-      // Bug #273: Abas vazias não são validadas
+      // Abas vazias não são validadas
       public bool ValidateEmptyTabs
       {
          // Returns true when no child is mandatory, including when there are no children at all; a
@@ -363,7 +363,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
       /// </summary>
       protected override void ValidaComposto()
       {
-         // Bug #273: Abas vazias não são validadas
+         // Abas vazias não são validadas
          if (ValidateEmptyTabs && IsAnyComposedElementEmpty() == true)
             TrataMensagemErro(this, "Existe pelo menos um separador não preenchido. Por favor preencha-o ou remova-o.");
 
