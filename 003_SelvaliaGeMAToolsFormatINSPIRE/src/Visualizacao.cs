@@ -15,19 +15,19 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 	{
 		public static string Converte_Texto_HTML(string textoConteudoFicheiroMetadados)
 		{
-			var dicionrioanexos = Conversao.Obtem_DicionarioAnexosINSPIRE;
+			var dicionarioAnexos = Conversao.Obtem_DicionarioAnexosINSPIRE;
 
 			var proxy = new MetadataConversionProxyServiceClient();
-			var listaticManticos = new List<MetadataAttributes>();
+			var listaMetadadosTemas = new List<MetadataAttributes>();
 
-			foreach (string key in dicionrioanexos.Keys)
+			foreach (string key in dicionarioAnexos.Keys)
 			{
-				string Keyword = key.Substring(14).TrimEnd(new char[] {'.'}) + " - " + dicionrioanexos[key];
+				string Keyword = key.Substring(14).TrimEnd(new char[] {'.'}) + " - " + dicionarioAnexos[key];
 				// Keeps what follows the first '-' and one more character, e.g. "X - Title" cuts
 				// at index 4 and gives "Title"; a '-' inside the key part cuts earlier.
 				Keyword = Keyword.Substring(Keyword.IndexOf('-') + 2);
 
-				listaticManticos.AddRange(FonteMetadados_SMA.GetFilesWithKeyword(Keyword).Select(ap => new MetadataAttributes()
+				listaMetadadosTemas.AddRange(FonteMetadados_SMA.GetFilesWithKeyword(Keyword).Select(ap => new MetadataAttributes()
 				    {
 				        FileIdentifier = ap.Identifier,
 				        Metadata_Filename = ap.File,
@@ -38,19 +38,19 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 
 			MD_Metadata_Type resultadoMet = ObjectosXML_INSPIRE.DesserializaMetadados(XDocument.Parse(textoConteudoFicheiroMetadados));
 
-			SV_ServiceIdentification_Type ecoSIstema = resultadoMet.Obtem_ServiceIdentification();
+			SV_ServiceIdentification_Type identificacaoServico = resultadoMet.Obtem_ServiceIdentification();
 
-			if (ecoSIstema != null)
+			if (identificacaoServico != null)
 			{
-				var operacionais = ecoSIstema.operatesOn;
-				foreach (var op in operacionais)
+				var recursosAcoplados = identificacaoServico.operatesOn;
+				foreach (var op in recursosAcoplados)
 				{
-					var guid = op.href;
-					foreach (var MA in listaticManticos)
+					var ligacao = op.href;
+					foreach (var MA in listaMetadadosTemas)
 					{
 						// Substring match on the link. When several records match, the last one in
 						// the list sets the title.
-						if (guid.Contains(MA.FileIdentifier))
+						if (ligacao.Contains(MA.FileIdentifier))
 						{
 							// The title is carried in nilReason so it survives re-serialization
 							// into the XML the stylesheet receives.
