@@ -123,7 +123,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
                 elementosMetadados= documentoElementosMetadados.Descendants("elemento")
                                                                .Where(  elemento => filho.Name.LocalName
                                                                                           .StartsWith(elemento.Element("nomeINSPIRE")
-                                                                                                              .Value.ToString(),
+                                                                                                              .Value,
                                                                                                       StringComparison.InvariantCulture))
                                                                .OrderByDescending(elemento => elemento.Element("nomeINSPIRE")
                                                                                                       .ToString().Length);
@@ -430,9 +430,9 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
             {
                 // Every comma is replaced, not only a decimal separator. For example "1,234,5"
                 // becomes "1.234.5".
-                if (elemento.Value.ToString().Contains(","))
+                if (elemento.Value.Contains(","))
                 {
-                    elemento.Value = elemento.Value.ToString().Replace(",", ".");
+                    elemento.Value = elemento.Value.Replace(",", ".");
                 }
             }
 
@@ -637,7 +637,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 
                 // codeListValue copies the element text, e.g. "por". An empty element gives an
                 // empty codeListValue.
-                XAttribute atributo_codeListValue = new XAttribute("codeListValue", elementoCorrigir.Value.ToString());
+                XAttribute atributo_codeListValue = new XAttribute("codeListValue", elementoCorrigir.Value);
                 elementoCorrigir.Add(atributo_codeListValue);
             }
 
@@ -682,7 +682,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 
                     // Removes one element per pass, then leaves the foreach and re-queries the
                     // tree.
-                    if (elemento.Value.ToString() == string.Empty)
+                    if (elemento.Value == string.Empty)
                     {
                         elemento.Remove();
                         // The file is saved after each single removal, so n empty elements mean n
@@ -704,13 +704,13 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         /// <param name="elementoX"></param>
         public static void Corrige_Elemento_Tipo_Date(XElement elementoX) {
 
-            string dataFixadaComoInicio = elementoX.Value.ToString();
+            string dataOriginal = elementoX.Value;
 
-            string dataCorrigida = Datas.CorrigeFormatoData(dataFixadaComoInicio);
+            string dataCorrigida = Datas.CorrigeFormatoData(dataOriginal);
 
             // Writes only when the value changed, so dates that are already well formed keep their
             // original text.
-            if (dataFixadaComoInicio != dataCorrigida)
+            if (dataOriginal != dataCorrigida)
             {
                 //substituir valor para novo, com formato correcto
                 elementoX.Value = dataCorrigida;
@@ -907,12 +907,12 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
                 string numeroAnexoPossivel = indexComecoNumeroRomano + 1 < stringsSeparadas.Count
                     ? stringsSeparadas[indexComecoNumeroRomano + 1]
                     : string.Empty;
-                int numeroAnexoInvalido = -1;
+                int numeroAnexoConvertido = -1;
 
                 // Accepts 1 to 99. Example: [INSPIRE, Annex, III, 10] gives "INSPIRE Anexo
                 // III.10.".
-                if (int.TryParse(numeroAnexoPossivel, out numeroAnexoInvalido)
-                    && numeroAnexoInvalido > 0 && numeroAnexoInvalido < 100)
+                if (int.TryParse(numeroAnexoPossivel, out numeroAnexoConvertido)
+                    && numeroAnexoConvertido > 0 && numeroAnexoConvertido < 100)
                 {
                     existeNumeroAnexo = true;
                     numeroAnexo = numeroAnexoPossivel;
