@@ -123,13 +123,13 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         /// </summary>
         public static String Obtem_EspacoNomes_Tema(string nomeNamespaceTema)
         {
-            Type types = typeof(EspacosNomesTemasINSPIRE);
+            Type tipo = typeof(EspacosNomesTemasINSPIRE);
 
-            MemberInfo[] membersInt = types.GetMembers();
+            MemberInfo[] membros = tipo.GetMembers();
 
             // The members are scanned in reflection order, so when several fields match the suffix
             // the first one found wins.
-            foreach (MemberInfo member in membersInt)
+            foreach (MemberInfo member in membros)
             {
                 // The member kind is compared through its string form, so only members reported as
                 // "Field" are considered and methods or properties are skipped.
@@ -137,9 +137,9 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
                 {
                     if (member.Name.EndsWith(nomeNamespaceTema))
                     {
-                        // Constants are static, so GetValue ignores the instance argument passed
-                        // here and returns the declared URN text.
-                        return typeof(EspacosNomesTemasINSPIRE).GetField(member.Name).GetValue(NamespaceTema_WaterTransportNetwork).ToString();
+                        // Constants are static, so no instance is passed and GetValue returns
+                        // the declared URN text.
+                        return typeof(EspacosNomesTemasINSPIRE).GetField(member.Name).GetValue(null).ToString();
                     }
                 }
             }
