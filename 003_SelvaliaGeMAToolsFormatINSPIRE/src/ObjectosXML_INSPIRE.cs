@@ -206,29 +206,29 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 			{
 				// Only the four known resource types set hierarchyLevelName. Any other type leaves
 				// the existing value as read.
-				string typeResource = "";
+				string nomeNivelHierarquico = "";
 				switch (this.Obtem_TipoRecurso())
 				{
 				case "service":
-					typeResource = "Serviço de dados geográficos";
+					nomeNivelHierarquico = "Serviço de dados geográficos";
 					break;
 				case "dataset":
-					typeResource = "Conjunto de dados geográficos";
+					nomeNivelHierarquico = "Conjunto de dados geográficos";
 					break;
 				case "series":
-					typeResource = "Séries de dados geográficos";
+					nomeNivelHierarquico = "Séries de dados geográficos";
 					break;
 				case "datasetNonINSPIRECompliant":
-					typeResource = "Conjunto de dados geográficos  (Não enquadráveis no INSPIRE)";
+					nomeNivelHierarquico = "Conjunto de dados geográficos  (Não enquadráveis no INSPIRE)";
 					break;
 				}
-				if (typeResource != "")
+				if (nomeNivelHierarquico != "")
 				{
 					mD_Metadata.hierarchyLevelName = new ObservableCollection<CharacterString_PropertyType>
 					{
 						new CharacterString_PropertyType
 						{
-							CharacterString = typeResource
+							CharacterString = nomeNivelHierarquico
 						}
 					};
 				}
@@ -277,9 +277,9 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 						// These values must be read before accessConstraints, useConstraints and
 						// useLimitation are replaced or nulled below, because they are the only
 						// source for the rebuilt entries.
-						string text = list[0].useLimitation_First.CharacterString;
-						string codeListValue = list[0].accessConstraints[0].MD_RestrictionCode.codeListValue;
-						string text2 = list[0].otherConstraintsFirst.CharacterString;
+						string limitacaoUso = list[0].useLimitation_First.CharacterString;
+						string codigoRestricaoAcesso = list[0].accessConstraints[0].MD_RestrictionCode.codeListValue;
+						string outrasRestricoesTexto = list[0].otherConstraintsFirst.CharacterString;
 						list[0].accessConstraints = new ObservableCollection<MD_RestrictionCode_PropertyType>
 						{
 							new MD_RestrictionCode_PropertyType
@@ -291,7 +291,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 								}
 							}
 						};
-						string codeListValue2 = list[0].useConstraints[0].MD_RestrictionCode.codeListValue;
+						string codigoRestricaoUso = list[0].useConstraints[0].MD_RestrictionCode.codeListValue;
 						string characterString = list[0].otherConstraints[0].CharacterString;
 						if (list[0].otherConstraints[0].CharacterString.ToLowerInvariant() == "acesso público sem restrições")
 						{
@@ -315,17 +315,17 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 								{
 									Anchor = new Anchor_Type
 									{
-										href = "http://inspire.ec.europa.eu/metadata-codelist/LimitationsOnPublicAccess/" + codeListValue,
-										Value = text2
+										href = "http://inspire.ec.europa.eu/metadata-codelist/LimitationsOnPublicAccess/" + codigoRestricaoAcesso,
+										Value = outrasRestricoesTexto
 									}
 								}
 							};
 						}
 						list[0].useConstraints = null;
 						list[0].useLimitation = null;
-						if (codeListValue2 != "otherRestrictions")
+						if (codigoRestricaoUso != "otherRestrictions")
 						{
-							characterString = codeListValue2;
+							characterString = codigoRestricaoUso;
 						}
 						MD_Constraints_PropertyType mD_Constraints_PropertyType = new MD_Constraints_PropertyType
 						{
@@ -345,7 +345,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 								}
 							}
 						};
-						if (text.ToLowerInvariant() == "acesso e uso sem condições")
+						if (limitacaoUso.ToLowerInvariant() == "acesso e uso sem condições")
 						{
 							mD_Constraints_PropertyType.MD_LegalConstraints.otherConstraints = new ObservableCollection<Title_PropertyType>
 							{
@@ -361,7 +361,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 						}
 						else
 						{
-							if (text.ToLowerInvariant() == "condições ao acesso e uso desconhecidas")
+							if (limitacaoUso.ToLowerInvariant() == "condições ao acesso e uso desconhecidas")
 							{
 								mD_Constraints_PropertyType.MD_LegalConstraints.otherConstraints = new ObservableCollection<Title_PropertyType>
 								{
@@ -381,7 +381,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 								{
 									new Title_PropertyType
 									{
-										CharacterString = text
+										CharacterString = limitacaoUso
 									}
 								};
 							}
@@ -432,21 +432,21 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 					// identifier does not stop the others.
 					try
 					{
-						string text3 = current6.MD_ReferenceSystem.referenceSystemIdentifier.RS_Identifier.code.CharacterString;
-						if (text3.Length < 6)
+						string codigoSistemaReferencia = current6.MD_ReferenceSystem.referenceSystemIdentifier.RS_Identifier.code.CharacterString;
+						if (codigoSistemaReferencia.Length < 6)
 						{
-							text3 = "http://www.opengis.net/def/crs/EPSG/0/" + text3;
+							codigoSistemaReferencia = "http://www.opengis.net/def/crs/EPSG/0/" + codigoSistemaReferencia;
 						}
 						// Only codes in listaSRSEPSG are turned into anchors. Any other code is
 						// written as stored.
-						if (ObjectosXML_INSPIRE.listaSRSEPSG.Contains(text3))
+						if (ObjectosXML_INSPIRE.listaSRSEPSG.Contains(codigoSistemaReferencia))
 						{
 							current6.MD_ReferenceSystem.referenceSystemIdentifier.RS_Identifier.code = new Title_PropertyType
 							{
 								Anchor = new Anchor_Type
 								{
-									href = text3,
-									Value = "EPSG:" + text3.Substring(text3.LastIndexOf("/") + 1)
+									href = codigoSistemaReferencia,
+									Value = "EPSG:" + codigoSistemaReferencia.Substring(codigoSistemaReferencia.LastIndexOf("/") + 1)
 								}
 							};
 							current6.MD_ReferenceSystem.referenceSystemIdentifier.RS_Identifier.codeSpace = null;
@@ -537,8 +537,8 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 					// sees one, and save splits them again.
 					if (list.Count == 2)
 					{
-						MD_LegalConstraints_Type mD_LegalConstraints_Type = null;
-						MD_LegalConstraints_Type keywordUseConstraints = null;
+						MD_LegalConstraints_Type restricoesAcesso = null;
+						MD_LegalConstraints_Type restricoesUso = null;
 						foreach (MD_LegalConstraints_Type current2 in list)
 						{
 							// The access record is recognised only by its first otherConstraints
@@ -547,41 +547,41 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 							// changed.
 							if (current2.accessConstraints != null && current2.otherConstraintsFirst.Anchor != null && current2.otherConstraintsFirst.Anchor.href.Contains("http://inspire.ec.europa.eu/metadata-codelist/LimitationsOnPublicAccess"))
 							{
-								mD_LegalConstraints_Type = current2;
+								restricoesAcesso = current2;
 							}
 							else
 							{
-								keywordUseConstraints = current2;
+								restricoesUso = current2;
 							}
 						}
-						if (mD_LegalConstraints_Type != null && keywordUseConstraints != null)
+						if (restricoesAcesso != null && restricoesUso != null)
 						{
-							if (mD_LegalConstraints_Type.otherConstraintsFirst.Anchor.Value.ToLowerInvariant() == "acesso público sem restrições")
+							if (restricoesAcesso.otherConstraintsFirst.Anchor.Value.ToLowerInvariant() == "acesso público sem restrições")
 							{
-								mD_LegalConstraints_Type.accessConstraints[0].MD_RestrictionCode.codeListValue = "noLimitations";
-								mD_LegalConstraints_Type.otherConstraintsFirst.CharacterString = "Acesso público sem restrições";
+								restricoesAcesso.accessConstraints[0].MD_RestrictionCode.codeListValue = "noLimitations";
+								restricoesAcesso.otherConstraintsFirst.CharacterString = "Acesso público sem restrições";
 							}
 							else
 							{
-								string href = mD_LegalConstraints_Type.otherConstraintsFirst.Anchor.href;
+								string href = restricoesAcesso.otherConstraintsFirst.Anchor.href;
 								// The code is the last href segment.
 								// ".../LimitationsOnPublicAccess/noLimitations" gives
 								// "noLimitations".
-								mD_LegalConstraints_Type.accessConstraints[0].MD_RestrictionCode.codeListValue = href.Substring(href.LastIndexOf("/") + 1);
-								mD_LegalConstraints_Type.otherConstraintsFirst.CharacterString = mD_LegalConstraints_Type.otherConstraintsFirst.Anchor.Value;
+								restricoesAcesso.accessConstraints[0].MD_RestrictionCode.codeListValue = href.Substring(href.LastIndexOf("/") + 1);
+								restricoesAcesso.otherConstraintsFirst.CharacterString = restricoesAcesso.otherConstraintsFirst.Anchor.Value;
 							}
 							// With the anchor dropped, otherConstraints holds plain text, which is
 							// the form save reads back through
 							// otherConstraintsFirst.CharacterString.
-							mD_LegalConstraints_Type.otherConstraintsFirst.Anchor = null;
-							if (keywordUseConstraints.otherConstraints[0].Anchor != null)
+							restricoesAcesso.otherConstraintsFirst.Anchor = null;
+							if (restricoesUso.otherConstraints[0].Anchor != null)
 							{
-								string value = keywordUseConstraints.otherConstraints[0].Anchor.Value;
+								string value = restricoesUso.otherConstraints[0].Anchor.Value;
 								if (value != null)
 								{
 									if (value.ToLowerInvariant() == "condições ao acesso e uso desconhecidas")
 									{
-										mD_LegalConstraints_Type.useConstraints = new ObservableCollection<MD_RestrictionCode_PropertyType>
+										restricoesAcesso.useConstraints = new ObservableCollection<MD_RestrictionCode_PropertyType>
 										{
 											new MD_RestrictionCode_PropertyType
 											{
@@ -592,7 +592,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 												}
 											}
 										};
-										mD_LegalConstraints_Type.useLimitation = new ObservableCollection<CharacterString_PropertyType>
+										restricoesAcesso.useLimitation = new ObservableCollection<CharacterString_PropertyType>
 										{
 											new CharacterString_PropertyType
 											{
@@ -604,7 +604,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 									{
 										if (value.ToLowerInvariant() == "acesso e uso sem condições")
 										{
-											mD_LegalConstraints_Type.useConstraints = new ObservableCollection<MD_RestrictionCode_PropertyType>
+											restricoesAcesso.useConstraints = new ObservableCollection<MD_RestrictionCode_PropertyType>
 											{
 												new MD_RestrictionCode_PropertyType
 												{
@@ -615,7 +615,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 													}
 												}
 											};
-											mD_LegalConstraints_Type.useLimitation = new ObservableCollection<CharacterString_PropertyType>
+											restricoesAcesso.useLimitation = new ObservableCollection<CharacterString_PropertyType>
 											{
 												new CharacterString_PropertyType
 												{
@@ -628,8 +628,8 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 							}
 							else
 							{
-								string characterString = keywordUseConstraints.otherConstraints[0].CharacterString;
-								mD_LegalConstraints_Type.useConstraints = new ObservableCollection<MD_RestrictionCode_PropertyType>
+								string characterString = restricoesUso.otherConstraints[0].CharacterString;
+								restricoesAcesso.useConstraints = new ObservableCollection<MD_RestrictionCode_PropertyType>
 								{
 									new MD_RestrictionCode_PropertyType
 									{
@@ -640,7 +640,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 										}
 									}
 								};
-								mD_LegalConstraints_Type.useLimitation = new ObservableCollection<CharacterString_PropertyType>
+								restricoesAcesso.useLimitation = new ObservableCollection<CharacterString_PropertyType>
 								{
 									new CharacterString_PropertyType
 									{
@@ -651,7 +651,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 							// The use record's wrapper is removed so one legal constraint remains.
 							// That matches the single-constraint condition save checks.
 							metadata.Obtem_Identification().resourceConstraints.Remove((from k in metadata.Obtem_Identification().resourceConstraints
-							where k.MD_LegalConstraints == keywordUseConstraints
+							where k.MD_LegalConstraints == restricoesUso
 							select k).FirstOrDefault<MD_Constraints_PropertyType>());
 						}
 					}
