@@ -61,9 +61,9 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
             {
                 // A value the converter cannot map (null result) counts as no selection. This
                 // check comes before the code list check.
-                var itemSeleccionado = ObtemConversor() as FuncoesEntidadeConverter;
+                var conversor = ObtemConversor() as FuncoesEntidadeConverter;
 
-                if (itemSeleccionado.Convert((object)contexto.role.CI_RoleCode.codeListValue, null, null, null) == null)
+                if (conversor.Convert(contexto.role.CI_RoleCode.codeListValue, null, null, null) == null)
                 {
                     return ValidationStrings.MissingSelection;
                 }
