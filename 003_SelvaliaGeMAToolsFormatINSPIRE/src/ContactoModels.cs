@@ -86,7 +86,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 
         public object ObtemContexto()
         {
-            return contexto ?? (null);
+            return contexto;
         }
 
         /// <summary>
@@ -681,7 +681,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
                     return ValidationStrings.MissingSelection;
                 }
                 if (String.IsNullOrWhiteSpace(this.contexto.role.CI_RoleCode.codeList)
-                    || this.contexto.role.CI_RoleCode.codeList != "http://www.isotc211.org/2005/resources/Codelist/gmxCodelists.xml#CI_RoleCode")
+                    || this.contexto.role.CI_RoleCode.codeList != CI_RoleCodeCodeList)
                 {
                     return ValidationStrings.InvalidValueNeedsRebuild;
                 }
@@ -821,11 +821,11 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         /// </summary>
         public object Adiciona()
         {
-            CharacterString_PropertyType newElementoIndicadorDataType = new CharacterString_PropertyType();
+            CharacterString_PropertyType novoEmail = new CharacterString_PropertyType();
 
-            contexto.contactInfo.CI_Contact.address.CI_Address.electronicMailAddress.Add(newElementoIndicadorDataType);
+            contexto.contactInfo.CI_Contact.address.CI_Address.electronicMailAddress.Add(novoEmail);
 
-            return newElementoIndicadorDataType;
+            return novoEmail;
         }
 
         /// <summary>
