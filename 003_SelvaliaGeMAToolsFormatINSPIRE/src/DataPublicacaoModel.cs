@@ -149,7 +149,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 
         public string Valida()
         {
-            int nomissingValue = 0;
+            int numeroValoresEmFalta = 0;
             if (ObjectoExistente())
             {
                 foreach (var date in _MD_Metadata.Obtem_Identification().citation.CI_Citation.date)
@@ -160,13 +160,13 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
                         // object or a null Date value is counted as missing.
                         if (date.CI_Date.date == null || date.CI_Date.date.Date == null || string.IsNullOrWhiteSpace(date.CI_Date.date.Date.ToString()))
                         {
-                            nomissingValue++;
+                            numeroValoresEmFalta++;
                         }
                     }
                 }
             }
-            if (nomissingValue == 0) return string.Empty;
-            return nomissingValue == 1 ? ValidationStrings.MissingDate : ValidationStrings.MissingDates;
+            if (numeroValoresEmFalta == 0) return string.Empty;
+            return numeroValoresEmFalta == 1 ? ValidationStrings.MissingDate : ValidationStrings.MissingDates;
         }
 
         public string ObtemPropertyPath()

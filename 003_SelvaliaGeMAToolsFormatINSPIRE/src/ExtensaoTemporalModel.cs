@@ -163,7 +163,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         /// </summary>
         public string Valida()
         {
-            int nomissingValue = 0;
+            int numeroValoresEmFalta = 0;
             if (ObjectoExistente())
             {
                 var ext = (ObtemContexto() as EX_Extent_Type);
@@ -179,18 +179,18 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
                         if (beginPosition == null || endPosition == null)
                             return ValidationStrings.InvalidValueNeedsRebuild;
                         if (string.IsNullOrWhiteSpace(beginPosition.Value))
-                            nomissingValue++;
+                            numeroValoresEmFalta++;
                         if (string.IsNullOrWhiteSpace(endPosition.Value))
-                            nomissingValue++;
+                            numeroValoresEmFalta++;
                     }
                     else
                     {
-                        nomissingValue++;
+                        numeroValoresEmFalta++;
                     }
                 }
             }
-            if (nomissingValue == 0) return string.Empty;
-            return nomissingValue == 1 ? ValidationStrings.MissingDateAndTime : ValidationStrings.MissingDatesAndTimes;
+            if (numeroValoresEmFalta == 0) return string.Empty;
+            return numeroValoresEmFalta == 1 ? ValidationStrings.MissingDateAndTime : ValidationStrings.MissingDatesAndTimes;
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         public object Adiciona()
         {
             if (!PermiteAdicionar()) return null;
-            var arc =
+            var elementosTemporais =
                 ((EX_Extent_Type)ObtemContexto()).temporalElement;
             if ((ObtemContexto() as EX_Extent_Type).temporalElement != null)
             {
@@ -250,7 +250,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
                     }
                 };
 
-                arc.Add(item);
+                elementosTemporais.Add(item);
 
                 return item;
             }
