@@ -132,10 +132,10 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         /// </summary>
         public IList<IModel> AdicionaElementoComposto(out object contexto)
         {
-            CI_ResponsibleParty_PropertyType dataMetadados = new CI_ResponsibleParty_PropertyType();
-            (ObtemContextoBase() as ObservableCollection<CI_ResponsibleParty_PropertyType>).Add(dataMetadados);
-            contexto = dataMetadados;
-            ModelPackage elementoComposto = new ModelPackage(dataMetadados, new CRDNome(ObjectosXML, dataMetadados), new CRDOrganizacao(ObjectosXML, dataMetadados), new CRDTelefone(ObjectosXML, dataMetadados), new CRDFax(ObjectosXML, dataMetadados), new CRDMorada(ObjectosXML, dataMetadados), new CRDCidade(ObjectosXML, dataMetadados), new CRDCodigoPostal(ObjectosXML, dataMetadados), new CRDPais(ObjectosXML, dataMetadados), new CRDFuncao(ObjectosXML, dataMetadados), new CRDEmails(ObjectosXML, dataMetadados));
+            CI_ResponsibleParty_PropertyType novoContacto = new CI_ResponsibleParty_PropertyType();
+            (ObtemContextoBase() as ObservableCollection<CI_ResponsibleParty_PropertyType>).Add(novoContacto);
+            contexto = novoContacto;
+            ModelPackage elementoComposto = new ModelPackage(novoContacto, new CRDNome(ObjectosXML, novoContacto), new CRDOrganizacao(ObjectosXML, novoContacto), new CRDTelefone(ObjectosXML, novoContacto), new CRDFax(ObjectosXML, novoContacto), new CRDMorada(ObjectosXML, novoContacto), new CRDCidade(ObjectosXML, novoContacto), new CRDCodigoPostal(ObjectosXML, novoContacto), new CRDPais(ObjectosXML, novoContacto), new CRDFuncao(ObjectosXML, novoContacto), new CRDEmails(ObjectosXML, novoContacto));
 
             ElementosCompostos.Add(elementoComposto);
             return elementoComposto.ToList();
