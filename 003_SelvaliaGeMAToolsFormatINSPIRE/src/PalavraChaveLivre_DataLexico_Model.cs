@@ -173,14 +173,14 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 			// null is returned. Requires CriaObjecto to have created the list.
 			if (contextoBase.MD_Keywords != null && contextoBase.MD_Keywords.thesaurusName != null && contextoBase.MD_Keywords.thesaurusName.CI_Citation.date.Count == 0)
 			{
-				CI_Date_PropertyType novaPalavracChave = new CI_Date_PropertyType()
+				CI_Date_PropertyType novaData = new CI_Date_PropertyType()
 				{
 					CI_Date = new CI_Date_Type() { date = new Date_PropertyType() { Date = data } }
 				};
 
-				contextoBase.MD_Keywords.thesaurusName.CI_Citation.date.Add(novaPalavracChave);
+				contextoBase.MD_Keywords.thesaurusName.CI_Citation.date.Add(novaData);
 
-				return novaPalavracChave;
+				return novaData;
 			}
 			return null;
 		}
