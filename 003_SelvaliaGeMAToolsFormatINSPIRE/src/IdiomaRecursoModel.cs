@@ -97,7 +97,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 
             // New entries point at the ISO 639-2 list with an empty value, which Valida counts as
             // a missing selection.
-            var usage = new LanguageCode_PropertyType()
+            var novoIdioma = new LanguageCode_PropertyType()
             {
                 LanguageCode = new CodeListValue_Type()
                 {
@@ -106,9 +106,9 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
                 },
             };
 
-            ID.language.Add(usage);
+            ID.language.Add(novoIdioma);
 
-            return usage;
+            return novoIdioma;
         }
 
         public void Remove(object elementoRemover)
