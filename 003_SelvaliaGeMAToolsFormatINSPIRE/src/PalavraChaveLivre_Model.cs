@@ -34,15 +34,15 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         {
             this._MD_Metadata.Cria_Identification();
 
-            var ems = ObtemContextoBase() as System.Collections.ObjectModel.ObservableCollection<MD_Keywords_PropertyType>;
-            if (ems == null)
+            var palavrasChaveDescritivas = ObtemContextoBase() as System.Collections.ObjectModel.ObservableCollection<MD_Keywords_PropertyType>;
+            if (palavrasChaveDescritivas == null)
             {
-                ems = this._MD_Metadata.Obtem_Identification().descriptiveKeywords =
+                palavrasChaveDescritivas = this._MD_Metadata.Obtem_Identification().descriptiveKeywords =
                       new System.Collections.ObjectModel.ObservableCollection<MD_Keywords_PropertyType>();
             }
             else
             {
-                foreach (var item in ems)
+                foreach (var item in palavrasChaveDescritivas)
                 {
                     // Blocks from the INSPIRE themes or service taxonomy thesauri belong to other
                     // models and are skipped here; a title match in either plain text or Anchor is
