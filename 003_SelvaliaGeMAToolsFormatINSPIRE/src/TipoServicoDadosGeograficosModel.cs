@@ -121,10 +121,10 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
             if (this.ObjectoExistente())
             {
                 var converter = this.ObtemConversor() as TipoServicoConverter;
-                var origem = this._MD_Metadata.Obtem_ServiceIdentification().serviceType.AbstractGenericName;
+                var tipoServico = this._MD_Metadata.Obtem_ServiceIdentification().serviceType.AbstractGenericName;
                 // A value the converter cannot map, including one never chosen, is reported as a
                 // missing selection.
-                if (converter.Convert(origem.Value, null, null, null) == null)
+                if (converter.Convert(tipoServico.Value, null, null, null) == null)
                 {
                     return ValidationStrings.MissingSelection;
                 }
