@@ -27,16 +27,16 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
             // The base guarantees a conformance result exists, so the filter below cannot return
             // null here.
             base.CriaObjecto();
-            DQ_Result_PropertyType newitem = FiltraResultSource();
+            DQ_Result_PropertyType resultado = FiltraResultSource();
 
             // Only missing parts are created, so a specification date or an existing anchor is
             // kept.
-            if (newitem.DQ_ConformanceResult.specification == null)
-                newitem.DQ_ConformanceResult.specification = new CI_Citation_PropertyType();
-            if (newitem.DQ_ConformanceResult.specification.CI_Citation == null)
-                newitem.DQ_ConformanceResult.specification.CI_Citation = new CI_Citation_Type();
-            if (newitem.DQ_ConformanceResult.specification.CI_Citation.title == null)
-                newitem.DQ_ConformanceResult.specification.CI_Citation.title = new Title_PropertyType();
+            if (resultado.DQ_ConformanceResult.specification == null)
+                resultado.DQ_ConformanceResult.specification = new CI_Citation_PropertyType();
+            if (resultado.DQ_ConformanceResult.specification.CI_Citation == null)
+                resultado.DQ_ConformanceResult.specification.CI_Citation = new CI_Citation_Type();
+            if (resultado.DQ_ConformanceResult.specification.CI_Citation.title == null)
+                resultado.DQ_ConformanceResult.specification.CI_Citation.title = new Title_PropertyType();
         }
 
         public override bool ObjectoExistente()
