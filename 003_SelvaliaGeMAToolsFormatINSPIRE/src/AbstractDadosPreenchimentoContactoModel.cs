@@ -77,7 +77,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 
         public object ObtemContexto()
         {
-            return this.contexto as object ?? null;
+            return this.contexto;
         }
 
         public virtual string Valida()

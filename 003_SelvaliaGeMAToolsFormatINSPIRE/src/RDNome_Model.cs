@@ -85,7 +85,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 
         public object ObtemContexto()
         {
-            return contexto ?? null;
+            return contexto;
         }
 
         public abstract string ObtemPropertyPath();
