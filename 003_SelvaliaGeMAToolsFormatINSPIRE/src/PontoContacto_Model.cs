@@ -106,7 +106,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 		public IList<IModel> AdicionaElementoComposto(out object contexto)
 		{
 			var ci_ResponsibleParty_PropertyType = new CI_ResponsibleParty_PropertyType();
-			((_MD_Metadata.Obtem_Identification().pointOfContact) as System.Collections.ObjectModel.ObservableCollection<CI_ResponsibleParty_PropertyType>).Add(ci_ResponsibleParty_PropertyType);
+			_MD_Metadata.Obtem_Identification().pointOfContact.Add(ci_ResponsibleParty_PropertyType);
 			contexto = ci_ResponsibleParty_PropertyType;
 			var modelPackage = new ModelPackage(ci_ResponsibleParty_PropertyType, new PCNome(ObjectosXML, ci_ResponsibleParty_PropertyType), new PCOrganizacao(ObjectosXML, ci_ResponsibleParty_PropertyType), new PCTelefone(ObjectosXML, ci_ResponsibleParty_PropertyType), new PCFax(ObjectosXML, ci_ResponsibleParty_PropertyType), new PCMorada(ObjectosXML, ci_ResponsibleParty_PropertyType), new PCCidade(ObjectosXML, ci_ResponsibleParty_PropertyType), new PCCodigoPostal(ObjectosXML, ci_ResponsibleParty_PropertyType), new PCPais(ObjectosXML, ci_ResponsibleParty_PropertyType), new PCFuncao(ObjectosXML, ci_ResponsibleParty_PropertyType), new PCEmails(ObjectosXML, ci_ResponsibleParty_PropertyType));
 			ElementosCompostos.Add(modelPackage);
