@@ -44,8 +44,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
             if (contextoBase.AbstractDQ_Element.result != null)
             {
                 // Picks the first conformance result; other result kinds in the list are skipped.
-                DQ_Result_PropertyType foundItem = contextoBase.AbstractDQ_Element.result.Where(a => a.DQ_ConformanceResult != null).FirstOrDefault();
-                return foundItem;
+                return contextoBase.AbstractDQ_Element.result.Where(a => a.DQ_ConformanceResult != null).FirstOrDefault();
             }
             else
             {

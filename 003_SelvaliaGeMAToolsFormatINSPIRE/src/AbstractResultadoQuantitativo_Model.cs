@@ -39,8 +39,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
             {
                 // Only the first matching entry is used; any later quantitative results are
                 // ignored by these models.
-                var retorno = (contextoBase.AbstractDQ_Element.result.Where(resultado => resultado.DQ_QuantitativeResult != null)).FirstOrDefault();
-                return retorno;
+                return (contextoBase.AbstractDQ_Element.result.Where(resultado => resultado.DQ_QuantitativeResult != null)).FirstOrDefault();
             }
             else return null;
         }
