@@ -73,9 +73,7 @@ namespace Selvalia.GeMA.Tools.Format.FGDC
             XmlSerializer ser = new XmlSerializer(typeof(MetadataType));
             try
             {
-                XDocument x = XDocument.Parse(Obtem_XML_FGDC(metadados));
-
-                return x;
+                return XDocument.Parse(Obtem_XML_FGDC(metadados));
             }
             catch
             {
