@@ -20,7 +20,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         /// </summary>
         private static readonly string[] ValidCodeLists =
         {
-            "http://www.loc.gov/standards/iso639-2/",
+            codeList,
             @"http://standards.iso.org/ittf/PubliclyAvailableStandards/ISO_19139_Schemas/resources/codelist/ML_gmxCodelists.xml#LanguageCode",
             @"http://standards.iso.org/ittf/PubliclyAvailableStandards/ISO_19139_Schemas/resources/Codelist/ML_gmxCodelists.xml#LanguageCode"
         };
