@@ -18,7 +18,7 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         /// <summary>
         /// Both spellings are accepted, differing only in the case of the "codelist" path segment.
         /// </summary>
-        private static readonly string[] ValidCodeLists = new[] { "http://standards.iso.org/ittf/PubliclyAvailableStandards/ISO_19139_Schemas/resources/codelist/ML_gmxCodelists.xml#CI_DateTypeCode", "http://standards.iso.org/ittf/PubliclyAvailableStandards/ISO_19139_Schemas/resources/Codelist/ML_gmxCodelists.xml#CI_DateTypeCode" };
+        private static readonly string[] ValidCodeLists = new[] { CI_DateTypeCodeCodeList, "http://standards.iso.org/ittf/PubliclyAvailableStandards/ISO_19139_Schemas/resources/Codelist/ML_gmxCodelists.xml#CI_DateTypeCode" };
 
         public ResultadoConformidadeTipoData_Model(IObjectosXML objectosXML, DQ_Element_PropertyType contextoBase)
             :base(objectosXML, contextoBase)
