@@ -149,15 +149,15 @@ namespace Selvalia.GeMA
             try
             {
                 // Starts from the stored list, so the favourites not opened in this window are kept.
-                var listaFontesMetadados = RegistryWindows.ObtemRegistry_FontesMetadados() ?? new List<string> ();
+                var favoritos = RegistryWindows.ObtemRegistry_FontesMetadados() ?? new List<string> ();
 
                 // The value is added only once, by exact match, so duplicates are not stored.
-                if (!listaFontesMetadados.Contains(caminhoFonteMetadados))
+                if (!favoritos.Contains(caminhoFonteMetadados))
                 {
-                    listaFontesMetadados.Add(caminhoFonteMetadados);
+                    favoritos.Add(caminhoFonteMetadados);
                 }
 
-                RegistryWindows.AtribuiRegistry_FontesMetadados(listaFontesMetadados);
+                RegistryWindows.AtribuiRegistry_FontesMetadados(favoritos);
                 // Also stores the typed text as the last used value, which
                 // AtribuiUltimoValorUtilizado_FonteMetadados reads back.
                 RegistryWindows.AtribuiRegistry_ServidorBasesDados(this.Preenchimento_PesquisaFonteMetadados.Text);
