@@ -97,7 +97,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public string ObtemPropertyPath()
     {
-      return ((IModel) _codificacaoModel).ObtemPropertyPath();
+      return _codificacaoModel.ObtemPropertyPath();
     }
 
     public string ObtemPropertyPath(string nomeColuna)

@@ -75,7 +75,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public string ObtemPropertyPath()
     {
-      return ((IModel) _consistenciaTopologicaModel).ObtemPropertyPath();
+      return _consistenciaTopologicaModel.ObtemPropertyPath();
     }
 
     public string ObtemPropertyPath(string nomeColuna)

@@ -60,12 +60,12 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public void AdicionaItem()
     {
-      ((IGrelhaModel) _contactoResponsavelMetadadosModel).Adiciona();
+      _contactoResponsavelMetadadosModel.Adiciona();
     }
 
     public void RemoveItem(string nomeItem, object itemRemover)
     {
-      ((IGrelhaModel) _contactoResponsavelMetadadosModel).Remove(itemRemover);
+      _contactoResponsavelMetadadosModel.Remove(itemRemover);
     }
 
     public int ObtemNumeroElementos()
@@ -80,12 +80,12 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public string ObtemPropertyPath()
     {
-      return ((IModel) _contactoResponsavelMetadadosModel).ObtemPropertyPath();
+      return _contactoResponsavelMetadadosModel.ObtemPropertyPath();
     }
 
     public string ObtemPropertyPath(string nomeColuna)
     {
-      return ((IGrelhaModel) _contactoResponsavelMetadadosModel).ObtemPropertyPath(nomeColuna);
+      return _contactoResponsavelMetadadosModel.ObtemPropertyPath(nomeColuna);
     }
 
     public string Valida()

@@ -84,12 +84,12 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public string ObtemPropertyPath()
     {
-      return ((IModel) _distanciaModel).ObtemPropertyPath();
+      return _distanciaModel.ObtemPropertyPath();
     }
 
     public string ObtemPropertyPath(string nomeColuna)
     {
-      return ((IGrelhaModel) _distanciaModel).ObtemPropertyPath(nomeColuna);
+      return _distanciaModel.ObtemPropertyPath(nomeColuna);
     }
 
     public string Valida()

@@ -305,7 +305,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
             else grelha.SetBinding(ItemsControl.ItemsSourceProperty, new Binding()
                 {
                     Source = this.DataContext,
-                    Path = new PropertyPath(((IViewModel)grelhaViewModel).ObtemPropertyPath(), new object[0]),
+                    Path = new PropertyPath(grelhaViewModel.ObtemPropertyPath(), new object[0]),
                     Mode = BindingMode.TwoWay
                 });
 

@@ -63,12 +63,12 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public void AdicionaItem()
     {
-      ((IGrelhaModel) _organizacaoModel).Adiciona();
+      _organizacaoModel.Adiciona();
     }
 
     public void RemoveItem(string nomeItem, object itemRemover)
     {
-      ((IGrelhaModel) _organizacaoModel).Remove(itemRemover);
+      _organizacaoModel.Remove(itemRemover);
     }
 
     public int ObtemNumeroElementos()
@@ -83,7 +83,7 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public string ObtemPropertyPath()
     {
-      return ((IModel) _organizacaoModel).ObtemPropertyPath();
+      return _organizacaoModel.ObtemPropertyPath();
     }
 
     public string Valida()

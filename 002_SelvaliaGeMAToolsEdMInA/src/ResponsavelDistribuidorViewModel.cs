@@ -60,12 +60,12 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public void AdicionaItem()
     {
-      ((IGrelhaModel) _responsavelDistribuidorModel).Adiciona();
+      _responsavelDistribuidorModel.Adiciona();
     }
 
     public void RemoveItem(string nomeItem, object itemRemover)
     {
-      ((IGrelhaModel) _responsavelDistribuidorModel).Remove(itemRemover);
+      _responsavelDistribuidorModel.Remove(itemRemover);
     }
 
     public int ObtemNumeroElementos()
@@ -81,12 +81,12 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public string ObtemPropertyPath()
     {
-      return ((IModel) _responsavelDistribuidorModel).ObtemPropertyPath();
+      return _responsavelDistribuidorModel.ObtemPropertyPath();
     }
 
     public string ObtemPropertyPath(string nomeColuna)
     {
-      return ((IGrelhaModel) _responsavelDistribuidorModel).ObtemPropertyPath(nomeColuna);
+      return _responsavelDistribuidorModel.ObtemPropertyPath(nomeColuna);
     }
 
     public string Valida()

@@ -77,12 +77,12 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public string ObtemPropertyPath()
     {
-      return ((IModel) _restricoesGerais_Model).ObtemPropertyPath();
+      return _restricoesGerais_Model.ObtemPropertyPath();
     }
 
     public string ObtemPropertyPath(string nomeColuna)
     {
-      return ((IGrelhaModel) _restricoesGerais_Model).ObtemPropertyPath(nomeColuna);
+      return _restricoesGerais_Model.ObtemPropertyPath(nomeColuna);
     }
 
     /// <summary>

@@ -74,12 +74,12 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
     public string ObtemPropertyPath()
     {
-      return ((IModel) _restricoesLegais_Model).ObtemPropertyPath();
+      return _restricoesLegais_Model.ObtemPropertyPath();
     }
 
     public string ObtemPropertyPath(string nomeColuna)
     {
-      return ((IGrelhaModel) _restricoesLegais_Model).ObtemPropertyPath(nomeColuna);
+      return _restricoesLegais_Model.ObtemPropertyPath(nomeColuna);
     }
 
     /// <summary>
