@@ -357,8 +357,6 @@ namespace Selvalia.GeMA.Tools.EdMInA
 
         private FrameworkElement ObtemComboBox_FuncaoEntidade(object dataItem) {
             ComboBox seleccaoFuncaoEntidade = new ComboBox();
-            Acrescenta_ItensComboBox(seleccaoFuncaoEntidade, new List<string>(FuncoesEntidadeConverter.funcoesEntidadeResponsavel.Keys));
-            seleccaoFuncaoEntidade.Items.Clear();
             seleccaoFuncaoEntidade.SetBinding(ItemsControl.ItemsSourceProperty,
                 new Binding() { Source = FuncoesEntidadeConverter.funcoesEntidadeResponsavel.Values });
             seleccaoFuncaoEntidade.SetBinding(Selector.SelectedItemProperty,
@@ -366,12 +364,6 @@ namespace Selvalia.GeMA.Tools.EdMInA
             // A change revalidates the whole parent grid, not just this cell.
             seleccaoFuncaoEntidade.SelectionChanged += (s, e) => ParentGrelhaView.Valida();
             return seleccaoFuncaoEntidade;
-        }
-
-        private static void Acrescenta_ItensComboBox(ComboBox seleccao, List<string> itens) {
-            foreach (string valor in itens) {
-                seleccao.Items.Add(valor);
-            }
         }
     }
 
