@@ -83,18 +83,17 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
         }
 
         /// <summary>
-        /// Clears the list before base.Delete. Base Delete then runs RemoveSubObjecto only if
-        /// ObjectoExistente is still true, which it is not once the list is null, so the address
-        /// pruning is skipped here.
+        /// Base Delete runs RemoveSubObjecto while the list still exists, so the empty address and
+        /// the empty contact are pruned too.
         /// </summary>
         public override void Delete()
         {
+            base.Delete();
+
             // Se não removesse o subobjecto, continuaria a polular o campo electronicMailAddress 
             // da segunda vez que entrasse na janela de edição
             if (ObjectoExistente())
                 contexto.contactInfo.CI_Contact.address.CI_Address.electronicMailAddress = null;
-
-            base.Delete();
         }
 
         public override string Valida()

@@ -784,9 +784,9 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 
         public override void Delete()
         {
+            base.Delete();
             if (ObjectoExistente())
                 contexto.contactInfo.CI_Contact.address.CI_Address.electronicMailAddress = null;
-            base.Delete();
         }
 
         /// <summary>

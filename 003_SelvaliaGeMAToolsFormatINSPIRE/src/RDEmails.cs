@@ -61,10 +61,10 @@ namespace Selvalia.GeMA.Tools.Format.INSPIRE
 
         public override void Delete()
         {
-            // The list is cleared here before the base deletion runs, so any pruning done there
-            // sees no e-mails.
-            if (ObjectoExistente()) contexto.contactInfo.CI_Contact.address.CI_Address.electronicMailAddress = null;
+            // The base deletion runs while the list still exists, so its pruning removes the
+            // empty address and contact too.
             base.Delete();
+            if (ObjectoExistente()) contexto.contactInfo.CI_Contact.address.CI_Address.electronicMailAddress = null;
         }
 
         public override string Valida()

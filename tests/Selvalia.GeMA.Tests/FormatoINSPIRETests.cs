@@ -211,6 +211,28 @@ namespace Selvalia.GeMA.Tests
             Assert.Single(registo.Obtem_RestricoesLegaisModel().FiltraBindingSource());
         }
 
+        /// <summary>
+        /// A grelha apaga o campo dos e-mails ao remover a última linha: a morada vazia sai, e a
+        /// entidade sai do seu titular quando os outros campos também saem (ponto de contacto e
+        /// contacto dos metadados).
+        /// </summary>
+        [Fact]
+        public void Contactos_ApagarEmails_RetiraMoradaEEntidadeVazias()
+        {
+            IObjectosXML registo = Carrega(Texto("conjunto.xml"));
+            foreach (IElementoCompostoModel contactos in new[] { registo.Obtem_PontoContacto_Model(), registo.Obtem_ContactoResponsavelMetadados_Model() })
+            {
+                var titular = (CI_ResponsibleParty_PropertyType)contactos.ObtemContextosExistentes().Single();
+                var campos = contactos.ObtemElementoComposto(titular);
+
+                campos.OfType<IGrelhaModel>().Single().Delete();
+                Assert.Null(titular.CI_ResponsibleParty.contactInfo);
+                foreach (IModel campo in campos)
+                    campo.Delete();
+                Assert.Null(titular.CI_ResponsibleParty);
+            }
+        }
+
         [Fact]
         public void TipoServicoInvoke_CarregaComoOther()
         {
